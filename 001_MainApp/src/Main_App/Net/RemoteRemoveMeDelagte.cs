@@ -1,0 +1,5 @@
+using System.Net.Sockets;
+namespace Net
+{
+    public delegate void RemoteRemoveMeDelagte(RemoteServerOneTcpUser U);
+}

@@ -1,0 +1,6 @@
+using System.Net.Sockets;
+
+namespace Net
+{
+    public delegate void RemoveMeDelagte(SocketServerOneTcpUser U);
+}

@@ -1,0 +1,109 @@
+using System;
+using System.Text;
+using System.Net.Sockets;
+
+
+namespace Net
+{
+    public class SocketServerOneTcpUser
+    {
+        public static string Getsb ;
+        public static bool ConnectCorrect;
+        public static bool UIRestart = false;
+
+        Socket Obj;
+        byte[] Dt = new byte[1024];
+
+        public event ReceiveDataDelagte ReceiveDataEvent;
+        public event RemoveMeDelagte RemoveMeEvent;
+        public SocketServerOneTcpUser(Socket InSocket)
+        {
+            Obj = InSocket;
+            Obj.BeginReceive(Dt, 0, Dt.Length, SocketFlags.None, new AsyncCallback(CallbackReceiveDone), Obj);
+        }
+        private void CallbackReceiveDone(IAsyncResult AR)
+        {
+            try
+            {
+                int DataLen = Obj.EndReceive(AR);//Get the data
+
+                if (DataLen == 0)
+                {
+                    Obj.Close();
+                    RemoveMeEvent(this);
+                    return;
+                }
+
+                ReceiveDataEvent(this, Dt);//Notify Users that the data arrived
+
+                int ReadLenght = 1024;
+                for (int i = 0; i < 1024; i++)
+                {
+                    if (Dt[i] == '\0')
+                    {
+                        ReadLenght = i;
+                        break;
+                    }
+                }
+
+          Getsb= Encoding.ASCII.GetString(Dt, 0, ReadLenght);
+         
+
+                Dt = new byte[1024];
+                Obj.BeginReceive(Dt, 0, Dt.Length, SocketFlags.None, new AsyncCallback(CallbackReceiveDone), Obj);//繼續讀下一筆資料
+            
+            }
+            catch (System.Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                RemoveMeEvent(this);
+            }
+
+        }
+
+        public void Sned(string ComData)
+        {
+            byte[] pzComData = new byte[ComData.Length];
+            byte[] lrc = new byte[1];
+
+            pzComData = System.Text.Encoding.ASCII.GetBytes(ComData);
+            lrc[0] = 0x0D;
+
+            byte[] data = new byte[ComData.Length + 1];
+            for (int i = 0; i < data.Length - 1; i++)
+            {
+                data[i] = pzComData[i];
+            }
+
+            data[data.Length - 1] = lrc[0];
+
+            try
+            {
+                byte[] bytes = new byte[ComData.Length];
+                bytes = System.Text.Encoding.ASCII.GetBytes(ComData);
+                Obj.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(this.Callback), Obj);
+            }
+            catch
+            {
+                ConnectCorrect = false;
+            }
+
+        }
+        //簽收資料用的BACK FUNCTION,同時也是 BeginSend 的參數之一
+
+        private void Callback(IAsyncResult ar)
+        {
+            try
+            {
+                Socket s = (Socket)ar.AsyncState;
+                s.EndSend(ar);
+            }
+            catch (Exception Ex)
+            {
+                Console.Write(Ex.Message);
+            }
+        }
+
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace ConnectOBJ
+{
+    public struct UserCommand
+    {
+    public string Command;
+    public bool HaveReceive;
+    }
+}

@@ -1,0 +1,5 @@
+namespace ConnectOBJ
+{
+    public delegate void ConnectEvent();
+    public delegate void DisConnectEvent();
+}

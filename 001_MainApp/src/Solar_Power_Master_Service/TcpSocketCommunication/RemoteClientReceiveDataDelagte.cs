@@ -1,0 +1,6 @@
+using System;
+
+namespace Net
+{
+    public delegate void RemoteClientReceiveDataDelagte(RemoteClient MySocket, Byte[] Data);
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace Net
+{
+    public delegate void RemoteReceiveDataDelagte(RemoteServerOneTcpUser TcpUser, Byte[] Data);
+}

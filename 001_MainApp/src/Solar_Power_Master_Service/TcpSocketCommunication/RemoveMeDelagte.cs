@@ -1,0 +1,4 @@
+namespace Net
+{
+    public delegate void RemoveMeDelagte(SocketServerOneTcpUser TcpUser);
+}

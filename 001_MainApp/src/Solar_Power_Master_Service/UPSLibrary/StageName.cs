@@ -1,0 +1,4 @@
+namespace UPSConsoleApplication
+{
+    public enum StageName : int { TestCon,SendByte, ReceiveByte, ControlCommand,CheckCommand }
+}

@@ -1,0 +1,395 @@
+using System;
+using System.Data.OleDb;
+using System.Drawing;
+using System.ServiceProcess;
+using System.Windows.Forms;
+using MaterialSkin.Controls;
+using MaterialSkin;
+using Resources2;
+
+namespace UserInterface
+{
+    public partial class Form1 : Form
+    {
+        private void LoadLanguageLayout()
+        {
+            float x = this.CreateGraphics().DpiX;
+            float scale = Convert.ToSingle(x / 96);
+            if (LanIndex == 11)
+            {
+                mainTabControl.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
+                SecondTab.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
+
+                HeaderLabel.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
+                HeaderLabel.Width = Convert.ToInt16(210 * scale);
+
+                BonusLabel.Location = new Point(Convert.ToInt16(220 * scale), Convert.ToInt16(116 * scale));
+                OptionLabel2.Location = new Point(Convert.ToInt16(310 * scale), Convert.ToInt16(122 * scale));
+
+                label25.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
+                label25.Width = Convert.ToInt16(180 * scale);
+                CaptionLabel.Location = new Point(Convert.ToInt16(190 * scale), Convert.ToInt16(78 * scale));
+                OptionLabel1.Location = new Point(Convert.ToInt16(280 * scale), Convert.ToInt16(84 * scale));
+
+                SummaryLabel.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
+                CountLabel.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
+
+                TotalLabel.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
+                TotalLabel.Width = Convert.ToInt16(190 * scale);
+                TotalLabel.Location = new Point(Convert.ToInt16(383 * scale), Convert.ToInt16(253 * scale));
+
+                DetailLabelB.Location = new Point(Convert.ToInt16(383 * scale), Convert.ToInt16(282 * scale));
+                OptionLabel6.Location = new Point(Convert.ToInt16(480 * scale), Convert.ToInt16(288 * scale));
+
+                ResultLabel.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
+
+                OptionLabel1.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
+                OptionLabel2.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
+                OptionLabel3.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
+                OptionLabel4.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
+                OptionLabel5.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
+                OptionLabel6.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
+                BannerLabel.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
+
+                FirstTab.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
+
+                OptionsGroup.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
+
+                NameLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                StatusLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                DateLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                CodeLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                ValueLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                ValueLabel.Height = Convert.ToInt16(40 * scale);
+                ValueLabel.Location = new Point(Convert.ToInt16(6 * scale), Convert.ToInt16(210 * scale));
+
+                UnitLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                ChoiceLabel2.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                ChoiceLabel1.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                HintTextLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                FooterTextLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+
+                NoteLabel.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
+                FaultLabel.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
+                AlarmLabel.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
+                LevelLabel.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
+                RangeLabel.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
+                GradeLabel.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
+
+                DetailsGroup.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                CommentLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                FooterLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                SubtitleLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                HintLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                ResultsGroup.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                ChoiceLabel4.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                ChoiceLabel3.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                ChoiceLabel5.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+
+                controlToolStripMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                MenuItem1.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                MenuItem9.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                AccountActivityMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                ConnectionMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                MenuItem4.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                EmailMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                DataLogMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                EventLogMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                MenuItem8.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                AboutMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                ChangePasswordMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                MenuItem14.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                SecondMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                FirstMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                ItemListView.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+            }
+            else
+            {
+                SecondTab.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
+
+                HeaderLabel.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
+
+                label25.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
+                if (LanIndex == 7 || LanIndex == 15)
+                {
+                    label25.Width = Convert.ToInt16(180 * scale);
+                    CaptionLabel.Location = new Point(Convert.ToInt16(190 * scale), Convert.ToInt16(78 * scale));
+                    OptionLabel1.Location = new Point(Convert.ToInt16(280 * scale), Convert.ToInt16(84 * scale));
+                }
+                else if (LanIndex == 9)
+                {
+                    label25.Width = Convert.ToInt16(205 * scale);
+                    CaptionLabel.Location = new Point(Convert.ToInt16(215 * scale), Convert.ToInt16(78 * scale));
+                    OptionLabel1.Location = new Point(Convert.ToInt16(305 * scale), Convert.ToInt16(84 * scale));
+                }
+                else if (LanIndex == 10)
+                {
+                    label25.Width = Convert.ToInt16(210 * scale);
+                    CaptionLabel.Location = new Point(Convert.ToInt16(220 * scale), Convert.ToInt16(78 * scale));
+                    OptionLabel1.Location = new Point(Convert.ToInt16(310 * scale), Convert.ToInt16(84 * scale));
+                }
+                else
+                {
+                    label25.Width = Convert.ToInt16(154 * scale);
+                    CaptionLabel.Location = new Point(Convert.ToInt16(166 * scale), Convert.ToInt16(78 * scale));
+                    OptionLabel1.Location = new Point(Convert.ToInt16(261 * scale), Convert.ToInt16(84 * scale));
+                }
+                if (LanIndex == 15)
+                {
+                    HeaderLabel.Width = Convert.ToInt16(180 * scale);
+                    BonusLabel.Location = new Point(Convert.ToInt16(190 * scale), Convert.ToInt16(116 * scale));
+                    OptionLabel2.Location = new Point(Convert.ToInt16(280 * scale), Convert.ToInt16(122 * scale));
+                }
+                else if (LanIndex == 9)
+                {
+                    HeaderLabel.Width = Convert.ToInt16(205 * scale);
+                    BonusLabel.Location = new Point(Convert.ToInt16(215 * scale), Convert.ToInt16(116 * scale));
+                    OptionLabel2.Location = new Point(Convert.ToInt16(305 * scale), Convert.ToInt16(122 * scale));
+                }
+                else if (LanIndex == 10)
+                {
+                    HeaderLabel.Width = Convert.ToInt16(195 * scale);
+                    BonusLabel.Location = new Point(Convert.ToInt16(210 * scale), Convert.ToInt16(116 * scale));
+                    OptionLabel2.Location = new Point(Convert.ToInt16(300 * scale), Convert.ToInt16(122 * scale));
+                }
+                else
+                {
+                    HeaderLabel.Width = Convert.ToInt16(154 * scale);
+                    BonusLabel.Location = new Point(Convert.ToInt16(166 * scale), Convert.ToInt16(116 * scale));
+                    OptionLabel2.Location = new Point(Convert.ToInt16(261 * scale), Convert.ToInt16(122 * scale));
+                }
+                SummaryLabel.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
+                CountLabel.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
+
+                TotalLabel.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
+                TotalLabel.Width = Convert.ToInt16(160 * scale);
+                TotalLabel.Location = new Point(Convert.ToInt16(418 * scale), Convert.ToInt16(253 * scale));
+                DetailLabelB.Location = new Point(Convert.ToInt16(420 * scale), Convert.ToInt16(282 * scale));
+                OptionLabel6.Location = new Point(Convert.ToInt16(517 * scale), Convert.ToInt16(288 * scale));
+
+                ResultLabel.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
+
+                OptionLabel1.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
+                OptionLabel2.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
+                OptionLabel3.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
+                OptionLabel4.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
+                OptionLabel5.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
+                OptionLabel6.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
+                BannerLabel.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
+
+                FirstTab.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
+
+                NameLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                StatusLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                DateLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                CodeLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                ValueLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                ValueLabel.Height = Convert.ToInt16(23 * scale);
+                ValueLabel.Location = new Point(Convert.ToInt16(6 * scale), Convert.ToInt16(215 * scale));
+
+                UnitLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                ChoiceLabel2.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                ChoiceLabel1.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                HintTextLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                FooterTextLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+
+                if (LanIndex == 12)
+                {
+                    mainTabControl.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    OptionsGroup.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    NoteLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    FaultLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    AlarmLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    LevelLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    RangeLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    GradeLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+
+                    DetailsGroup.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    CommentLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    FooterLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    SubtitleLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    HintLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    ResultsGroup.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    ChoiceLabel4.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    ChoiceLabel3.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    ChoiceLabel5.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+
+                    controlToolStripMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    MenuItem1.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    MenuItem9.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    AccountActivityMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    ConnectionMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    MenuItem4.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    EmailMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    DataLogMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    EventLogMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    MenuItem8.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    AboutMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    ChangePasswordMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    SecondMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    FirstMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                }
+                else
+                {
+                    mainTabControl.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
+                    OptionsGroup.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
+                    NoteLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
+                    FaultLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
+                    AlarmLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
+                    LevelLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
+                    RangeLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
+                    GradeLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
+
+                    DetailsGroup.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    CommentLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    FooterLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    SubtitleLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    HintLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    ResultsGroup.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    ChoiceLabel4.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    ChoiceLabel3.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    ChoiceLabel5.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+
+                    controlToolStripMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    MenuItem1.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    MenuItem9.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    AccountActivityMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    ConnectionMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    MenuItem4.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    EmailMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    DataLogMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    EventLogMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    MenuItem8.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    AboutMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    ChangePasswordMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    MenuItem14.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    SecondMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    FirstMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                }
+                ItemListView.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+            }
+            SecondTab.Text = words[47];
+            OptionsGroup.Text = words[64];
+            HeaderLabel.Text = words[49] + LazyStringTable.LabelSuffix();
+            label25.Text = words[51] + LazyStringTable.LabelSuffix();
+            SummaryLabel.Text = words[52] + LazyStringTable.LabelSuffix();
+            CountLabel.Text = words[53] + LazyStringTable.LabelSuffix();
+            TotalLabel.Text = words[50] + LazyStringTable.LabelSuffix();
+            ResultLabel.Text = words[54] + LazyStringTable.LabelSuffix();
+            FirstTab.Text = words[48];
+            NameLabel.Text = words[49] + LazyStringTable.StatSuffixA();
+            StatusLabel.Text = words[50] + LazyStringTable.StatSuffixA();
+            DateLabel.Text = words[51] + LazyStringTable.StatSuffixB();
+            CodeLabel.Text = words[52];
+            ValueLabel.Text = words[53] + LazyStringTable.StatSuffixC();
+            UnitLabel.Text = words[54] + LazyStringTable.StatSuffixC();
+            DetailsGroup.Text = words[55];
+            CommentLabel.Text = words[56] + LazyStringTable.LabelSuffix();
+            FooterLabel.Text = words[57] + LazyStringTable.LabelSuffix();
+            SubtitleLabel.Text = words[58] + LazyStringTable.LabelSuffix();
+            HintLabel.Text = words[59] + LazyStringTable.LabelSuffix();
+            ResultsGroup.Text = words[60];
+            ChoiceLabel4.Text = words[61];
+            ChoiceLabel3.Text = words[62];
+            ChoiceLabel5.Text = words[63];
+            LoginMenuItem.Text = words[303];
+            HideMenuItem.Text = words[304];
+            controlToolStripMenuItem.Text = words[34];
+            MenuItem1.Text = words[35];
+            MenuItem9.Text = words[41];
+            AccountActivityMenuItem.Text = words[44];
+            ConnectionMenuItem.Text = words[45];
+            MenuItem14.Text = words[46];
+            MenuItem4.Text = words[36];
+            EmailMenuItem.Text = words[37];
+            DataLogMenuItem.Text = words[38];
+            EventLogMenuItem.Text = words[39];
+            MenuItem8.Text = words[40];
+            AboutMenuItem.Text = words[42];
+            ChangePasswordMenuItem.Text = words[43];
+            SecondMenuItem.Text = words[25];
+            FirstMenuItem.Text = words[24];
+            MachineNameLabel.Text = MachineName[0];
+            NoteLabel.Text = words[68];
+            NetClient.RealTimeStatus[0, 0] = LazyStringTable.InitialStatus();
+            SlotPicture1.Load(Application.StartupPath + LazyStringTable.SlotImagePath1());
+            SlotPicture1.SizeMode = PictureBoxSizeMode.StretchImage;
+
+            SlotPicture2.Load(Application.StartupPath + LazyStringTable.SlotImagePath2());
+            SlotPicture2.SizeMode = PictureBoxSizeMode.StretchImage;
+
+            SlotPicture3.Load(Application.StartupPath + LazyStringTable.SlotImagePath3());
+            SlotPicture3.SizeMode = PictureBoxSizeMode.StretchImage;
+
+            SlotPicture4.Load(Application.StartupPath + LazyStringTable.SlotImagePath4());
+            SlotPicture4.SizeMode = PictureBoxSizeMode.StretchImage;
+
+            SlotPicture5.Load(Application.StartupPath + LazyStringTable.SlotImagePath5());
+            SlotPicture5.SizeMode = PictureBoxSizeMode.StretchImage;
+
+            SlotPicture6.Load(Application.StartupPath + LazyStringTable.SlotImagePath6());
+            SlotPicture6.SizeMode = PictureBoxSizeMode.StretchImage;
+
+            SlotPicture7.Load(Application.StartupPath + LazyStringTable.SlotImagePath7());
+            SlotPicture7.SizeMode = PictureBoxSizeMode.StretchImage;
+
+            SlotPicture8.Load(Application.StartupPath + LazyStringTable.SlotImagePath8());
+            SlotPicture8.SizeMode = PictureBoxSizeMode.StretchImage;
+
+            SlotPicture9.Load(Application.StartupPath + LazyStringTable.SlotImagePath9());
+            SlotPicture9.SizeMode = PictureBoxSizeMode.StretchImage;
+
+            SlotPicture10.Load(Application.StartupPath + LazyStringTable.SlotImagePath10());
+            SlotPicture10.SizeMode = PictureBoxSizeMode.StretchImage;
+
+            SlotPicture11.Load(Application.StartupPath + LazyStringTable.SlotImagePath10());
+            SlotPicture11.SizeMode = PictureBoxSizeMode.StretchImage;
+
+            SlotPicture12.Load(Application.StartupPath + LazyStringTable.SlotImagePath11());
+            SlotPicture12.SizeMode = PictureBoxSizeMode.StretchImage;
+
+            SlotPicture13.Load(Application.StartupPath + LazyStringTable.SlotImagePath12());
+            SlotPicture13.SizeMode = PictureBoxSizeMode.StretchImage;
+
+            Image m1 = Image.FromFile(Application.StartupPath + LazyStringTable.BackdropImagePath1());
+            BackdropBox1.BackgroundImage = m1;
+            BackdropBox1.BackgroundImageLayout = ImageLayout.Stretch;
+
+            Image m4 = Image.FromFile(Application.StartupPath + LazyStringTable.BackdropImagePath2());
+            BackdropBox2.BackgroundImage = m4;
+            BackdropBox2.BackgroundImageLayout = ImageLayout.Stretch;
+
+            Image m3 = Image.FromFile(Application.StartupPath + LazyStringTable.BackdropImagePath3());
+            BackdropBox3.BackgroundImage = m3;
+            BackdropBox3.BackgroundImageLayout = ImageLayout.Stretch;
+
+            Image m2 = Image.FromFile(Application.StartupPath + LazyStringTable.BackdropImagePath4());
+            BackdropBox4.BackgroundImage = m2;
+            BackdropBox4.BackgroundImageLayout = ImageLayout.Stretch;
+
+            Image m5 = Image.FromFile(Application.StartupPath + LazyStringTable.BackdropImagePath5());
+            BackdropBox5.BackgroundImage = m5;
+            BackdropBox5.BackgroundImageLayout = ImageLayout.Stretch;
+
+            Image m6 = Image.FromFile(Application.StartupPath + LazyStringTable.BackdropImagePath6());
+            BackdropBox6.BackgroundImage = m6;
+            BackdropBox6.BackgroundImageLayout = ImageLayout.Stretch;
+        }
+
+        protected override void DefWndProc(ref Message m)
+        {
+            switch (m.Msg)
+            {
+                case 0x000C: if ((int)m.WParam == 0 && (int)m.LParam == 0)
+                    {
+                        Show();
+                        IsSuspended = false;
+                    }
+                    return;
+                default:
+                    break;
+            }
+            base.DefWndProc(ref m);
+        }
+    }
+}
