@@ -1,6 +1,0 @@
-using System;
-
-namespace Net
-{
-    public delegate void ReceiveDataDelagte(SocketServerOneTcpUser TcpUser, Byte[] Data);
-}

@@ -1,6 +1,0 @@
-using System;
-
-namespace Net
-{
-    public delegate void RemoteReceiveDataDelagte(RemoteServerOneTcpUser TcpUser, Byte[] Data);
-}

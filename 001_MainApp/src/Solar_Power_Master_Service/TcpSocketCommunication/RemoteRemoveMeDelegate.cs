@@ -1,4 +1,0 @@
-namespace Net
-{
-    public delegate void RemoteRemoveMeDelagte(RemoteServerOneTcpUser TcpUser);
-}

@@ -1,4 +1,0 @@
-namespace Net
-{
-    public delegate void RemoveMeDelagte(SocketServerOneTcpUser TcpUser);
-}

@@ -1,0 +1,7 @@
+#!/usr/bin/env bash
+# Builds both programs and the tests into out/ and tests/*/bin, then runs every test under Mono.
+set -e
+cd "$(dirname "$0")"
+dotnet build -c Release UPSMonitor.slnx -nologo -v q
+mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
+    tests/UPS.Tests/bin/Release/net48/UPS.Tests.dll -nologo "$@"
