@@ -620,7 +620,7 @@ namespace App.Remoting
                             string content = StringTable.CachedText5();
                             if ((object)Net.SocketServerOneTcpUser.Getsb != null && Net.SocketServerOneTcpUser.Getsb != StringTable.CachedText5())
                             {
-                                if (Net.SocketServerOneTcpUser.Getsb.Length > 8)
+                                if (Net.SocketServerOneTcpUser.Getsb.Length > 9)
                                 {
                                     if (Net.SocketServerOneTcpUser.Getsb.Substring(0, 8) == StringTable.CachedText42())
                                     {
@@ -652,9 +652,8 @@ namespace App.Remoting
                                     }
                                     else
                                         content = StringTable.CachedText5();
-
-                                    Net.SocketServerOneTcpUser.Getsb = null;
                                 }
+                                Net.SocketServerOneTcpUser.Getsb = null;
                             }
                             else
                             {
@@ -899,7 +898,7 @@ namespace App.Remoting
                                     for (int i = 0; i < 39; i++)
                                     {
                                         if (received[i] == 0)
-                                            received[i] = 20;
+                                            received[i] = 32;
                                         frame39[i] = received[i];
                                     }
 
@@ -1235,7 +1234,7 @@ namespace App.Remoting
                                     for (int i = 0; i < received.Length - 1; i++)
                                     {
                                         if (received[i] == 0)
-                                            received[i] = 20;
+                                            received[i] = 32;
                                         frame39[i] = received[i];
                                     }
 
@@ -1253,7 +1252,7 @@ namespace App.Remoting
                                 }
                                 else if (received.Length == 22 && received[0] == 35 && received[6] == 32 && received[21] == 13)
                                 {
-                                    for (int i = 0; i < received.Length - 2; i++)
+                                    for (int i = 0; i < received.Length - 1; i++)
                                         frame22[i] = received[i];
 
                                     string capacityText = FormatCapacity(Encoding.ASCII.GetString(frame22));
