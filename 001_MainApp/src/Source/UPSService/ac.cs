@@ -1069,7 +1069,7 @@ namespace App.Remoting
                                         if (lastStatus[1] == 49)
                                         {
                                             StartBatteryLowCountdown(true);
-                                            ScheduleUpsOffMulti(1, ups);
+                                            ScheduleUpsOffMulti(3, ups);
                                             SendConfiguredNotifications(17, 33, upsName);
                                         }
 
@@ -1168,7 +1168,7 @@ namespace App.Remoting
                                             Channel1.AddEventToBank(upsEventSource, 2);
                                             MarkEventForFlush();
                                             StartBatteryLowCountdown(true);
-                                            ScheduleUpsOffMulti(1, ups);
+                                            ScheduleUpsOffMulti(3, ups);
                                         }
 
                                         CheckLowCapacity(true, true, false);
@@ -2696,6 +2696,7 @@ namespace App.Remoting
 
             EnqueueCommand(request);
             upsOffSent = false;
+            upsOffSentMulti = false;
         }
 
         private void EnqueueCommand(string request)
@@ -2723,7 +2724,7 @@ namespace App.Remoting
                 lines[52] = StringTable.CachedText21();
             else
                 lines[52] = StringTable.CachedText20();
-
+            File.WriteAllLines(basePath + StringTable.CachedText3(), Encryption.AES.EncryptStringArray(lines));
             return true;
         }
 
@@ -2737,6 +2738,7 @@ namespace App.Remoting
             if (hibernateOnShutdown)
             {
                 SetSuspendState(true, true, true);
+                shutdownStarted = false;
             }
             else if (Convert.ToInt32(config[48]) != 1)
             {
@@ -2812,7 +2814,7 @@ namespace App.Remoting
         private void CheckSchedules()
         {
             int count = 0;
-            for (int row = 0; row < 30; row++)
+            for (int row = 0; row < 100; row++)
             {
                 if ((object)schedules[row, 0] == null)
                 {
@@ -2861,7 +2863,7 @@ namespace App.Remoting
                     if (due.Date <= now.Date)
                     {
                         string[] days = schedules[row, 5].Split(new char[] { ',' });
-                        if (days[0] == now.DayOfWeek.ToString() && sameTime)
+                        if (Array.IndexOf(days, now.DayOfWeek.ToString()) >= 0 && sameTime)
                             ApplySchedule(row);
                     }
                 }
