@@ -1,0 +1,1500 @@
+namespace UserInterface
+{
+    partial class Form1
+    {
+        #region Windows Form 設計工具產生的程式碼
+
+        /// <summary>
+        /// 此為設計工具支援所需的方法 - 請勿使用程式碼編輯器修改
+        /// 這個方法的內容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
+            this.controlToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
+            this.AccountActivityMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ConnectionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItem14 = new System.Windows.Forms.ToolStripMenuItem();
+            this.accountMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.EmailMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.DataLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.EventLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.AboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ChangePasswordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.LoginMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.HideMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.startMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stopMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.languageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.optionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.communicationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.emailMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.smsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.outletMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.logMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.oscillographMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.FirstMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.SecondMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.controlSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
+            this.trayMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.refreshTimer = new System.Windows.Forms.Timer(this.components);
+            this.FlashTimerA = new System.Windows.Forms.Timer(this.components);
+            this.FlashTimerB = new System.Windows.Forms.Timer(this.components);
+            this.FlashTimerC = new System.Windows.Forms.Timer(this.components);
+            this.FlashTimerD = new System.Windows.Forms.Timer(this.components);
+            this.BlinkTimerE = new System.Windows.Forms.Timer(this.components);
+            this.BlinkTimerF = new System.Windows.Forms.Timer(this.components);
+            this.SignalTimer = new System.Windows.Forms.Timer(this.components);
+            this.BlinkTimerG = new System.Windows.Forms.Timer(this.components);
+            this.PulseTimer = new System.Windows.Forms.Timer(this.components);
+            this.ScanTimerA = new System.Windows.Forms.Timer(this.components);
+            this.ScanTimerB = new System.Windows.Forms.Timer(this.components);
+            this.ScanTimerC = new System.Windows.Forms.Timer(this.components);
+            this.ScanTimerD = new System.Windows.Forms.Timer(this.components);
+            this.ScanTimerE = new System.Windows.Forms.Timer(this.components);
+            this.ItemListView = new System.Windows.Forms.ListView();
+            this.contentPanel = new System.Windows.Forms.Panel();
+            this.MachineNameLabel = new System.Windows.Forms.Label();
+            this.mainTabControl = new System.Windows.Forms.TabControl();
+            this.DetailsGroup = new System.Windows.Forms.GroupBox();
+            this.ResultsGroup = new System.Windows.Forms.GroupBox();
+            this.FirstTab = new System.Windows.Forms.TabPage();
+            this.SecondTab = new System.Windows.Forms.TabPage();
+            this.NameLabel = new System.Windows.Forms.Label();
+            this.BackdropBox1 = new System.Windows.Forms.PictureBox();
+            this.ModelBox = new System.Windows.Forms.TextBox();
+            this.StatusLabel = new System.Windows.Forms.Label();
+            this.BackdropBox2 = new System.Windows.Forms.PictureBox();
+            this.CapacityBox = new System.Windows.Forms.TextBox();
+            this.DateLabel = new System.Windows.Forms.Label();
+            this.BackdropBox3 = new System.Windows.Forms.PictureBox();
+            this.TimeBox = new System.Windows.Forms.TextBox();
+            this.ValueLabel = new System.Windows.Forms.Label();
+            this.BackdropBox5 = new System.Windows.Forms.PictureBox();
+            this.BatteryStateBox = new System.Windows.Forms.TextBox();
+            this.HintTextLabel = new System.Windows.Forms.Label();
+            this.UnitLabel = new System.Windows.Forms.Label();
+            this.BackdropBox6 = new System.Windows.Forms.PictureBox();
+            this.VoltageBox = new System.Windows.Forms.TextBox();
+            this.FooterTextLabel = new System.Windows.Forms.Label();
+            this.CodeLabel = new System.Windows.Forms.Label();
+            this.BackdropBox4 = new System.Windows.Forms.PictureBox();
+            this.BatteryRateBox = new System.Windows.Forms.TextBox();
+            this.ChoiceLabel1 = new System.Windows.Forms.Label();
+            this.RateTextBox = new System.Windows.Forms.TextBox();
+            this.ChoiceLabel2 = new System.Windows.Forms.Label();
+            this.OptionsGroup = new System.Windows.Forms.GroupBox();
+            this.StatusIcon = new System.Windows.Forms.PictureBox();
+            this.NoteLabel = new System.Windows.Forms.Label();
+            this.SignalIcon = new System.Windows.Forms.PictureBox();
+            this.FaultLabel = new System.Windows.Forms.Label();
+            this.AlarmIcon = new System.Windows.Forms.PictureBox();
+            this.AlarmLabel = new System.Windows.Forms.Label();
+            this.WarningIcon = new System.Windows.Forms.PictureBox();
+            this.LevelLabel = new System.Windows.Forms.Label();
+            this.SlotPicture13 = new System.Windows.Forms.PictureBox();
+            this.GradeLabel = new System.Windows.Forms.Label();
+            this.IndicatorIconA = new System.Windows.Forms.PictureBox();
+            this.CodeLabel2 = new System.Windows.Forms.Label();
+            this.IndicatorIconB = new System.Windows.Forms.PictureBox();
+            this.NoteLabel2 = new System.Windows.Forms.Label();
+            this.indicator5Picture = new System.Windows.Forms.PictureBox();
+            this.RangeLabel = new System.Windows.Forms.Label();
+            this.label25 = new System.Windows.Forms.Label();
+            this.CaptionLabel = new System.Windows.Forms.Label();
+            this.OptionLabel1 = new System.Windows.Forms.Label();
+            this.HeaderLabel = new System.Windows.Forms.Label();
+            this.BonusLabel = new System.Windows.Forms.Label();
+            this.OptionLabel2 = new System.Windows.Forms.Label();
+            this.SummaryLabel = new System.Windows.Forms.Label();
+            this.DetailLabelD = new System.Windows.Forms.Label();
+            this.OptionLabel3 = new System.Windows.Forms.Label();
+            this.DetailLabelG = new System.Windows.Forms.Label();
+            this.BannerLabel = new System.Windows.Forms.Label();
+            this.CountLabel = new System.Windows.Forms.Label();
+            this.DetailLabelA = new System.Windows.Forms.Label();
+            this.OptionLabel4 = new System.Windows.Forms.Label();
+            this.TotalLabel = new System.Windows.Forms.Label();
+            this.DetailLabelB = new System.Windows.Forms.Label();
+            this.OptionLabel6 = new System.Windows.Forms.Label();
+            this.ResultLabel = new System.Windows.Forms.Label();
+            this.DetailLabelF = new System.Windows.Forms.Label();
+            this.OptionLabel5 = new System.Windows.Forms.Label();
+            this.SlotPicture6 = new System.Windows.Forms.PictureBox();
+            this.SlotPicture1 = new System.Windows.Forms.PictureBox();
+            this.SlotPicture4 = new System.Windows.Forms.PictureBox();
+            this.SlotPicture2 = new System.Windows.Forms.PictureBox();
+            this.SlotPicture3 = new System.Windows.Forms.PictureBox();
+            this.SlotPicture7 = new System.Windows.Forms.PictureBox();
+            this.SlotPicture9 = new System.Windows.Forms.PictureBox();
+            this.SlotPicture8 = new System.Windows.Forms.PictureBox();
+            this.SlotPicture5 = new System.Windows.Forms.PictureBox();
+            this.SlotPicture10 = new System.Windows.Forms.PictureBox();
+            this.SlotPicture11 = new System.Windows.Forms.PictureBox();
+            this.SlotPicture12 = new System.Windows.Forms.PictureBox();
+            this.channelLabel = new System.Windows.Forms.Label();
+            this.channelNoLabel = new System.Windows.Forms.Label();
+            this.channelStateLabel = new System.Windows.Forms.Label();
+            this.channelTypeLabel = new System.Windows.Forms.Label();
+            this.CommentLabel = new System.Windows.Forms.Label();
+            this.DetailBoxD = new System.Windows.Forms.TextBox();
+            this.FooterLabel = new System.Windows.Forms.Label();
+            this.DetailBoxC = new System.Windows.Forms.TextBox();
+            this.SubtitleLabel = new System.Windows.Forms.Label();
+            this.DetailBoxB = new System.Windows.Forms.TextBox();
+            this.HintLabel = new System.Windows.Forms.Label();
+            this.DetailBoxA = new System.Windows.Forms.TextBox();
+            this.ChoiceLabel4 = new System.Windows.Forms.Label();
+            this.SummaryBoxB = new System.Windows.Forms.TextBox();
+            this.ChoiceLabel3 = new System.Windows.Forms.Label();
+            this.SummaryBoxC = new System.Windows.Forms.TextBox();
+            this.ChoiceLabel5 = new System.Windows.Forms.Label();
+            this.SummaryBoxA = new System.Windows.Forms.TextBox();
+            this.mainMenuStrip.SuspendLayout();
+            this.trayMenu.SuspendLayout();
+            this.contentPanel.SuspendLayout();
+            this.mainTabControl.SuspendLayout();
+            this.FirstTab.SuspendLayout();
+            this.SecondTab.SuspendLayout();
+            this.OptionsGroup.SuspendLayout();
+            this.DetailsGroup.SuspendLayout();
+            this.ResultsGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.StatusIcon)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SignalIcon)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AlarmIcon)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.WarningIcon)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IndicatorIconA)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IndicatorIconB)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.indicator5Picture)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture12)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // mainMenuStrip
+            // 
+            this.mainMenuStrip.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.mainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.controlToolStripMenuItem,
+            this.MenuItem1,
+            this.MenuItem9,
+            this.AccountActivityMenuItem,
+            this.ConnectionMenuItem,
+            this.MenuItem14,
+            this.accountMenuItem});
+            this.mainMenuStrip.Location = new System.Drawing.Point(0, 0);
+            this.mainMenuStrip.Name = "mainMenuStrip";
+            this.mainMenuStrip.Size = new System.Drawing.Size(850, 24);
+            this.mainMenuStrip.TabIndex = 0;
+            // 
+            // controlToolStripMenuItem
+            // 
+            this.controlToolStripMenuItem.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+            this.controlToolStripMenuItem.Name = "controlToolStripMenuItem";
+            this.controlToolStripMenuItem.Size = new System.Drawing.Size(100, 20);
+            this.controlToolStripMenuItem.Click += new System.EventHandler(this.OnControlMenuClick);
+            this.controlToolStripMenuItem.MouseEnter += new System.EventHandler(this.OnControlMenuEnter);
+            this.controlToolStripMenuItem.MouseLeave += new System.EventHandler(this.OnControlMenuLeave);
+            // 
+            // MenuItem1
+            // 
+            this.MenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MenuItem4,
+            this.EmailMenuItem,
+            this.DataLogMenuItem,
+            this.EventLogMenuItem,
+            this.MenuItem8});
+            this.MenuItem1.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+            this.MenuItem1.Name = "MenuItem1";
+            this.MenuItem1.Size = new System.Drawing.Size(100, 20);
+            this.MenuItem1.MouseEnter += new System.EventHandler(this.OnOperationMenuEnter);
+            this.MenuItem1.MouseLeave += new System.EventHandler(this.OnOperationMenuLeave);
+            // 
+            // MenuItem9
+            // 
+            this.MenuItem9.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.AboutMenuItem,
+            this.ChangePasswordMenuItem});
+            this.MenuItem9.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+            this.MenuItem9.Name = "MenuItem9";
+            this.MenuItem9.Size = new System.Drawing.Size(100, 20);
+            this.MenuItem9.MouseEnter += new System.EventHandler(this.OnMaintenanceMenuEnter);
+            this.MenuItem9.MouseLeave += new System.EventHandler(this.OnMaintenanceMenuLeave);
+            // 
+            // AccountActivityMenuItem
+            // 
+            this.AccountActivityMenuItem.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+            this.AccountActivityMenuItem.Name = "AccountActivityMenuItem";
+            this.AccountActivityMenuItem.Size = new System.Drawing.Size(100, 20);
+            this.AccountActivityMenuItem.Click += new System.EventHandler(this.OpenTaskQueue);
+            this.AccountActivityMenuItem.MouseEnter += new System.EventHandler(this.OnReportMenuEnter);
+            this.AccountActivityMenuItem.MouseLeave += new System.EventHandler(this.OnReportMenuLeave);
+            // 
+            // ConnectionMenuItem
+            // 
+            this.ConnectionMenuItem.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+            this.ConnectionMenuItem.Name = "ConnectionMenuItem";
+            this.ConnectionMenuItem.Size = new System.Drawing.Size(100, 20);
+            this.ConnectionMenuItem.Click += new System.EventHandler(this.OpenOscillograph);
+            this.ConnectionMenuItem.MouseEnter += new System.EventHandler(this.OnSettingsMenuEnter);
+            this.ConnectionMenuItem.MouseLeave += new System.EventHandler(this.OnSettingsMenuLeave);
+            // 
+            // MenuItem14
+            // 
+            this.MenuItem14.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+            this.MenuItem14.Name = "MenuItem14";
+            this.MenuItem14.Size = new System.Drawing.Size(100, 20);
+            this.MenuItem14.Click += new System.EventHandler(this.OpenAbout);
+            this.MenuItem14.MouseEnter += new System.EventHandler(this.OnHelpMenuEnter);
+            this.MenuItem14.MouseLeave += new System.EventHandler(this.OnHelpMenuLeave);
+            // 
+            // accountMenuItem
+            // 
+            this.accountMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.LoginMenuItem,
+            this.HideMenuItem,
+            this.exportMenuItem,
+            this.importMenuItem});
+            this.accountMenuItem.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+            this.accountMenuItem.Name = "accountMenuItem";
+            this.accountMenuItem.Size = new System.Drawing.Size(100, 20);
+            this.accountMenuItem.MouseEnter += new System.EventHandler(this.OnAccountMenuEnter);
+            this.accountMenuItem.MouseLeave += new System.EventHandler(this.OnAccountMenuLeave);
+            this.accountMenuItem.DropDownOpened += new System.EventHandler(this.OnAccountMenuEnterPlain);
+            this.accountMenuItem.DropDownClosed += new System.EventHandler(this.OnAccountMenuLeaveAdmin);
+            this.accountMenuItem.DropDown.MouseEnter += new System.EventHandler(this.OnAccountMenuEnterAlt);
+            this.accountMenuItem.DropDown.MouseLeave += new System.EventHandler(this.OnAccountMenuLeaveHide);
+            // 
+            // MenuItem4
+            // 
+            this.MenuItem4.Name = "MenuItem4";
+            this.MenuItem4.Size = new System.Drawing.Size(180, 22);
+            this.MenuItem4.Click += new System.EventHandler(this.OnGeneralSettingClick);
+            // 
+            // EmailMenuItem
+            // 
+            this.EmailMenuItem.Name = "EmailMenuItem";
+            this.EmailMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.EmailMenuItem.Click += new System.EventHandler(this.OpenSmsSettings);
+            // 
+            // DataLogMenuItem
+            // 
+            this.DataLogMenuItem.Name = "DataLogMenuItem";
+            this.DataLogMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.DataLogMenuItem.Click += new System.EventHandler(this.OpenEmailSettings);
+            // 
+            // EventLogMenuItem
+            // 
+            this.EventLogMenuItem.Name = "EventLogMenuItem";
+            this.EventLogMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.EventLogMenuItem.Click += new System.EventHandler(this.OpenOutletSettings);
+            // 
+            // MenuItem8
+            // 
+            this.MenuItem8.Name = "MenuItem8";
+            this.MenuItem8.Size = new System.Drawing.Size(180, 22);
+            this.MenuItem8.Click += new System.EventHandler(this.OpenConnectionForm);
+            // 
+            // AboutMenuItem
+            // 
+            this.AboutMenuItem.Name = "AboutMenuItem";
+            this.AboutMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.AboutMenuItem.Click += new System.EventHandler(this.OpenDataLog);
+            // 
+            // ChangePasswordMenuItem
+            // 
+            this.ChangePasswordMenuItem.Name = "ChangePasswordMenuItem";
+            this.ChangePasswordMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.ChangePasswordMenuItem.Click += new System.EventHandler(this.OpenEventLog);
+            // 
+            // LoginMenuItem
+            // 
+            this.LoginMenuItem.Name = "LoginMenuItem";
+            this.LoginMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.LoginMenuItem.Click += new System.EventHandler(this.ToggleLoginLogout);
+            // 
+            // HideMenuItem
+            // 
+            this.HideMenuItem.Name = "HideMenuItem";
+            this.HideMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.HideMenuItem.Click += new System.EventHandler(this.HideIfNotPermitted);
+            // 
+            // exportMenuItem
+            // 
+            this.exportMenuItem.Name = "exportMenuItem";
+            this.exportMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.exportMenuItem.Click += new System.EventHandler(this.BackupConfigFile);
+            // 
+            // importMenuItem
+            // 
+            this.importMenuItem.Name = "importMenuItem";
+            this.importMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.importMenuItem.Click += new System.EventHandler(this.ImportGeneralSettings);
+            // 
+            // startMenuItem
+            // 
+            this.startMenuItem.Name = "startMenuItem";
+            // 
+            // stopMenuItem
+            // 
+            this.stopMenuItem.Name = "stopMenuItem";
+            // 
+            // languageMenuItem
+            // 
+            this.languageMenuItem.Name = "languageMenuItem";
+            // 
+            // optionMenuItem
+            // 
+            this.optionMenuItem.Name = "optionMenuItem";
+            // 
+            // communicationMenuItem
+            // 
+            this.communicationMenuItem.Name = "communicationMenuItem";
+            // 
+            // emailMenuItem
+            // 
+            this.emailMenuItem.Name = "emailMenuItem";
+            // 
+            // smsMenuItem
+            // 
+            this.smsMenuItem.Name = "smsMenuItem";
+            // 
+            // outletMenuItem
+            // 
+            this.outletMenuItem.Name = "outletMenuItem";
+            // 
+            // logMenuItem
+            // 
+            this.logMenuItem.Name = "logMenuItem";
+            // 
+            // oscillographMenuItem
+            // 
+            this.oscillographMenuItem.Name = "oscillographMenuItem";
+            // 
+            // aboutMenuItem
+            // 
+            this.aboutMenuItem.Name = "aboutMenuItem";
+            // 
+            // helpMenuItem
+            // 
+            this.helpMenuItem.Name = "helpMenuItem";
+            // 
+            // exitMenuItem
+            // 
+            this.exitMenuItem.Name = "exitMenuItem";
+            // 
+            // FirstMenuItem
+            // 
+            this.FirstMenuItem.Name = "FirstMenuItem";
+            this.FirstMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.FirstMenuItem.Click += new System.EventHandler(this.RestoreWindow);
+            // 
+            // SecondMenuItem
+            // 
+            this.SecondMenuItem.Name = "SecondMenuItem";
+            this.SecondMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.SecondMenuItem.Click += new System.EventHandler(this.ShutdownSequence);
+            // 
+            // controlSeparator
+            // 
+            this.controlSeparator.Name = "controlSeparator";
+            this.controlSeparator.Size = new System.Drawing.Size(177, 6);
+            // 
+            // trayIcon
+            // 
+            this.trayIcon.Visible = true;
+            this.trayIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.RestoreFromTrayClick);
+            // 
+            // trayMenu
+            // 
+            this.trayMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.FirstMenuItem,
+            this.controlSeparator,
+            this.SecondMenuItem});
+            this.trayMenu.Name = "trayMenu";
+            this.trayMenu.Size = new System.Drawing.Size(181, 54);
+            // 
+            // refreshTimer
+            // 
+            this.refreshTimer.Enabled = true;
+            this.refreshTimer.Interval = 1000;
+            this.refreshTimer.Tick += new System.EventHandler(this.RefreshMonitorDisplay);
+            // 
+            // FlashTimerA
+            // 
+            this.FlashTimerA.Interval = 500;
+            this.FlashTimerA.Tick += new System.EventHandler(this.OnSignalATick);
+            // 
+            // FlashTimerB
+            // 
+            this.FlashTimerB.Interval = 500;
+            this.FlashTimerB.Tick += new System.EventHandler(this.OnSignalBTick);
+            // 
+            // FlashTimerC
+            // 
+            this.FlashTimerC.Interval = 500;
+            this.FlashTimerC.Tick += new System.EventHandler(this.OnSignalCTick);
+            // 
+            // FlashTimerD
+            // 
+            this.FlashTimerD.Interval = 500;
+            this.FlashTimerD.Tick += new System.EventHandler(this.OnSignalETick);
+            // 
+            // BlinkTimerE
+            // 
+            this.BlinkTimerE.Interval = 500;
+            // 
+            // BlinkTimerF
+            // 
+            this.BlinkTimerF.Interval = 500;
+            this.BlinkTimerF.Tick += new System.EventHandler(this.OnSignalDTick);
+            // 
+            // SignalTimer
+            // 
+            this.SignalTimer.Interval = 500;
+            this.SignalTimer.Tick += new System.EventHandler(this.OnSignalFTick);
+            // 
+            // BlinkTimerG
+            // 
+            this.BlinkTimerG.Interval = 500;
+            this.BlinkTimerG.Tick += new System.EventHandler(this.OnSignalGTick);
+            // 
+            // PulseTimer
+            // 
+            this.PulseTimer.Interval = 500;
+            this.PulseTimer.Tick += new System.EventHandler(this.OnSignalHTick);
+            // 
+            // ScanTimerA
+            // 
+            this.ScanTimerA.Interval = 500;
+            this.ScanTimerA.Tick += new System.EventHandler(this.OnRunLampTick);
+            // 
+            // ScanTimerB
+            // 
+            this.ScanTimerB.Interval = 500;
+            this.ScanTimerB.Tick += new System.EventHandler(this.OnWarnLampTick);
+            // 
+            // ScanTimerC
+            // 
+            this.ScanTimerC.Interval = 500;
+            this.ScanTimerC.Tick += new System.EventHandler(this.OnStopLampTick);
+            // 
+            // ScanTimerD
+            // 
+            this.ScanTimerD.Interval = 500;
+            this.ScanTimerD.Tick += new System.EventHandler(this.OnFaultLampTick);
+            // 
+            // ScanTimerE
+            // 
+            this.ScanTimerE.Interval = 500;
+            this.ScanTimerE.Tick += new System.EventHandler(this.OnOkLampTick);
+            // 
+            // ItemListView
+            // 
+            this.ItemListView.FullRowSelect = true;
+            this.ItemListView.HideSelection = false;
+            this.ItemListView.MultiSelect = false;
+            this.ItemListView.UseCompatibleStateImageBehavior = false;
+            this.ItemListView.View = System.Windows.Forms.View.Details;
+            this.ItemListView.Location = new System.Drawing.Point(12, 32);
+            this.ItemListView.Name = "ItemListView";
+            this.ItemListView.Size = new System.Drawing.Size(814, 120);
+            this.ItemListView.TabIndex = 1;
+            this.ItemListView.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.OnMachineSelected);
+            // 
+            // contentPanel
+            // 
+            this.contentPanel.Controls.Add(this.ResultsGroup);
+            this.contentPanel.Controls.Add(this.DetailsGroup);
+            this.contentPanel.Controls.Add(this.mainTabControl);
+            this.contentPanel.Controls.Add(this.MachineNameLabel);
+            this.contentPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.contentPanel.Location = new System.Drawing.Point(0, 158);
+            this.contentPanel.Name = "contentPanel";
+            this.contentPanel.Size = new System.Drawing.Size(850, 602);
+            this.contentPanel.TabIndex = 2;
+            // 
+            // MachineNameLabel
+            // 
+            this.MachineNameLabel.Font = new System.Drawing.Font("PMingliU", 12F, System.Drawing.FontStyle.Bold);
+            this.MachineNameLabel.Location = new System.Drawing.Point(12, 4);
+            this.MachineNameLabel.Name = "MachineNameLabel";
+            this.MachineNameLabel.Size = new System.Drawing.Size(400, 23);
+            this.MachineNameLabel.TabIndex = 3;
+            this.MachineNameLabel.Text = "";
+            // 
+            // mainTabControl
+            // 
+            this.mainTabControl.Controls.Add(this.FirstTab);
+            this.mainTabControl.Controls.Add(this.SecondTab);
+            this.mainTabControl.Location = new System.Drawing.Point(12, 30);
+            this.mainTabControl.Name = "mainTabControl";
+            this.mainTabControl.Size = new System.Drawing.Size(580, 562);
+            this.mainTabControl.TabIndex = 4;
+            // 
+            // DetailsGroup
+            // 
+            this.DetailsGroup.Controls.Add(this.DetailBoxA);
+            this.DetailsGroup.Controls.Add(this.HintLabel);
+            this.DetailsGroup.Controls.Add(this.DetailBoxB);
+            this.DetailsGroup.Controls.Add(this.SubtitleLabel);
+            this.DetailsGroup.Controls.Add(this.DetailBoxC);
+            this.DetailsGroup.Controls.Add(this.FooterLabel);
+            this.DetailsGroup.Controls.Add(this.DetailBoxD);
+            this.DetailsGroup.Controls.Add(this.CommentLabel);
+            this.DetailsGroup.Location = new System.Drawing.Point(593, 30);
+            this.DetailsGroup.Name = "DetailsGroup";
+            this.DetailsGroup.Size = new System.Drawing.Size(240, 150);
+            this.DetailsGroup.TabIndex = 5;
+            this.DetailsGroup.TabStop = false;
+            this.DetailsGroup.Text = "";
+            // 
+            // ResultsGroup
+            // 
+            this.ResultsGroup.Controls.Add(this.SummaryBoxA);
+            this.ResultsGroup.Controls.Add(this.ChoiceLabel5);
+            this.ResultsGroup.Controls.Add(this.SummaryBoxC);
+            this.ResultsGroup.Controls.Add(this.ChoiceLabel3);
+            this.ResultsGroup.Controls.Add(this.SummaryBoxB);
+            this.ResultsGroup.Controls.Add(this.ChoiceLabel4);
+            this.ResultsGroup.Location = new System.Drawing.Point(593, 200);
+            this.ResultsGroup.Name = "ResultsGroup";
+            this.ResultsGroup.Size = new System.Drawing.Size(240, 120);
+            this.ResultsGroup.TabIndex = 6;
+            this.ResultsGroup.TabStop = false;
+            this.ResultsGroup.Text = "";
+            // 
+            // FirstTab
+            // 
+            this.FirstTab.Controls.Add(this.OptionsGroup);
+            this.FirstTab.Controls.Add(this.ChoiceLabel2);
+            this.FirstTab.Controls.Add(this.RateTextBox);
+            this.FirstTab.Controls.Add(this.ChoiceLabel1);
+            this.FirstTab.Controls.Add(this.BatteryRateBox);
+            this.FirstTab.Controls.Add(this.BackdropBox4);
+            this.FirstTab.Controls.Add(this.CodeLabel);
+            this.FirstTab.Controls.Add(this.FooterTextLabel);
+            this.FirstTab.Controls.Add(this.VoltageBox);
+            this.FirstTab.Controls.Add(this.BackdropBox6);
+            this.FirstTab.Controls.Add(this.UnitLabel);
+            this.FirstTab.Controls.Add(this.HintTextLabel);
+            this.FirstTab.Controls.Add(this.BatteryStateBox);
+            this.FirstTab.Controls.Add(this.BackdropBox5);
+            this.FirstTab.Controls.Add(this.ValueLabel);
+            this.FirstTab.Controls.Add(this.TimeBox);
+            this.FirstTab.Controls.Add(this.BackdropBox3);
+            this.FirstTab.Controls.Add(this.DateLabel);
+            this.FirstTab.Controls.Add(this.CapacityBox);
+            this.FirstTab.Controls.Add(this.BackdropBox2);
+            this.FirstTab.Controls.Add(this.StatusLabel);
+            this.FirstTab.Controls.Add(this.ModelBox);
+            this.FirstTab.Controls.Add(this.BackdropBox1);
+            this.FirstTab.Controls.Add(this.NameLabel);
+            this.FirstTab.UseVisualStyleBackColor = true;
+            this.FirstTab.Name = "FirstTab";
+            this.FirstTab.Padding = new System.Windows.Forms.Padding(3);
+            this.FirstTab.Size = new System.Drawing.Size(572, 536);
+            this.FirstTab.TabIndex = 7;
+            this.FirstTab.Text = "";
+            // 
+            // SecondTab
+            // 
+            this.SecondTab.Controls.Add(this.channelTypeLabel);
+            this.SecondTab.Controls.Add(this.channelStateLabel);
+            this.SecondTab.Controls.Add(this.channelNoLabel);
+            this.SecondTab.Controls.Add(this.channelLabel);
+            this.SecondTab.Controls.Add(this.SlotPicture12);
+            this.SecondTab.Controls.Add(this.SlotPicture11);
+            this.SecondTab.Controls.Add(this.SlotPicture10);
+            this.SecondTab.Controls.Add(this.SlotPicture5);
+            this.SecondTab.Controls.Add(this.SlotPicture8);
+            this.SecondTab.Controls.Add(this.SlotPicture9);
+            this.SecondTab.Controls.Add(this.SlotPicture7);
+            this.SecondTab.Controls.Add(this.SlotPicture3);
+            this.SecondTab.Controls.Add(this.SlotPicture2);
+            this.SecondTab.Controls.Add(this.SlotPicture4);
+            this.SecondTab.Controls.Add(this.SlotPicture1);
+            this.SecondTab.Controls.Add(this.SlotPicture6);
+            this.SecondTab.Controls.Add(this.OptionLabel5);
+            this.SecondTab.Controls.Add(this.DetailLabelF);
+            this.SecondTab.Controls.Add(this.ResultLabel);
+            this.SecondTab.Controls.Add(this.OptionLabel6);
+            this.SecondTab.Controls.Add(this.DetailLabelB);
+            this.SecondTab.Controls.Add(this.TotalLabel);
+            this.SecondTab.Controls.Add(this.OptionLabel4);
+            this.SecondTab.Controls.Add(this.DetailLabelA);
+            this.SecondTab.Controls.Add(this.CountLabel);
+            this.SecondTab.Controls.Add(this.BannerLabel);
+            this.SecondTab.Controls.Add(this.DetailLabelG);
+            this.SecondTab.Controls.Add(this.OptionLabel3);
+            this.SecondTab.Controls.Add(this.DetailLabelD);
+            this.SecondTab.Controls.Add(this.SummaryLabel);
+            this.SecondTab.Controls.Add(this.OptionLabel2);
+            this.SecondTab.Controls.Add(this.BonusLabel);
+            this.SecondTab.Controls.Add(this.HeaderLabel);
+            this.SecondTab.Controls.Add(this.OptionLabel1);
+            this.SecondTab.Controls.Add(this.CaptionLabel);
+            this.SecondTab.Controls.Add(this.label25);
+            this.SecondTab.UseVisualStyleBackColor = true;
+            this.SecondTab.Name = "SecondTab";
+            this.SecondTab.Padding = new System.Windows.Forms.Padding(3);
+            this.SecondTab.Size = new System.Drawing.Size(572, 536);
+            this.SecondTab.TabIndex = 8;
+            this.SecondTab.Text = "";
+            // 
+            // NameLabel
+            // 
+            this.NameLabel.Location = new System.Drawing.Point(6, 8);
+            this.NameLabel.Name = "NameLabel";
+            this.NameLabel.Size = new System.Drawing.Size(170, 23);
+            this.NameLabel.TabIndex = 9;
+            this.NameLabel.Text = "";
+            // 
+            // BackdropBox1
+            // 
+            this.BackdropBox1.Location = new System.Drawing.Point(6, 34);
+            this.BackdropBox1.Name = "BackdropBox1";
+            this.BackdropBox1.Size = new System.Drawing.Size(160, 100);
+            this.BackdropBox1.TabIndex = 10;
+            this.BackdropBox1.TabStop = false;
+            // 
+            // ModelBox
+            // 
+            this.ModelBox.ReadOnly = true;
+            this.ModelBox.Location = new System.Drawing.Point(6, 140);
+            this.ModelBox.Name = "ModelBox";
+            this.ModelBox.Size = new System.Drawing.Size(100, 22);
+            this.ModelBox.TabIndex = 11;
+            // 
+            // StatusLabel
+            // 
+            this.StatusLabel.Location = new System.Drawing.Point(190, 8);
+            this.StatusLabel.Name = "StatusLabel";
+            this.StatusLabel.Size = new System.Drawing.Size(170, 23);
+            this.StatusLabel.TabIndex = 12;
+            this.StatusLabel.Text = "";
+            // 
+            // BackdropBox2
+            // 
+            this.BackdropBox2.Location = new System.Drawing.Point(190, 34);
+            this.BackdropBox2.Name = "BackdropBox2";
+            this.BackdropBox2.Size = new System.Drawing.Size(160, 100);
+            this.BackdropBox2.TabIndex = 13;
+            this.BackdropBox2.TabStop = false;
+            // 
+            // CapacityBox
+            // 
+            this.CapacityBox.ReadOnly = true;
+            this.CapacityBox.Location = new System.Drawing.Point(190, 140);
+            this.CapacityBox.Name = "CapacityBox";
+            this.CapacityBox.Size = new System.Drawing.Size(100, 22);
+            this.CapacityBox.TabIndex = 14;
+            // 
+            // DateLabel
+            // 
+            this.DateLabel.Location = new System.Drawing.Point(374, 8);
+            this.DateLabel.Name = "DateLabel";
+            this.DateLabel.Size = new System.Drawing.Size(170, 23);
+            this.DateLabel.TabIndex = 15;
+            this.DateLabel.Text = "";
+            // 
+            // BackdropBox3
+            // 
+            this.BackdropBox3.Location = new System.Drawing.Point(374, 34);
+            this.BackdropBox3.Name = "BackdropBox3";
+            this.BackdropBox3.Size = new System.Drawing.Size(160, 100);
+            this.BackdropBox3.TabIndex = 16;
+            this.BackdropBox3.TabStop = false;
+            // 
+            // TimeBox
+            // 
+            this.TimeBox.ReadOnly = true;
+            this.TimeBox.Location = new System.Drawing.Point(374, 140);
+            this.TimeBox.Name = "TimeBox";
+            this.TimeBox.Size = new System.Drawing.Size(100, 22);
+            this.TimeBox.TabIndex = 17;
+            // 
+            // ValueLabel
+            // 
+            this.ValueLabel.Location = new System.Drawing.Point(6, 215);
+            this.ValueLabel.Name = "ValueLabel";
+            this.ValueLabel.Size = new System.Drawing.Size(165, 23);
+            this.ValueLabel.TabIndex = 18;
+            this.ValueLabel.Text = "";
+            // 
+            // BackdropBox5
+            // 
+            this.BackdropBox5.Location = new System.Drawing.Point(175, 202);
+            this.BackdropBox5.Name = "BackdropBox5";
+            this.BackdropBox5.Size = new System.Drawing.Size(280, 50);
+            this.BackdropBox5.TabIndex = 19;
+            this.BackdropBox5.TabStop = false;
+            // 
+            // BatteryStateBox
+            // 
+            this.BatteryStateBox.ReadOnly = true;
+            this.BatteryStateBox.Location = new System.Drawing.Point(460, 215);
+            this.BatteryStateBox.Name = "BatteryStateBox";
+            this.BatteryStateBox.Size = new System.Drawing.Size(60, 22);
+            this.BatteryStateBox.TabIndex = 20;
+            // 
+            // HintTextLabel
+            // 
+            this.HintTextLabel.Location = new System.Drawing.Point(522, 218);
+            this.HintTextLabel.Name = "HintTextLabel";
+            this.HintTextLabel.Size = new System.Drawing.Size(40, 20);
+            this.HintTextLabel.TabIndex = 21;
+            this.HintTextLabel.Text = "%";
+            // 
+            // UnitLabel
+            // 
+            this.UnitLabel.Location = new System.Drawing.Point(6, 270);
+            this.UnitLabel.Name = "UnitLabel";
+            this.UnitLabel.Size = new System.Drawing.Size(165, 23);
+            this.UnitLabel.TabIndex = 22;
+            this.UnitLabel.Text = "";
+            // 
+            // BackdropBox6
+            // 
+            this.BackdropBox6.Location = new System.Drawing.Point(175, 257);
+            this.BackdropBox6.Name = "BackdropBox6";
+            this.BackdropBox6.Size = new System.Drawing.Size(280, 50);
+            this.BackdropBox6.TabIndex = 23;
+            this.BackdropBox6.TabStop = false;
+            // 
+            // VoltageBox
+            // 
+            this.VoltageBox.ReadOnly = true;
+            this.VoltageBox.Location = new System.Drawing.Point(460, 270);
+            this.VoltageBox.Name = "VoltageBox";
+            this.VoltageBox.Size = new System.Drawing.Size(60, 22);
+            this.VoltageBox.TabIndex = 24;
+            // 
+            // FooterTextLabel
+            // 
+            this.FooterTextLabel.Location = new System.Drawing.Point(522, 273);
+            this.FooterTextLabel.Name = "FooterTextLabel";
+            this.FooterTextLabel.Size = new System.Drawing.Size(40, 20);
+            this.FooterTextLabel.TabIndex = 25;
+            this.FooterTextLabel.Text = "%";
+            // 
+            // CodeLabel
+            // 
+            this.CodeLabel.Location = new System.Drawing.Point(6, 325);
+            this.CodeLabel.Name = "CodeLabel";
+            this.CodeLabel.Size = new System.Drawing.Size(165, 23);
+            this.CodeLabel.TabIndex = 26;
+            this.CodeLabel.Text = "";
+            // 
+            // BackdropBox4
+            // 
+            this.BackdropBox4.Location = new System.Drawing.Point(175, 312);
+            this.BackdropBox4.Name = "BackdropBox4";
+            this.BackdropBox4.Size = new System.Drawing.Size(280, 50);
+            this.BackdropBox4.TabIndex = 27;
+            this.BackdropBox4.TabStop = false;
+            // 
+            // BatteryRateBox
+            // 
+            this.BatteryRateBox.ReadOnly = true;
+            this.BatteryRateBox.Location = new System.Drawing.Point(460, 314);
+            this.BatteryRateBox.Name = "BatteryRateBox";
+            this.BatteryRateBox.Size = new System.Drawing.Size(60, 22);
+            this.BatteryRateBox.TabIndex = 28;
+            // 
+            // ChoiceLabel1
+            // 
+            this.ChoiceLabel1.Location = new System.Drawing.Point(522, 317);
+            this.ChoiceLabel1.Name = "ChoiceLabel1";
+            this.ChoiceLabel1.Size = new System.Drawing.Size(40, 20);
+            this.ChoiceLabel1.TabIndex = 29;
+            this.ChoiceLabel1.Text = "℃";
+            // 
+            // RateTextBox
+            // 
+            this.RateTextBox.ReadOnly = true;
+            this.RateTextBox.Location = new System.Drawing.Point(460, 340);
+            this.RateTextBox.Name = "RateTextBox";
+            this.RateTextBox.Size = new System.Drawing.Size(60, 22);
+            this.RateTextBox.TabIndex = 30;
+            // 
+            // ChoiceLabel2
+            // 
+            this.ChoiceLabel2.Location = new System.Drawing.Point(522, 343);
+            this.ChoiceLabel2.Name = "ChoiceLabel2";
+            this.ChoiceLabel2.Size = new System.Drawing.Size(40, 20);
+            this.ChoiceLabel2.TabIndex = 31;
+            this.ChoiceLabel2.Text = "℉";
+            // 
+            // OptionsGroup
+            // 
+            this.OptionsGroup.Controls.Add(this.RangeLabel);
+            this.OptionsGroup.Controls.Add(this.indicator5Picture);
+            this.OptionsGroup.Controls.Add(this.NoteLabel2);
+            this.OptionsGroup.Controls.Add(this.IndicatorIconB);
+            this.OptionsGroup.Controls.Add(this.CodeLabel2);
+            this.OptionsGroup.Controls.Add(this.IndicatorIconA);
+            this.OptionsGroup.Controls.Add(this.GradeLabel);
+            this.OptionsGroup.Controls.Add(this.SlotPicture13);
+            this.OptionsGroup.Controls.Add(this.LevelLabel);
+            this.OptionsGroup.Controls.Add(this.WarningIcon);
+            this.OptionsGroup.Controls.Add(this.AlarmLabel);
+            this.OptionsGroup.Controls.Add(this.AlarmIcon);
+            this.OptionsGroup.Controls.Add(this.FaultLabel);
+            this.OptionsGroup.Controls.Add(this.SignalIcon);
+            this.OptionsGroup.Controls.Add(this.NoteLabel);
+            this.OptionsGroup.Controls.Add(this.StatusIcon);
+            this.OptionsGroup.Location = new System.Drawing.Point(6, 372);
+            this.OptionsGroup.Name = "OptionsGroup";
+            this.OptionsGroup.Size = new System.Drawing.Size(556, 150);
+            this.OptionsGroup.TabIndex = 32;
+            this.OptionsGroup.TabStop = false;
+            this.OptionsGroup.Text = "";
+            // 
+            // StatusIcon
+            // 
+            this.StatusIcon.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.StatusIcon.Location = new System.Drawing.Point(10, 22);
+            this.StatusIcon.Name = "StatusIcon";
+            this.StatusIcon.Size = new System.Drawing.Size(24, 24);
+            this.StatusIcon.TabIndex = 33;
+            this.StatusIcon.TabStop = false;
+            // 
+            // NoteLabel
+            // 
+            this.NoteLabel.Location = new System.Drawing.Point(40, 25);
+            this.NoteLabel.Name = "NoteLabel";
+            this.NoteLabel.Size = new System.Drawing.Size(230, 20);
+            this.NoteLabel.TabIndex = 34;
+            this.NoteLabel.Text = "";
+            // 
+            // SignalIcon
+            // 
+            this.SignalIcon.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SignalIcon.Location = new System.Drawing.Point(10, 52);
+            this.SignalIcon.Name = "SignalIcon";
+            this.SignalIcon.Size = new System.Drawing.Size(24, 24);
+            this.SignalIcon.TabIndex = 35;
+            this.SignalIcon.TabStop = false;
+            // 
+            // FaultLabel
+            // 
+            this.FaultLabel.Location = new System.Drawing.Point(40, 55);
+            this.FaultLabel.Name = "FaultLabel";
+            this.FaultLabel.Size = new System.Drawing.Size(230, 20);
+            this.FaultLabel.TabIndex = 36;
+            this.FaultLabel.Text = "";
+            // 
+            // AlarmIcon
+            // 
+            this.AlarmIcon.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.AlarmIcon.Location = new System.Drawing.Point(10, 82);
+            this.AlarmIcon.Name = "AlarmIcon";
+            this.AlarmIcon.Size = new System.Drawing.Size(24, 24);
+            this.AlarmIcon.TabIndex = 37;
+            this.AlarmIcon.TabStop = false;
+            // 
+            // AlarmLabel
+            // 
+            this.AlarmLabel.Location = new System.Drawing.Point(40, 85);
+            this.AlarmLabel.Name = "AlarmLabel";
+            this.AlarmLabel.Size = new System.Drawing.Size(230, 20);
+            this.AlarmLabel.TabIndex = 38;
+            this.AlarmLabel.Text = "";
+            // 
+            // WarningIcon
+            // 
+            this.WarningIcon.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.WarningIcon.Location = new System.Drawing.Point(10, 112);
+            this.WarningIcon.Name = "WarningIcon";
+            this.WarningIcon.Size = new System.Drawing.Size(24, 24);
+            this.WarningIcon.TabIndex = 39;
+            this.WarningIcon.TabStop = false;
+            // 
+            // LevelLabel
+            // 
+            this.LevelLabel.Location = new System.Drawing.Point(40, 115);
+            this.LevelLabel.Name = "LevelLabel";
+            this.LevelLabel.Size = new System.Drawing.Size(230, 20);
+            this.LevelLabel.TabIndex = 40;
+            this.LevelLabel.Text = "";
+            // 
+            // SlotPicture13
+            // 
+            this.SlotPicture13.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SlotPicture13.Location = new System.Drawing.Point(280, 22);
+            this.SlotPicture13.Name = "SlotPicture13";
+            this.SlotPicture13.Size = new System.Drawing.Size(24, 24);
+            this.SlotPicture13.TabIndex = 41;
+            this.SlotPicture13.TabStop = false;
+            // 
+            // GradeLabel
+            // 
+            this.GradeLabel.Location = new System.Drawing.Point(310, 25);
+            this.GradeLabel.Name = "GradeLabel";
+            this.GradeLabel.Size = new System.Drawing.Size(240, 20);
+            this.GradeLabel.TabIndex = 42;
+            this.GradeLabel.Text = "";
+            // 
+            // IndicatorIconA
+            // 
+            this.IndicatorIconA.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.IndicatorIconA.Location = new System.Drawing.Point(280, 52);
+            this.IndicatorIconA.Name = "IndicatorIconA";
+            this.IndicatorIconA.Size = new System.Drawing.Size(24, 24);
+            this.IndicatorIconA.TabIndex = 43;
+            this.IndicatorIconA.TabStop = false;
+            // 
+            // CodeLabel2
+            // 
+            this.CodeLabel2.Location = new System.Drawing.Point(310, 55);
+            this.CodeLabel2.Name = "CodeLabel2";
+            this.CodeLabel2.Size = new System.Drawing.Size(240, 20);
+            this.CodeLabel2.TabIndex = 44;
+            this.CodeLabel2.Text = "";
+            // 
+            // IndicatorIconB
+            // 
+            this.IndicatorIconB.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.IndicatorIconB.Location = new System.Drawing.Point(280, 82);
+            this.IndicatorIconB.Name = "IndicatorIconB";
+            this.IndicatorIconB.Size = new System.Drawing.Size(24, 24);
+            this.IndicatorIconB.TabIndex = 45;
+            this.IndicatorIconB.TabStop = false;
+            // 
+            // NoteLabel2
+            // 
+            this.NoteLabel2.Location = new System.Drawing.Point(310, 85);
+            this.NoteLabel2.Name = "NoteLabel2";
+            this.NoteLabel2.Size = new System.Drawing.Size(240, 20);
+            this.NoteLabel2.TabIndex = 46;
+            this.NoteLabel2.Text = "";
+            // 
+            // indicator5Picture
+            // 
+            this.indicator5Picture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.indicator5Picture.Location = new System.Drawing.Point(280, 112);
+            this.indicator5Picture.Name = "indicator5Picture";
+            this.indicator5Picture.Size = new System.Drawing.Size(24, 24);
+            this.indicator5Picture.TabIndex = 47;
+            this.indicator5Picture.TabStop = false;
+            // 
+            // RangeLabel
+            // 
+            this.RangeLabel.Location = new System.Drawing.Point(310, 115);
+            this.RangeLabel.Name = "RangeLabel";
+            this.RangeLabel.Size = new System.Drawing.Size(240, 20);
+            this.RangeLabel.TabIndex = 48;
+            this.RangeLabel.Text = "";
+            // 
+            // label25
+            // 
+            this.label25.Location = new System.Drawing.Point(6, 78);
+            this.label25.Name = "label25";
+            this.label25.Size = new System.Drawing.Size(154, 30);
+            this.label25.TabIndex = 49;
+            this.label25.Text = "";
+            // 
+            // CaptionLabel
+            // 
+            this.CaptionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.CaptionLabel.Location = new System.Drawing.Point(166, 78);
+            this.CaptionLabel.Name = "CaptionLabel";
+            this.CaptionLabel.Size = new System.Drawing.Size(90, 30);
+            this.CaptionLabel.TabIndex = 50;
+            this.CaptionLabel.Text = "";
+            // 
+            // OptionLabel1
+            // 
+            this.OptionLabel1.Location = new System.Drawing.Point(261, 84);
+            this.OptionLabel1.Name = "OptionLabel1";
+            this.OptionLabel1.Size = new System.Drawing.Size(40, 24);
+            this.OptionLabel1.TabIndex = 51;
+            this.OptionLabel1.Text = "Hz";
+            // 
+            // HeaderLabel
+            // 
+            this.HeaderLabel.Location = new System.Drawing.Point(6, 116);
+            this.HeaderLabel.Name = "HeaderLabel";
+            this.HeaderLabel.Size = new System.Drawing.Size(154, 30);
+            this.HeaderLabel.TabIndex = 52;
+            this.HeaderLabel.Text = "";
+            // 
+            // BonusLabel
+            // 
+            this.BonusLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.BonusLabel.Location = new System.Drawing.Point(166, 116);
+            this.BonusLabel.Name = "BonusLabel";
+            this.BonusLabel.Size = new System.Drawing.Size(90, 30);
+            this.BonusLabel.TabIndex = 53;
+            this.BonusLabel.Text = "";
+            // 
+            // OptionLabel2
+            // 
+            this.OptionLabel2.Location = new System.Drawing.Point(261, 122);
+            this.OptionLabel2.Name = "OptionLabel2";
+            this.OptionLabel2.Size = new System.Drawing.Size(40, 24);
+            this.OptionLabel2.TabIndex = 54;
+            this.OptionLabel2.Text = "V";
+            // 
+            // SummaryLabel
+            // 
+            this.SummaryLabel.Location = new System.Drawing.Point(6, 154);
+            this.SummaryLabel.Name = "SummaryLabel";
+            this.SummaryLabel.Size = new System.Drawing.Size(154, 30);
+            this.SummaryLabel.TabIndex = 55;
+            this.SummaryLabel.Text = "";
+            // 
+            // DetailLabelD
+            // 
+            this.DetailLabelD.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.DetailLabelD.Location = new System.Drawing.Point(166, 154);
+            this.DetailLabelD.Name = "DetailLabelD";
+            this.DetailLabelD.Size = new System.Drawing.Size(90, 30);
+            this.DetailLabelD.TabIndex = 56;
+            this.DetailLabelD.Text = "";
+            // 
+            // OptionLabel3
+            // 
+            this.OptionLabel3.Location = new System.Drawing.Point(261, 160);
+            this.OptionLabel3.Name = "OptionLabel3";
+            this.OptionLabel3.Size = new System.Drawing.Size(40, 24);
+            this.OptionLabel3.TabIndex = 57;
+            this.OptionLabel3.Text = "";
+            // 
+            // DetailLabelG
+            // 
+            this.DetailLabelG.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.DetailLabelG.Location = new System.Drawing.Point(166, 192);
+            this.DetailLabelG.Name = "DetailLabelG";
+            this.DetailLabelG.Size = new System.Drawing.Size(90, 30);
+            this.DetailLabelG.TabIndex = 58;
+            this.DetailLabelG.Text = "";
+            // 
+            // BannerLabel
+            // 
+            this.BannerLabel.Location = new System.Drawing.Point(261, 198);
+            this.BannerLabel.Name = "BannerLabel";
+            this.BannerLabel.Size = new System.Drawing.Size(40, 24);
+            this.BannerLabel.TabIndex = 59;
+            this.BannerLabel.Text = "";
+            // 
+            // CountLabel
+            // 
+            this.CountLabel.Location = new System.Drawing.Point(6, 230);
+            this.CountLabel.Name = "CountLabel";
+            this.CountLabel.Size = new System.Drawing.Size(154, 30);
+            this.CountLabel.TabIndex = 60;
+            this.CountLabel.Text = "";
+            // 
+            // DetailLabelA
+            // 
+            this.DetailLabelA.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.DetailLabelA.Location = new System.Drawing.Point(166, 230);
+            this.DetailLabelA.Name = "DetailLabelA";
+            this.DetailLabelA.Size = new System.Drawing.Size(90, 30);
+            this.DetailLabelA.TabIndex = 61;
+            this.DetailLabelA.Text = "";
+            // 
+            // OptionLabel4
+            // 
+            this.OptionLabel4.Location = new System.Drawing.Point(261, 236);
+            this.OptionLabel4.Name = "OptionLabel4";
+            this.OptionLabel4.Size = new System.Drawing.Size(40, 24);
+            this.OptionLabel4.TabIndex = 62;
+            this.OptionLabel4.Text = "%";
+            // 
+            // TotalLabel
+            // 
+            this.TotalLabel.Location = new System.Drawing.Point(418, 253);
+            this.TotalLabel.Name = "TotalLabel";
+            this.TotalLabel.Size = new System.Drawing.Size(160, 29);
+            this.TotalLabel.TabIndex = 63;
+            this.TotalLabel.Text = "";
+            // 
+            // DetailLabelB
+            // 
+            this.DetailLabelB.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.DetailLabelB.Location = new System.Drawing.Point(420, 282);
+            this.DetailLabelB.Name = "DetailLabelB";
+            this.DetailLabelB.Size = new System.Drawing.Size(90, 30);
+            this.DetailLabelB.TabIndex = 64;
+            this.DetailLabelB.Text = "";
+            // 
+            // OptionLabel6
+            // 
+            this.OptionLabel6.Location = new System.Drawing.Point(517, 288);
+            this.OptionLabel6.Name = "OptionLabel6";
+            this.OptionLabel6.Size = new System.Drawing.Size(40, 24);
+            this.OptionLabel6.TabIndex = 65;
+            this.OptionLabel6.Text = "V";
+            // 
+            // ResultLabel
+            // 
+            this.ResultLabel.Location = new System.Drawing.Point(418, 320);
+            this.ResultLabel.Name = "ResultLabel";
+            this.ResultLabel.Size = new System.Drawing.Size(160, 29);
+            this.ResultLabel.TabIndex = 66;
+            this.ResultLabel.Text = "";
+            // 
+            // DetailLabelF
+            // 
+            this.DetailLabelF.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.DetailLabelF.Location = new System.Drawing.Point(420, 349);
+            this.DetailLabelF.Name = "DetailLabelF";
+            this.DetailLabelF.Size = new System.Drawing.Size(90, 30);
+            this.DetailLabelF.TabIndex = 67;
+            this.DetailLabelF.Text = "";
+            // 
+            // OptionLabel5
+            // 
+            this.OptionLabel5.Location = new System.Drawing.Point(517, 355);
+            this.OptionLabel5.Name = "OptionLabel5";
+            this.OptionLabel5.Size = new System.Drawing.Size(40, 24);
+            this.OptionLabel5.TabIndex = 68;
+            this.OptionLabel5.Text = "%";
+            // 
+            // SlotPicture6
+            // 
+            this.SlotPicture6.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SlotPicture6.Location = new System.Drawing.Point(310, 20);
+            this.SlotPicture6.Name = "SlotPicture6";
+            this.SlotPicture6.Size = new System.Drawing.Size(40, 40);
+            this.SlotPicture6.TabIndex = 69;
+            this.SlotPicture6.TabStop = false;
+            // 
+            // SlotPicture1
+            // 
+            this.SlotPicture1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SlotPicture1.Location = new System.Drawing.Point(350, 30);
+            this.SlotPicture1.Name = "SlotPicture1";
+            this.SlotPicture1.Size = new System.Drawing.Size(50, 20);
+            this.SlotPicture1.TabIndex = 70;
+            this.SlotPicture1.TabStop = false;
+            // 
+            // SlotPicture4
+            // 
+            this.SlotPicture4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SlotPicture4.Location = new System.Drawing.Point(400, 10);
+            this.SlotPicture4.Name = "SlotPicture4";
+            this.SlotPicture4.Size = new System.Drawing.Size(60, 60);
+            this.SlotPicture4.TabIndex = 71;
+            this.SlotPicture4.TabStop = false;
+            // 
+            // SlotPicture2
+            // 
+            this.SlotPicture2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SlotPicture2.Location = new System.Drawing.Point(460, 30);
+            this.SlotPicture2.Name = "SlotPicture2";
+            this.SlotPicture2.Size = new System.Drawing.Size(50, 20);
+            this.SlotPicture2.TabIndex = 72;
+            this.SlotPicture2.TabStop = false;
+            // 
+            // SlotPicture3
+            // 
+            this.SlotPicture3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SlotPicture3.Location = new System.Drawing.Point(510, 10);
+            this.SlotPicture3.Name = "SlotPicture3";
+            this.SlotPicture3.Size = new System.Drawing.Size(50, 60);
+            this.SlotPicture3.TabIndex = 73;
+            this.SlotPicture3.TabStop = false;
+            // 
+            // SlotPicture7
+            // 
+            this.SlotPicture7.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SlotPicture7.Location = new System.Drawing.Point(310, 90);
+            this.SlotPicture7.Name = "SlotPicture7";
+            this.SlotPicture7.Size = new System.Drawing.Size(40, 40);
+            this.SlotPicture7.TabIndex = 74;
+            this.SlotPicture7.TabStop = false;
+            // 
+            // SlotPicture9
+            // 
+            this.SlotPicture9.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SlotPicture9.Location = new System.Drawing.Point(400, 90);
+            this.SlotPicture9.Name = "SlotPicture9";
+            this.SlotPicture9.Size = new System.Drawing.Size(60, 40);
+            this.SlotPicture9.TabIndex = 75;
+            this.SlotPicture9.TabStop = false;
+            // 
+            // SlotPicture8
+            // 
+            this.SlotPicture8.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SlotPicture8.Location = new System.Drawing.Point(510, 90);
+            this.SlotPicture8.Name = "SlotPicture8";
+            this.SlotPicture8.Size = new System.Drawing.Size(40, 40);
+            this.SlotPicture8.TabIndex = 76;
+            this.SlotPicture8.TabStop = false;
+            // 
+            // SlotPicture5
+            // 
+            this.SlotPicture5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SlotPicture5.Location = new System.Drawing.Point(320, 160);
+            this.SlotPicture5.Name = "SlotPicture5";
+            this.SlotPicture5.Size = new System.Drawing.Size(30, 30);
+            this.SlotPicture5.TabIndex = 77;
+            this.SlotPicture5.TabStop = false;
+            // 
+            // SlotPicture10
+            // 
+            this.SlotPicture10.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SlotPicture10.Location = new System.Drawing.Point(370, 160);
+            this.SlotPicture10.Name = "SlotPicture10";
+            this.SlotPicture10.Size = new System.Drawing.Size(30, 30);
+            this.SlotPicture10.TabIndex = 78;
+            this.SlotPicture10.TabStop = false;
+            // 
+            // SlotPicture11
+            // 
+            this.SlotPicture11.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SlotPicture11.Location = new System.Drawing.Point(420, 160);
+            this.SlotPicture11.Name = "SlotPicture11";
+            this.SlotPicture11.Size = new System.Drawing.Size(30, 30);
+            this.SlotPicture11.TabIndex = 79;
+            this.SlotPicture11.TabStop = false;
+            // 
+            // SlotPicture12
+            // 
+            this.SlotPicture12.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SlotPicture12.Location = new System.Drawing.Point(470, 160);
+            this.SlotPicture12.Name = "SlotPicture12";
+            this.SlotPicture12.Size = new System.Drawing.Size(30, 30);
+            this.SlotPicture12.TabIndex = 80;
+            this.SlotPicture12.TabStop = false;
+            // 
+            // channelLabel
+            // 
+            this.channelLabel.Location = new System.Drawing.Point(6, 400);
+            this.channelLabel.Name = "channelLabel";
+            this.channelLabel.Size = new System.Drawing.Size(300, 23);
+            this.channelLabel.TabIndex = 81;
+            this.channelLabel.Text = "";
+            // 
+            // channelNoLabel
+            // 
+            this.channelNoLabel.Location = new System.Drawing.Point(6, 426);
+            this.channelNoLabel.Name = "channelNoLabel";
+            this.channelNoLabel.Size = new System.Drawing.Size(300, 23);
+            this.channelNoLabel.TabIndex = 82;
+            this.channelNoLabel.Text = "";
+            // 
+            // channelStateLabel
+            // 
+            this.channelStateLabel.Location = new System.Drawing.Point(6, 452);
+            this.channelStateLabel.Name = "channelStateLabel";
+            this.channelStateLabel.Size = new System.Drawing.Size(300, 23);
+            this.channelStateLabel.TabIndex = 83;
+            this.channelStateLabel.Text = "";
+            // 
+            // channelTypeLabel
+            // 
+            this.channelTypeLabel.Location = new System.Drawing.Point(6, 478);
+            this.channelTypeLabel.Name = "channelTypeLabel";
+            this.channelTypeLabel.Size = new System.Drawing.Size(300, 23);
+            this.channelTypeLabel.TabIndex = 84;
+            this.channelTypeLabel.Text = "";
+            // 
+            // CommentLabel
+            // 
+            this.CommentLabel.Location = new System.Drawing.Point(8, 26);
+            this.CommentLabel.Name = "CommentLabel";
+            this.CommentLabel.Size = new System.Drawing.Size(130, 20);
+            this.CommentLabel.TabIndex = 85;
+            this.CommentLabel.Text = "";
+            // 
+            // DetailBoxD
+            // 
+            this.DetailBoxD.ReadOnly = true;
+            this.DetailBoxD.Location = new System.Drawing.Point(145, 23);
+            this.DetailBoxD.Name = "DetailBoxD";
+            this.DetailBoxD.Size = new System.Drawing.Size(85, 22);
+            this.DetailBoxD.TabIndex = 86;
+            // 
+            // FooterLabel
+            // 
+            this.FooterLabel.Location = new System.Drawing.Point(8, 56);
+            this.FooterLabel.Name = "FooterLabel";
+            this.FooterLabel.Size = new System.Drawing.Size(130, 20);
+            this.FooterLabel.TabIndex = 87;
+            this.FooterLabel.Text = "";
+            // 
+            // DetailBoxC
+            // 
+            this.DetailBoxC.ReadOnly = true;
+            this.DetailBoxC.Location = new System.Drawing.Point(145, 53);
+            this.DetailBoxC.Name = "DetailBoxC";
+            this.DetailBoxC.Size = new System.Drawing.Size(85, 22);
+            this.DetailBoxC.TabIndex = 88;
+            // 
+            // SubtitleLabel
+            // 
+            this.SubtitleLabel.Location = new System.Drawing.Point(8, 86);
+            this.SubtitleLabel.Name = "SubtitleLabel";
+            this.SubtitleLabel.Size = new System.Drawing.Size(130, 20);
+            this.SubtitleLabel.TabIndex = 89;
+            this.SubtitleLabel.Text = "";
+            // 
+            // DetailBoxB
+            // 
+            this.DetailBoxB.ReadOnly = true;
+            this.DetailBoxB.Location = new System.Drawing.Point(145, 83);
+            this.DetailBoxB.Name = "DetailBoxB";
+            this.DetailBoxB.Size = new System.Drawing.Size(85, 22);
+            this.DetailBoxB.TabIndex = 90;
+            // 
+            // HintLabel
+            // 
+            this.HintLabel.Location = new System.Drawing.Point(8, 116);
+            this.HintLabel.Name = "HintLabel";
+            this.HintLabel.Size = new System.Drawing.Size(130, 20);
+            this.HintLabel.TabIndex = 91;
+            this.HintLabel.Text = "";
+            // 
+            // DetailBoxA
+            // 
+            this.DetailBoxA.ReadOnly = true;
+            this.DetailBoxA.Location = new System.Drawing.Point(145, 113);
+            this.DetailBoxA.Name = "DetailBoxA";
+            this.DetailBoxA.Size = new System.Drawing.Size(85, 22);
+            this.DetailBoxA.TabIndex = 92;
+            // 
+            // ChoiceLabel4
+            // 
+            this.ChoiceLabel4.Location = new System.Drawing.Point(8, 26);
+            this.ChoiceLabel4.Name = "ChoiceLabel4";
+            this.ChoiceLabel4.Size = new System.Drawing.Size(90, 20);
+            this.ChoiceLabel4.TabIndex = 93;
+            this.ChoiceLabel4.Text = "";
+            // 
+            // SummaryBoxB
+            // 
+            this.SummaryBoxB.ReadOnly = true;
+            this.SummaryBoxB.Location = new System.Drawing.Point(100, 23);
+            this.SummaryBoxB.Name = "SummaryBoxB";
+            this.SummaryBoxB.Size = new System.Drawing.Size(130, 22);
+            this.SummaryBoxB.TabIndex = 94;
+            // 
+            // ChoiceLabel3
+            // 
+            this.ChoiceLabel3.Location = new System.Drawing.Point(8, 56);
+            this.ChoiceLabel3.Name = "ChoiceLabel3";
+            this.ChoiceLabel3.Size = new System.Drawing.Size(90, 20);
+            this.ChoiceLabel3.TabIndex = 95;
+            this.ChoiceLabel3.Text = "";
+            // 
+            // SummaryBoxC
+            // 
+            this.SummaryBoxC.ReadOnly = true;
+            this.SummaryBoxC.Location = new System.Drawing.Point(100, 53);
+            this.SummaryBoxC.Name = "SummaryBoxC";
+            this.SummaryBoxC.Size = new System.Drawing.Size(130, 22);
+            this.SummaryBoxC.TabIndex = 96;
+            // 
+            // ChoiceLabel5
+            // 
+            this.ChoiceLabel5.Location = new System.Drawing.Point(8, 86);
+            this.ChoiceLabel5.Name = "ChoiceLabel5";
+            this.ChoiceLabel5.Size = new System.Drawing.Size(90, 20);
+            this.ChoiceLabel5.TabIndex = 97;
+            this.ChoiceLabel5.Text = "";
+            // 
+            // SummaryBoxA
+            // 
+            this.SummaryBoxA.ReadOnly = true;
+            this.SummaryBoxA.Location = new System.Drawing.Point(100, 83);
+            this.SummaryBoxA.Name = "SummaryBoxA";
+            this.SummaryBoxA.Size = new System.Drawing.Size(130, 22);
+            this.SummaryBoxA.TabIndex = 98;
+            // 
+            // Form1
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(850, 760);
+            this.Controls.Add(this.contentPanel);
+            this.Controls.Add(this.ItemListView);
+            this.Controls.Add(this.mainMenuStrip);
+            this.MainMenuStrip = this.mainMenuStrip;
+            this.Name = "Form1";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "UPS Monitor";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HandleFormClosing);
+            this.Load += new System.EventHandler(this.OnFormLoaded);
+            this.Resize += new System.EventHandler(this.OnFormResize);
+            this.mainMenuStrip.ResumeLayout(false);
+            this.mainMenuStrip.PerformLayout();
+            this.trayMenu.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox6)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.StatusIcon)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SignalIcon)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AlarmIcon)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.WarningIcon)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture13)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IndicatorIconA)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IndicatorIconB)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.indicator5Picture)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture6)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture9)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture8)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture10)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture11)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SlotPicture12)).EndInit();
+            this.ResultsGroup.ResumeLayout(false);
+            this.ResultsGroup.PerformLayout();
+            this.DetailsGroup.ResumeLayout(false);
+            this.DetailsGroup.PerformLayout();
+            this.OptionsGroup.ResumeLayout(false);
+            this.OptionsGroup.PerformLayout();
+            this.SecondTab.ResumeLayout(false);
+            this.SecondTab.PerformLayout();
+            this.FirstTab.ResumeLayout(false);
+            this.FirstTab.PerformLayout();
+            this.mainTabControl.ResumeLayout(false);
+            this.contentPanel.ResumeLayout(false);
+            this.contentPanel.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Forms;
+
+namespace UserInterface
+{
+    static class Program
+    {
+        /// <summary>
+        /// 應用程式的主要進入點。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.Run(new Form1());
+        }
+    }
+}
