@@ -117,7 +117,7 @@ namespace UserInterface
                 DrawLoadBar(Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780);
             }
 
-            if (cellTable[currentRow, 4] != null && cellTable[currentRow, 4] != Language.bundle_s_00ac8b75b5264f1ea90f3a52594e21900e709c23e413433094b11e8d437a6323)
+            if (cellTable[currentRow, 4] != null && cellTable[currentRow, 4] != Language.bundle_s_00ac8b75b5264f1ea90f3a52594e21900e709c23e413433094b11e8d437a6323 && cellTable[currentRow, 6] != null)
             {
                 DrawTemperatureBar(cellTable[currentRow, 4]);
             }
@@ -131,7 +131,7 @@ namespace UserInterface
             BatteryRateBox.Text = cellTable[currentRow, 4];
             BatteryStateBox.Text = cellTable[currentRow, 3];
             VoltageBox.Text = cellTable[currentRow, 5];
-            int load = Convert.ToInt32(cellTable[currentRow, 5]);
+            int.TryParse(cellTable[currentRow, 5], out int load);
             if (load > 105)
             {
                 abnormalFlg[3] = true;
@@ -541,7 +541,8 @@ namespace UserInterface
 
         private void DrawGaugeNeedleA(string value)
         {
-            double angle = Convert.ToDouble(value) * 0.8;
+            double.TryParse(value, out double angle);
+            angle = angle * 0.8;
 
             Graphics graphics;
             Bitmap bitmap;
@@ -584,7 +585,8 @@ namespace UserInterface
 
         private void DrawGaugeNeedleB(string value)
         {
-            double angle = Convert.ToDouble(value) * 1.0;
+            double.TryParse(value, out double angle);
+            angle = angle * 1.0;
 
             Graphics graphics;
             Bitmap bitmap;
@@ -626,7 +628,8 @@ namespace UserInterface
 
         private void DrawGaugeNeedleC(string value)
         {
-            double angle = Convert.ToDouble(value) * 2.4;
+            double.TryParse(value, out double angle);
+            angle = angle * 2.4;
 
             Graphics graphics;
             Bitmap bitmap;

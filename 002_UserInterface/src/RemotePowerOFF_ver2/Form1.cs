@@ -24,11 +24,9 @@ namespace UserInterface
         /// </summary>
         private void RefreshMonitorDisplay(object m, EventArgs o)
         {
-            pageIndex++;
-            pageIndex %= 10;
             ApplyAdminRights();
 
-            if (netClient == null)
+            if (netClient.ConState == false)
             {
                 pageIndex++;
                 pageIndex %= 10;
@@ -135,7 +133,7 @@ namespace UserInterface
                 }
                 else { abnormalFlg[2] = false; }
             }
-            int jyousyo = Convert.ToInt32(cellTable[currentRow, 5]);
+            int.TryParse(cellTable[currentRow, 5], out int jyousyo);
             if (jyousyo > 105)
             {
                 abnormalFlg[3] = true;
@@ -648,7 +646,7 @@ namespace UserInterface
                         cellTable[0, 11] = OutputVS1;
                         cellTable[0, 12] = UPS2V;
                         cellTable[0, 13] = UpsLoadText;
-                        if (DigitalData.Substring(4, 1) == "- -")
+                        if (DigitalData.Substring(4, 1) == "0")
                         {
                             Temporary = false;
                         }
@@ -857,7 +855,7 @@ namespace UserInterface
                         cellTable[1, 11] = OutputVS1;
                         cellTable[1, 12] = UPS2V;
                         cellTable[1, 13] = UpsLoadText;
-                        if (DigitalData.Substring(4, 1) == "- -")
+                        if (DigitalData.Substring(4, 1) == "0")
                         {
                             Temporary = false;
                         }
@@ -1057,7 +1055,7 @@ namespace UserInterface
                         cellTable[2, 11] = OutputVS1;
                         cellTable[2, 12] = UPS2V;
                         cellTable[2, 13] = UpsLoadText;
-                        if (DigitalData.Substring(4, 1) == "- -")
+                        if (DigitalData.Substring(4, 1) == "0")
                         {
                             Temporary = false;
                         }
@@ -1259,7 +1257,7 @@ namespace UserInterface
                         cellTable[3, 11] = OutputVS1;
                         cellTable[3, 12] = UPS2V;
                         cellTable[3, 13] = UpsLoadText;
-                        if (DigitalData.Substring(4, 1) == "- -")
+                        if (DigitalData.Substring(4, 1) == "0")
                         {
                             Temporary = false;
                         }

@@ -37,9 +37,9 @@ namespace UserInterface
             DetailLabelA.Text = cellTable[currentRow, 3];
             DetailLabelB.Text = cellTable[currentRow, 1];
             DetailLabelF.Text = cellTable[currentRow, 5];
-            double timep = Convert.ToDouble(cellTable[currentRow, 5]);
-            double pressure_Setting_G10 = Convert.ToDouble(cellTable[currentRow, 1]);
-            double Temperature = Convert.ToDouble(cellTable[currentRow, 0]);
+            double.TryParse(cellTable[currentRow, 5], out double timep);
+            double.TryParse(cellTable[currentRow, 1], out double pressure_Setting_G10);
+            double.TryParse(cellTable[currentRow, 0], out double Temperature);
 
             bool skipflag = false;
 

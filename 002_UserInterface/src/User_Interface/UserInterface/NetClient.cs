@@ -21,7 +21,7 @@ namespace UserInterface
         private byte[] RecBufferArray = new byte[1024];
         public bool ConState = false;
         private int Port = 8001;
-        private string Ipaddress = "192.168.1.250";
+        private string Ipaddress = App.StringTable.CachedText0();
 
         public NetClient()
         {
@@ -126,7 +126,7 @@ namespace UserInterface
                 string dd = System.Text.Encoding.ASCII.GetString(RecBufferArray, 0, intReceiveLength);
                 if (RecBufferArray[0] != 0)
                 {
-                    if (dd.Substring(0, 8) != "OK:Open!" && dd.Substring(0, 11) != "ShutdownOK")
+                    if (!dd.StartsWith("OK:Open!") && !dd.StartsWith("ShutdownOK"))
                         DisplayReceiveData(dd);
                     else ShutdownStr = dd;
                 }
