@@ -3,5 +3,6 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build -c Release UPSMonitor.slnx -nologo -v q
-mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
+# Mono's SerialPort opens the UPS simulator's pty only with the modem-line stand-in preloaded (stubs/ptyfix.c)
+LD_PRELOAD="$PWD/out/libptyfix.so" mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
     tests/UPS.Tests/bin/Release/net48/UPS.Tests.dll -nologo "$@"
