@@ -3,5 +3,6 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build -c Release UPSMonitor.slnx -nologo -v q
-mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
-    tests/UPS.Tests/bin/Release/net48/UPS.Tests.dll -nologo "$@"
+# cmd.exe (stubs/) is found on PATH, as in README's start commands
+PATH="$PWD/out:$PATH" mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
+    tests/UPS.Tests/bin/Release/net48/UPS.Tests.dll -nologo -noshadow "$@"
