@@ -3,6 +3,7 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build -c Release UPSMonitor.slnx -nologo -v q
-# cmd.exe (stubs/) is found on PATH, as in README's start commands
+# cmd.exe (stubs/) is found on PATH, as in README's start commands; -noshadow keeps the service assembly in its bin
+# folder, where the dllmap of its .config finds libwinstub.so
 PATH="$PWD/out:$PATH" mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
     tests/UPS.Tests/bin/Release/net48/UPS.Tests.dll -nologo -noshadow "$@"
