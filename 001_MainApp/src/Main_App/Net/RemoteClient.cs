@@ -189,7 +189,7 @@ namespace Net
             }
             catch 
             {
-                InstallPath = App.StringTable.CachedText15();
+                InstallPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 return InstallPath;
             }
         } 

@@ -1801,7 +1801,7 @@ namespace App.Remoting
             {
                 System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
                 string location = assembly.Location;
-                path = location.Substring(0, location.LastIndexOf('\\'));
+                path = location.Substring(0, location.LastIndexOf(Path.DirectorySeparatorChar));
                 return path;
             }
             catch
