@@ -3,5 +3,8 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build -c Release UPSMonitor.slnx -nologo -v q
-mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
-    tests/UPS.Tests/bin/Release/net48/UPS.Tests.dll -nologo "$@"
+# Mono's SerialPort opens the UPS simulator's pty only with the modem-line stand-in preloaded (stubs/ptyfix.c);
+# cmd.exe (stubs/) is found on PATH, as in README's start commands; -noshadow keeps the service assembly in its bin
+# folder, where the dllmap of its .config finds libwinstub.so
+LD_PRELOAD="$PWD/out/libptyfix.so" PATH="$PWD/out:$PATH" mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
+    tests/UPS.Tests/bin/Release/net48/UPS.Tests.dll -nologo -noshadow "$@"
