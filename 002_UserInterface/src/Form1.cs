@@ -178,7 +178,7 @@ namespace UserInterface
                 NoteLabel.Text = words[69];
             }
 
-            if (limitTable[currentRow, 1] == Language.bundle_s_b7d839970fdc411f92fe2fb07f3e74d764dfa2dc9041437b90499aeadfbcf2d3)
+            if (cellTable[currentRow, 6] != null && cellTable[currentRow, 6].Substring(0, 1) == Language.bundle_s_0d575e2216ad41158ca96a1f04d93cdc)
             {
                 FaultLabel.Text = words[70];
                 FaultLabel.ForeColor = System.Drawing.Color.Red;

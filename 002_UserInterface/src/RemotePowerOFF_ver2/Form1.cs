@@ -116,7 +116,7 @@ namespace UserInterface
                 refreshTimer.Enabled = true;
             }
 
-            if (limitTable[currentRow, 1] == "0")
+            if (cellTable[currentRow, 6] != null && cellTable[currentRow, 6].Substring(0, 1) == "1")
             { abnormalFlg[0] = true; }
             else { abnormalFlg[0] = false; }
             if (cellTable[currentRow, 6] != null)
