@@ -108,7 +108,8 @@ namespace UserInterface
         {
             try
             {
-                SocketObj.EndReceive(iar);
+                if (SocketObj.EndReceive(iar) == 0)
+                    SocketObj.Close();
 
                 if (ReceiveDataEvent != null)
                     ReceiveDataEvent(this, RecBufferArray);
