@@ -25,7 +25,7 @@ namespace UPSMail
                 smtp.EnableSsl = bool.Parse(args[5]);
                 smtp.Credentials = new NetworkCredential(args[1], DeCode(args[2]));
                 smtp.Send(mail);
-                Console.WriteLine("Send OK");
+                Console.WriteLine("OK");
                 return 0;
             }
             catch (Exception e)

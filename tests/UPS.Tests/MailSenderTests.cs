@@ -29,7 +29,7 @@ namespace UPS.Tests
                 smtp.Kill();
             }
 
-            Assert.Contains("Send OK", output);
+            Assert.Contains("OK", output);
             string received = smtp.StandardOutput.ReadToEnd();
             Assert.Contains("From: \"UPS Monitor\" <ups@example.com>", received);
             Assert.Contains("To: \"Admin\" <admin@example.com>", received);
@@ -40,7 +40,7 @@ namespace UPS.Tests
         [Fact]
         public void NoSuccessTokenWhenTheSmtpServerIsDown()
         {
-            Assert.DoesNotContain("Send OK", RunThroughCmd(CommandLine));
+            Assert.DoesNotContain("OK", RunThroughCmd(CommandLine));
         }
 
         static bool Listening()
