@@ -3,7 +3,12 @@
 
 Starts socat for a pty pair, PORT (the service's end, default /tmp/ttyUPS) and PORT+"sim" (its own end), and answers
 Q1, Q2, Q5, I and F from its state; acts silently on T, TL, Tnn, CT, Q, Snn, SnnRmmmm, C and R. In multi-UPS mode an
-address byte 0x01..0x04 comes before the CR (none or 0: queries go to the first UPS, control commands to all).
+address byte 0x01..0x04 comes before the CR (none or 0: queries go to the first UPS, control commands to all); the
+service's extended protocol frames the same commands the same way.
+It also answers Modbus RTU requests to its address (function 3 read, 6 write; CRC checked, replies with CRC): the
+registers from 0x1000 hold the Q1 bits b7..b0, then the Q1 readings in hundredths (input, input fault, output, load,
+frequency, battery, temperature); any other register holds what was written to it, else 0. bad_crc=1 spoils the CRC
+of its replies.
 State changes: "[N:]key=value" words on the command line (at start) or lines written to the control FIFO, e.g.
   echo power=fail > /tmp/upssim.ctl     (power=fail|ok, battery_low=1|0, load=110, fault=1, 2:fault_code=5, ...)
 Any attribute of Ups below can be set by name; battery is the voltage of one cell (2 V nominal).
@@ -30,6 +35,7 @@ class Ups:
         self.rated_v, self.rated_a, self.rated_batt, self.rated_freq = 230.0, 4, 48.0, 50.0
         self.test_end = self.off_at = self.on_at = None  # simulated seconds; test_end may be "low"
         self.shutdown, self.output_on = False, True
+        self.written, self.bad_crc = {}, False
 
     def set(self, key, value):
         if key == "power":
@@ -101,12 +107,34 @@ class Ups:
                 self.restore()
         return None
 
+    def modbus(self, frame):
+        address, function, (register, value) = frame[0], frame[1], struct.unpack(">HH", frame[2:6])
+        fields = self.q1()[1:].split()
+        words = {**self.written, **dict(enumerate([int(fields[7], 2)] + [round(float(f) * 100) for f in fields[:7]], 0x1000))}
+        if function == 3:
+            reply = struct.pack(">3B%dH" % value, address, 3, value * 2, *(words.get(register + i, 0) for i in range(value)))
+        elif function == 6:
+            self.written[register], reply = value, frame[:6]
+        else:
+            return None
+        return reply + (b"\0\0" if self.bad_crc else crc16(reply))
+
+
+def crc16(data):  # Modbus RTU: polynomial 0xA001, from 0xFFFF, low byte first
+    crc = 0xFFFF
+    for byte in data:
+        crc ^= byte
+        for _ in range(8):
+            crc = (crc >> 1) ^ 0xA001 if crc & 1 else crc >> 1
+    return struct.pack("<H", crc)
+
 
 def main():
     parser = argparse.ArgumentParser(description=__doc__, formatter_class=argparse.RawDescriptionHelpFormatter)
     parser.add_argument("--port", default="/tmp/ttyUPS", help="the service's end of the pty pair")
     parser.add_argument("--control", default="/tmp/upssim.ctl", help="control FIFO (made by the simulator)")
-    parser.add_argument("--log", help="file that gets every command received, one a line ('S05', 'Q1 @2')")
+    parser.add_argument("--log", help="file that gets every command received, one a line ('S05', 'Q1 @2'; "
+                        "a Modbus frame in hex: '01 03 10 00 00 0C 41 0F')")
     parser.add_argument("--ups", default="1", help="addresses of the UPSes on the line, e.g. 1,2")
     parser.add_argument("--scale", type=float, default=1.0, help="simulated seconds per real second")
     parser.add_argument("state", nargs="*", help="[N:]key=value")
@@ -163,6 +191,15 @@ def main():
             if line_fd not in ready:
                 continue
             received += os.read(line_fd, 4096)
+            while received[:1] and received[0] < 0x20 and len(received) >= 8:  # Modbus RTU: address, function, 4, CRC
+                frame, received = received[:8], received[8:]
+                if log:
+                    log.write(frame.hex(" ").upper() + "\n")
+                reply = crc16(frame[:6]) == frame[6:] and frame[0] in upses and upses[frame[0]].modbus(frame)
+                if reply:
+                    os.write(line_fd, reply)
+            if received[:1] and received[0] < 0x20:
+                continue
             *commands, received = received.split(b"\r")
             for command in commands:
                 address = command[-1] if command and command[-1] < 0x20 else None

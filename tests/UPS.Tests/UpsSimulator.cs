@@ -42,7 +42,7 @@ namespace UPS.Tests
                 fifo.Write(text, 0, text.Length);
         }
 
-        // every command received so far, one a line: "Q1", "S05", "Q1 @2" (address byte 2)
+        // every command received so far, one a line: "Q1", "S05", "Q1 @2" (address byte 2), "01 03 10 00 00 0C 41 0F" (Modbus)
         public string[] Commands()
         {
             return File.Exists(Log) ? File.ReadAllLines(Log) : new string[0];

@@ -1323,6 +1323,11 @@ namespace App.Remoting
                                     remoteServer.SendToAllRemote(outgoingMessage);
                             }
                         }
+                        else if (upsSettings[currentUps - 1, 1] == StringTable.CachedText44() && packetProcessor.ValidateFrame(received))
+                        {
+                            packetProcessor.ParseFrame(received, expectedResponseLength);
+                            stage = StageName.SendByte;
+                        }
                         else if (received == null)
                         {
                             retryCount++;
@@ -2257,7 +2262,7 @@ namespace App.Remoting
                 }
                 else if (kind == StringTable.CachedText43())
                 {
-                    if (content.Substring(1, 1) == StringTable.CachedText21())
+                    if (content.Length > 1 && content.Substring(1, 1) == StringTable.CachedText21())
                         command = new byte[] { 67, 84, 13 };
                     else
                         command = new byte[] { 67, 13 };
