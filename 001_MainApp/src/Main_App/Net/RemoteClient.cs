@@ -34,12 +34,12 @@ namespace Net
         {
             ClientConnectFileName = GetInstallPathName() + App.StringTable.CachedText3();//取得檔案路徑與檔名
 
-            ConnectLine = File.ReadAllLines(ClientConnectFileName);//save archive options
-
-            ConnectLine = Encryption.AES.DecryptStringArray(ConnectLine);
-
             try
             {
+                ConnectLine = File.ReadAllLines(ClientConnectFileName);//save archive options
+
+                ConnectLine = Encryption.AES.DecryptStringArray(ConnectLine);
+
                 DisConnect();//TCP/IP Disconnect
 
                 //NetClient 連線設置
@@ -125,7 +125,11 @@ namespace Net
         {
             try
             {
-                SocketObj.EndReceive(AR);
+                if (SocketObj.EndReceive(AR) == 0)
+                {
+                    DisConnect();
+                    return;
+                }
 
                 if (RemoteClientReceiveDataEvent != null) RemoteClientReceiveDataEvent(this, Dt); //資料到達了,要通知去處理 
 

@@ -1395,11 +1395,11 @@ namespace App.Remoting
                 if (!remoteClient.ConState)
                     remoteClient.Connect();
 
-                remoteData = Net.RemoteClient.remoteClientData;
+                remoteData = Interlocked.Exchange(ref Net.RemoteClient.remoteClientData, StringTable.CachedText5());
 
                 if (Net.SocketServerOneTcpUser.ConnectCorrect)
                 {
-                    if (Net.RemoteClient.remoteClientData != StringTable.CachedText5())
+                    if (remoteData != StringTable.CachedText5())
                         tcpServer.SendToAll(remoteData);
                 }
 
@@ -1411,6 +1411,7 @@ namespace App.Remoting
                     string statusText = remoteData.Substring(10, 46) + StringTable.CachedText81();
                     string flag = remoteData.Substring(3, 2);
                     string origin = remoteData.Substring(0, 2);
+                    batteryMonitor.SetStatusReport(statusText);
 
                     if (singleUps)
                     {
@@ -3341,6 +3342,8 @@ namespace App.Remoting
         private string ConvertRemoteData(string data)
         {
             string[] fields = data.Split(new char[] { ',' });
+            if (fields.Length < 3)
+                return data;
             string[] values = fields[2].Split(new char[] { ' ' });
             string kind = fields[1];
 
@@ -3351,7 +3354,7 @@ namespace App.Remoting
                 string outputVoltage = (Convert.ToDouble(values[2]) / 10d).ToString(StringTable.CachedText137()) + StringTable.CachedText22();
                 string loadPercent = Convert.ToDouble(values[3]).ToString(StringTable.CachedText134()) + StringTable.CachedText22();
                 string frequency = (Convert.ToDouble(values[4]) / 10d).ToString(StringTable.CachedText135()) + StringTable.CachedText22();
-                if (values[7].Substring(5, 1) == StringTable.CachedText38())
+                if (values[7].Substring(4, 1) == StringTable.CachedText38())
                 {
                     values[5] = (Convert.ToDouble(values[5]) / 100d).ToString(StringTable.CachedText136()) + StringTable.CachedText22();
                     batteryVoltageScale = 0;
