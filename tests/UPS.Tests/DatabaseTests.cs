@@ -62,7 +62,7 @@ namespace UPS.Tests
                 Assert.Empty(Query("SELECT * FROM gongM" + ups).Rows);
         }
 
-        private static void Execute(string sql)
+        internal static void Execute(string sql)
         {
             using (OleDbConnection connection = new OleDbConnection(DataConnection.AccessDataConnection.ConnectionString))
             {
@@ -72,7 +72,7 @@ namespace UPS.Tests
         }
 
         // as the client's log windows query: an adapter over a command with VarChar parameters, filling a DataSet
-        private static DataTable Query(string sql, params string[] values)
+        internal static DataTable Query(string sql, params string[] values)
         {
             using (OleDbConnection connection = new OleDbConnection(DataConnection.AccessDataConnection.ConnectionString))
             {
