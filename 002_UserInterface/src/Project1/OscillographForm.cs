@@ -197,22 +197,22 @@ namespace UserInterface
             dateTimePicker1.Format = DateTimePickerFormat.Custom;
             dateTimePicker1.CustomFormat = Form1.DataTimeForm3;
 
-            if (Form1.MachineCount == 1)
+            if (Form1.MachineCount == "1")
             {
                 yearMonComboBox.Items.Add(Form1.MachineName[0]);
             }
-            else if (Form1.MachineCount == 2)
+            else if (Form1.MachineCount == "2")
             {
                 yearMonComboBox.Items.Add(Form1.MachineName[0]);
                 yearMonComboBox.Items.Add(Form1.MachineName[1]);
             }
-            else if (Form1.MachineCount == 3)
+            else if (Form1.MachineCount == "3")
             {
                 yearMonComboBox.Items.Add(Form1.MachineName[0]);
                 yearMonComboBox.Items.Add(Form1.MachineName[1]);
                 yearMonComboBox.Items.Add(Form1.MachineName[2]);
             }
-            else if (Form1.MachineCount == 4)
+            else if (Form1.MachineCount == "4")
             {
                 yearMonComboBox.Items.Add(Form1.MachineName[0]);
                 yearMonComboBox.Items.Add(Form1.MachineName[1]);

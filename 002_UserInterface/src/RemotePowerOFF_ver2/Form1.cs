@@ -8,8 +8,6 @@ using System.Text;
 using System.Timers;
 using static System.Math;
 using Microsoft.Office.Interop.Excel;
-using MaterialSkin;
-using MaterialSkin.Controls;
 using System.Drawing.Printing;
 
 namespace UserInterface

@@ -1,6 +1,5 @@
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using MaterialSkin.Controls;
 using Microsoft.Win32;
 using Microsoft.Office.Interop.Excel;
 using System.Security.Principal;

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ServiceProcess;
 using System.IO;
-using MaterialSkin;
-using MaterialSkin.Controls;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace UserInterface

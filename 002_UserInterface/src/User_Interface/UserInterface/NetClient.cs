@@ -5,8 +5,6 @@ using System.Net.Sockets;
 using System.Text;
 using System.IO;
 using System.Threading;
-using MaterialSkin;
-using MaterialSkin.Controls;
 //--------------------------------------------------------------------------
 //------------------------------NetClient設定------------------------------
 

@@ -133,24 +133,24 @@ namespace UserInterface
             btnShutdownCancel.Text = Form1.words[221];
 
             //列出所有主機
-            if (Form1.MachineCount == 1)
+            if (Form1.MachineCount == "1")
             {
                 MachineSelect.Items.Add(Form1.MachineName[0]);
             }
-            else if (Form1.MachineCount == 2)
+            else if (Form1.MachineCount == "2")
             {
                 MachineSelect.Items.Add("整個系統");
                 MachineSelect.Items.Add(Form1.MachineName[0]);
                 MachineSelect.Items.Add(Form1.MachineName[1]);
             }
-            else if (Form1.MachineCount == 3)
+            else if (Form1.MachineCount == "3")
             {
                 MachineSelect.Items.Add("整個系統");
                 MachineSelect.Items.Add(Form1.MachineName[0]);
                 MachineSelect.Items.Add(Form1.MachineName[1]);
                 MachineSelect.Items.Add(Form1.MachineName[2]);
             }
-            else if (Form1.MachineCount == 4)
+            else if (Form1.MachineCount == "4")
             {
                 MachineSelect.Items.Add("整個系統");
                 MachineSelect.Items.Add(Form1.MachineName[0]);
@@ -169,7 +169,7 @@ namespace UserInterface
 
         private void btnStartShutdownWindow_Click(object sender, EventArgs e)//直接啟動主機視窗
         {
-            if (Form1.MachineCount == 1)//單機判斷
+            if (Form1.MachineCount == "1")//單機判斷
             {
                 Client.ClientSendCommand("[STROKE]");
             }
@@ -182,7 +182,7 @@ namespace UserInterface
 
         private void btnStartRestart_Click(object sender, EventArgs e)//系統重新啟動
         {
-            if (Form1.MachineCount == 1)//單機判斷
+            if (Form1.MachineCount == "1")//單機判斷
             {
                 Client.ClientSendCommand("[RESTART]");
             }
@@ -195,7 +195,7 @@ namespace UserInterface
 
         private void btnStartShutdown_Click(object sender, EventArgs e)//系統關機
         {
-            if (Form1.MachineCount == 1)//單機判斷
+            if (Form1.MachineCount == "1")//單機判斷
             {
                 Client.ClientSendCommand("[SHUTDOWN]");
             }
@@ -275,7 +275,7 @@ namespace UserInterface
                 }
 
                 //送出設定或取消停電關機命令
-                if (Form1.MachineCount != 1)
+                if (Form1.MachineCount != "1")
                 {
                     shutdownData += "[SEL]" + MachineSelect.SelectedIndex.ToString();
                 }
@@ -286,7 +286,7 @@ namespace UserInterface
         private void btnShutdownOK_Click(object sender, EventArgs e)//強制取消停電控制設定值
         {
             //送出取消停電關機命令
-            if (Form1.MachineCount == 1)//單機判斷
+            if (Form1.MachineCount == "1")//單機判斷
             {
                 Client.ClientSendCommand("[CANCELSHUTDOWN]");
             }

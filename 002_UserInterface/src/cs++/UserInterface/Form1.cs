@@ -6,7 +6,6 @@ using System.Drawing;
 
 using Application = System.Windows.Forms.Application;
 using Excel = Microsoft.Office.Interop.Excel;
-using MaterialSkin;
 using Resources2;
 
 namespace UserInterface

@@ -3,8 +3,6 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.ServiceProcess;
 using System.Windows.Forms;
-using MaterialSkin.Controls;
-using MaterialSkin;
 using Resources2;
 
 namespace UserInterface

@@ -1,0 +1,4 @@
+namespace UserInterface
+{
+    public delegate void ReceiveDataDelagte(NetClient C, byte[] Dt);
+}

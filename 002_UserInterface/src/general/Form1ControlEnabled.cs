@@ -1,0 +1,4 @@
+namespace UserInterface
+{
+    public delegate void Form1ControlEnabled(bool enabled);
+}
