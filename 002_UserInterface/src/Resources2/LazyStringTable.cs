@@ -134,7 +134,7 @@ namespace Resources2
         public static string bjz() { return bsy(); }
         public static string bjx() { return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="; }
         public static string bjy() { return "/UPSData.mdb"; }
-        public static string bfd() { return App.StringTable.CachedText117(); }
+        public static string bfd() { return "SELECT TaskName, UpsName, RepeatType, TaskKind, StartTime, WeekDays, EndTime, Command, Capacity FROM Schedule"; }
         public static string GetString1055() { return "DELETE FROM Schedule WHERE TaskName = ?"; }
         public static string bgi() { return "@TaskName"; }
         public static string bgf() { return "TaskQueue"; }
