@@ -1,6 +1,6 @@
 /* Stand-in for the Windows power API the service calls: user32 ExitWindowsEx, advapi32 OpenProcessToken,
  * LookupPrivilegeValue and AdjustTokenPrivileges, kernel32 GetCurrentProcess, powrprof SetSuspendState
- * (PowerControl.Shutdown and PortPoller.SetSuspendState). The PC is neither shut down nor suspended: each call
+ * (PowerControl.Shutdown and PortPoller.SetSuspendState), and powrprof IsPwrHibernateAllowed (the client's settings). The PC is neither shut down nor suspended: each call
  * appends one line to power-calls.log beside this library and succeeds. Built by the service's build into
  * out/libwinstub.so; reached through the dllmap lines of the service's .config (001_MainApp/App.config). */
 #define _GNU_SOURCE
@@ -70,5 +70,11 @@ int ExitWindowsEx(int flags, int reason)
 int SetSuspendState(int hibernate, int forceCritical, int disableWakeEvent)
 {
     record("SetSuspendState(%d, %d, %d)", hibernate, forceCritical, disableWakeEvent);
+    return 1;
+}
+
+int IsPwrHibernateAllowed(void)
+{
+    record("IsPwrHibernateAllowed()");
     return 1;
 }
