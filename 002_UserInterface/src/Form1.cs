@@ -228,8 +228,8 @@ namespace UserInterface
                     SignalIcon.Load(Application.StartupPath + Language.bundle_s_789abbf6cad942dfa7f06a6eafb83245393f40945dc244ef8cb40f2dc1762d65);
                     if (cellTable[currentRow, 6].Substring(4, 1) == Language.bundle_s_0d575e2216ad41158ca96a1f04d93cdc)
                     {
-                        double baseValue = Convert.ToDouble(cellTable[currentRow, 0]);
-                        double levelValue = Convert.ToDouble(cellTable[currentRow, 1]);
+                        double.TryParse(cellTable[currentRow, 0], out double baseValue);
+                        double.TryParse(cellTable[currentRow, 1], out double levelValue);
                         if (levelValue <= 30)
                         {
                             if (this.FlashTimerB.Enabled == true)
@@ -311,8 +311,8 @@ namespace UserInterface
                     {
                         if (cellTable[currentRow, 6].Substring(2, 1) == Language.bundle_s_0d575e2216ad41158ca96a1f04d93cdc)
                         {
-                            double baseValue = Convert.ToDouble(cellTable[currentRow, 0]);
-                            double levelValue = Convert.ToDouble(cellTable[currentRow, 1]);
+                            double.TryParse(cellTable[currentRow, 0], out double baseValue);
+                            double.TryParse(cellTable[currentRow, 1], out double levelValue);
                             UpdateLevelStatus(levelValue, baseValue);
                         }
                         else

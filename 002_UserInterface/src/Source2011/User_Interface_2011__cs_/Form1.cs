@@ -82,8 +82,8 @@ namespace UserInterface
                     SlotPicture10.Load(System.Windows.Forms.Application.StartupPath + LazyStringTable.bsf());
                     if (StatusB.Substring(2, 1) == LazyStringTable.apr() && StatusB.Substring(4, 1) == LazyStringTable.apr())
                     {
-                        double P1 = System.Convert.ToDouble(cellTable[currentRow, 0]);
-                        double P2 = System.Convert.ToDouble(cellTable[currentRow, 1]);
+                        double.TryParse(cellTable[currentRow, 0], out double P1);
+                        double.TryParse(cellTable[currentRow, 1], out double P2);
 
                         if (P1 > P2)
                         {
@@ -136,8 +136,8 @@ namespace UserInterface
                     else
                     {
                         skipflag = true;
-                        double P1 = System.Convert.ToDouble(cellTable[currentRow, 0]);
-                        double P2 = System.Convert.ToDouble(cellTable[currentRow, 1]);
+                        double.TryParse(cellTable[currentRow, 0], out double P1);
+                        double.TryParse(cellTable[currentRow, 1], out double P2);
                         if (P2 <= 30)
                         {
                             if (ScanTimerA.Enabled) { ScanTimerA.Enabled = false; }
