@@ -11,14 +11,9 @@ using Xunit;
 
 namespace UI.Tests
 {
-    // The main window as Program.Main opens it, beside the service (mono-service) and the UPS simulator, all run from
-    // this folder as from out/: the service and the window share its Setting.ini and UPSData.mdb.
-    public sealed class MainWindowTests : IDisposable
+    // The main window with the service and the UPS simulator (ClientRun)
+    public sealed class MainWindowTests : ClientRun
     {
-        private static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
-        private Process service;
-        private Form1 window;
-
         [Fact]
         public void ListAndMetersShowTheUpsAndFollowAPowerFailure()
         {
@@ -80,76 +75,5 @@ namespace UI.Tests
             }
         }
 
-        public void Dispose()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                form.Dispose();
-            StopService();
-        }
-
-        // settings line 1: one UPS, line 2: on the simulator's line (each line encrypted, as the programs keep them)
-        private static void WriteSettings(string port)
-        {
-            string file = Path.Combine(Folder, "Setting.ini");
-            string[] lines = Encryption.AES.DecryptStringArray(File.ReadAllLines(file));
-            lines[1] = "1";
-            lines[2] = "UPS1,AP," + port + ",1,2400";
-            File.WriteAllLines(file, Encryption.AES.EncryptStringArray(lines));
-        }
-
-        // as README starts it; it listens on 8001 before it polls the UPS
-        private void StartService(UpsSimulator ups)
-        {
-            WriteSettings(ups.Port);
-            string lockFile = Path.Combine(Path.GetTempPath(), "ui-tests-service.lock");
-            File.Delete(lockFile);
-            service = Process.Start(new ProcessStartInfo("mono-service",
-                "--no-daemon -l:" + lockFile + " -d:" + Folder + " " + Path.Combine(Folder, "UPSService.exe")) { UseShellExecute = false });
-            Until(() => ups.Commands().Length > 0);
-        }
-
-        private void StopService()
-        {
-            if (service == null)
-                return;
-            Process.Start("kill", service.Id.ToString()).WaitForExit();
-            service.WaitForExit();
-            service = null;
-        }
-
-        // logged in (what LoginForm does), with NetClient's statics as a new process has them
-        private void Open()
-        {
-            NetClient.ClientClose = false;
-            NetClient.PresentDataArray = new string[4, 4];
-            NetClient.RealTimeStatus = new string[4, 10];
-            Form1.AdministratorRights = true;
-            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
-            window = new Form1();
-            window.Show();
-        }
-
-        // runs the window's timers until the condition holds
-        private static void Until(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-        }
-
-        private string Text(string control)
-        {
-            return window.Controls.Find(control, true)[0].Text;
-        }
-
-        private string Row()
-        {
-            ListView list = (ListView)window.Controls.Find("ItemListView", true)[0];
-            return string.Join(" ", list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text));
-        }
     }
 }
