@@ -430,7 +430,7 @@ namespace UserInterface
         {
 
             
-            string strExt = excelFilePath.Substring(excelFilePath.LastIndexOf(@"\") + 1);
+            string strExt = excelFilePath.Substring(excelFilePath.LastIndexOf(".") + 1);
             if (strExt.Equals(DataConnection.AccessDataConnection.XLS_FORMAT,StringComparison.CurrentCultureIgnoreCase))
             {
                 //To avoid .2f Problem
