@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using UPS.Tests;
@@ -17,9 +19,12 @@ namespace UI.Tests
         protected static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
         protected Process service;
         protected Form1 window;
+        protected readonly List<string> Messages = new List<string>();
+        private System.Windows.Forms.Timer answer;
 
         public virtual void Dispose()
         {
+            answer?.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 form.Dispose();
             StopService();
@@ -88,6 +93,27 @@ namespace UI.Tests
         {
             ListView list = (ListView)window.Controls.Find("ItemListView", true)[0];
             return string.Join(" ", list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text));
+        }
+
+        // clicks a menu item of the main window (its field name)
+        protected void Menu(string item)
+        {
+            ((ToolStripMenuItem)typeof(Form1).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).PerformClick();
+        }
+
+        // from now on each message box is closed as it opens, as with a click on OK, and its text kept in Messages: a
+        // timer of this thread does it, which runs in the box's modal loop
+        protected void AnswerMessageBoxes()
+        {
+            answer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true };
+            answer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+            };
         }
     }
 }
