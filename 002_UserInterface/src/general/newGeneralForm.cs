@@ -1108,6 +1108,7 @@ namespace UserInterface
                     }
                 }
                 ReadSetFile[43] = nn_ExecvPwr.Text;
+                if (nn_ExecPowerType.SelectedIndex == 0) ReadSetFile[44] = LazyStringTable.GetString180(); else ReadSetFile[44] = LazyStringTable.GetString514();
                 if (nn_ACPIType.Checked) ReadSetFile[45] = LazyStringTable.GetString180();
                 else ReadSetFile[45] = LazyStringTable.GetString514(); 
                 Form1.acpiSwitch = nn_ACPIType.Checked;
@@ -1477,6 +1478,7 @@ namespace UserInterface
                 else
                 {
                     nn_MethodCom.Text = LazyStringTable.GetString553();
+                    if (!nn_ComPort.Items.Contains(Temp01[2])) nn_ComPort.Items.Add(Temp01[2]);
                     nn_ComPort.Text = Temp01[2];
                     nn_ComSetting.Text = Temp01[4];
                 }
@@ -1802,9 +1804,12 @@ namespace UserInterface
             newGeneralForm_SetTexts();
             nn_SystemAbNormal.Text = Form1.words[243];
             GeneralSetting_LanChang.Invoke(true);
+            int[] selected = { nn_OSType.SelectedIndex, nn_AbnormalWaitTime.SelectedIndex, nn_ExecPowerType.SelectedIndex, nn_USBCount.SelectedIndex };
             newGeneralForm_FillLists();
-            nn_AbnormalWaitTime.SelectedIndex = 0;
-            nn_USBCount.SelectedIndex = 0;
+            nn_OSType.SelectedIndex = selected[0];
+            nn_AbnormalWaitTime.SelectedIndex = selected[1];
+            nn_ExecPowerType.SelectedIndex = selected[2];
+            nn_USBCount.SelectedIndex = selected[3];
         }
 
         private void newGeneralForm_LAN_CheckedChanged(object sender, EventArgs e)
