@@ -84,6 +84,7 @@ namespace UserInterface
 
                 if (read[45] == Resources2.LazyStringTable.avn()) acpiSwitch = true;
                 else acpiSwitch = false;
+                if (read[64] == Resources2.LazyStringTable.bfg()) AbnormalSwitch = true; else AbnormalSwitch = false;
                 #region ADMIN_MODE
                 if (read[0] == Resources2.LazyStringTable.bie())
                 {
