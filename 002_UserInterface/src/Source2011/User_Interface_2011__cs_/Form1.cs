@@ -775,6 +775,7 @@ namespace UserInterface
             {
                 try
                 {
+                    if (File.Exists(imesg)) File.SetAttributes(imesg, FileAttributes.Normal);
                     File.Copy(System.Windows.Forms.Application.StartupPath + configFileName, imesg, true);
                     FileInfo fInfo = new FileInfo(imesg);
                     fInfo.Attributes = FileAttributes.ReadOnly;

@@ -350,12 +350,14 @@ namespace UserInterface
             // 
             this.exportMenuItem.Name = "exportMenuItem";
             this.exportMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.exportMenuItem.Text = "Export settings...";
             this.exportMenuItem.Click += new System.EventHandler(this.BackupConfigFile);
             // 
             // importMenuItem
             // 
             this.importMenuItem.Name = "importMenuItem";
             this.importMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.importMenuItem.Text = "Import settings...";
             this.importMenuItem.Click += new System.EventHandler(this.ImportGeneralSettings);
             // 
             // startMenuItem
