@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using UPS.Tests;
@@ -82,6 +84,54 @@ namespace UI.Tests
         protected string Text(string control)
         {
             return window.Controls.Find(control, true)[0].Text;
+        }
+
+        // a menu item of the main window, by its field name
+        protected ToolStripMenuItem MenuItem(string name)
+        {
+            return (ToolStripMenuItem)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(window);
+        }
+
+        // does what opens modal windows and answers them as a user would, from a timer of their loop: a file dialog is
+        // given the file and confirmed, a message box is closed; returns the message boxes' texts
+        protected static List<string> Answer(Action open, string file = null)
+        {
+            List<string> texts = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
+                {
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    FieldInfo owner = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null)
+                    {
+                        texts.Add((string)text.GetValue(form));
+                        form.Close();
+                    }
+                    else if (owner != null)
+                    {
+                        object dialog = owner.GetValue(form);
+                        ((ComboBox)Internal(dialog, "fileNameComboBox")).Text = file;
+                        ((Button)Internal(dialog, "openSaveButton")).PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        private static object Internal(object dialog, string field)
+        {
+            return typeof(FileDialog).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
         }
 
         protected string Row()
