@@ -143,12 +143,6 @@ namespace UI.Tests
             return string.Join(" ", list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text));
         }
 
-        // clicks a menu item of the main window (its field name)
-        protected void Menu(string item)
-        {
-            ((ToolStripMenuItem)typeof(Form1).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).PerformClick();
-        }
-
         // from now on each message box is closed as it opens, as with a click on OK, and its text kept in Messages: a
         // timer of this thread does it, which runs in the box's modal loop
         protected void AnswerMessageBoxes()

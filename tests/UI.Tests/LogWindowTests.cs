@@ -66,7 +66,7 @@ namespace UI.Tests
         [Fact]
         public void DataLogShowsTheDaysReadingsOfTheChosenUpsNewestFirstAndExportsThem()
         {
-            Menu("AboutMenuItem");
+            MenuItem("AboutMenuItem").PerformClick();
             DataLogForm log = Application.OpenForms.OfType<DataLogForm>().Single();
             DataGridView grid = Find<DataGridView>(log, "dataGridDatalog");
             Assert.Equal(new[] { "230" }, Shown(grid).Select(row => row.Split(',')[1]));
@@ -85,7 +85,7 @@ namespace UI.Tests
         [Fact]
         public void EventLogShowsTheMonthsEventsWithUpsNamesAndTextsFilteredByKindAndExportsThem()
         {
-            Menu("ChangePasswordMenuItem");
+            MenuItem("ChangePasswordMenuItem").PerformClick();
             EventLogForm log = Application.OpenForms.OfType<EventLogForm>().Single();
             DataGridView grid = Find<DataGridView>(log, "dataView");
             string time = logged.ToString("yyyy/MM/");
@@ -108,7 +108,7 @@ namespace UI.Tests
         [Fact]
         public void TrendChartQueriesTheChosenUpsReadingsOfThePeriodEndingAtTheChosenTime()
         {
-            Menu("ConnectionMenuItem");
+            MenuItem("ConnectionMenuItem").PerformClick();
             OscillographForm chart = Application.OpenForms.OfType<OscillographForm>().Single();
             DateTime end = logged.AddMinutes(1);
             Find<ComboBox>(chart, "yearMonComboBox").SelectedIndex = 1;
@@ -124,7 +124,7 @@ namespace UI.Tests
         [Fact]
         public void TrendChartRejectsATimeThatIsNotHoursAndMinutes()
         {
-            Menu("ConnectionMenuItem");
+            MenuItem("ConnectionMenuItem").PerformClick();
             OscillographForm chart = Application.OpenForms.OfType<OscillographForm>().Single();
             Find<TextBox>(chart, "hourAndMin").Text = "24:00";
             Messages.Clear();
