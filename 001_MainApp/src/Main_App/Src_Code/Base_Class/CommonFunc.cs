@@ -56,7 +56,9 @@ namespace App.Remoting
 
                 user.ReceiveDataEvent += OnClientData;
                 user.RemoveMeEvent += OnClientRemoved;
-                clients.Add(user);
+                lock (clients)
+                    clients.Add(user);
+                user.StartReceive();
                 listener.BeginAccept(new System.AsyncCallback(OnAccept), null);
 
                 Net.SocketServerOneTcpUser.ConnectCorrect = true;
@@ -71,7 +73,8 @@ namespace App.Remoting
 
         private void OnClientRemoved(Net.SocketServerOneTcpUser U)
         {
-            clients.Remove(U);
+            lock (clients)
+                clients.Remove(U);
 
             if (clients.Count == 0)
             {
@@ -91,9 +94,12 @@ namespace App.Remoting
 
         public void SendToAll(string BackMsg)
         {
-            foreach (Net.SocketServerOneTcpUser U in clients)
+            lock (clients)
             {
-                U.Sned(BackMsg);
+                foreach (Net.SocketServerOneTcpUser U in clients)
+                {
+                    U.Sned(BackMsg);
+                }
             }
         }
 
