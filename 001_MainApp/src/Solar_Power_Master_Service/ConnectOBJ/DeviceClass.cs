@@ -48,11 +48,11 @@ namespace ConnectOBJ
             return connected;
         }
 
+        // raised on every answered test: PortPoller reports link up once per UPS, and several UPSes share one link
         private void SetConnected(bool value)
         {
-            bool raise = value && !connected;
             connected = value;
-            if (raise && ConnectEventHappen != null)
+            if (value && ConnectEventHappen != null)
                 ConnectEventHappen();
         }
 

@@ -16,7 +16,7 @@ namespace ConnectOBJ
 
         public USBCLASS(int deviceIndex, int interfaceNumber)
         {
-            nodePath = Environment.GetEnvironmentVariable("UPS_USB_DEVICE") ?? "/dev/ttyUSB" + deviceIndex;
+            nodePath = "/dev/ttyUSB" + deviceIndex;
         }
 
         protected override bool Open()
