@@ -1,0 +1,64 @@
+using System;
+using System.Data;
+using System.Linq;
+using Xunit;
+
+namespace UPS.Tests
+{
+    // The service polling the UPS simulator, as README runs them: what a client on 8001 receives, what the database gets.
+    public class PollingTests
+    {
+        [Fact]
+        public void ClientReceivesTheStatusIdentityAndRatingOfTheUps()
+        {
+            using (UpsSimulator ups = new UpsSimulator("input=228.5", "load=42", "freq=49.9", "temp=31.5"))
+            using (new RunningService(RunningService.UpsRow(1, ups)))
+            using (ServiceClient client = new ServiceClient())
+            {
+                Assert.Equal("UA,APDATA,(2285 2285 2300 042 499 225 315 00000000\r", client.Receive(m => m.StartsWith("UA,APDATA,")));
+                Assert.Equal("UA,BDATA,#UPSSIM          SIM-1000   V1.00     \r", client.Receive(m => m.StartsWith("UA,BDATA,")));
+                Assert.Equal("UA,CDATA,#2300 004 0480 500\r", client.Receive(m => m.StartsWith("UA,CDATA,")));
+            }
+        }
+
+        // line 6 without the PC-shutdown countdowns, whose events would come between
+        [Fact]
+        public void PowerFailAndBackAreLoggedWithTheReadingsOfTheFailure()
+        {
+            using (UpsSimulator ups = new UpsSimulator("load=42", "temp=31.5"))
+            using (RunningService service = new RunningService(RunningService.UpsRow(1, ups), (6, "10,F,5,F,1,F,60,F,5,F,0,F,0")))
+            using (ServiceClient client = new ServiceClient())
+            {
+                client.Receive(m => m.StartsWith("UA,APDATA,"));
+                ups.Set("power=fail");
+                client.Receive(m => m.StartsWith("UA,APDATA,(0000 0000 2300 042 500 ") && m.EndsWith(" 315 10000000\r"));
+                client.Receive(m => true);
+                client.Receive(m => true);  // by now a reading of the failure is saved
+                ups.Set("power=ok");
+                client.Receive(m => m.StartsWith("UA,APDATA,(2300 2300 2300 042 500 "));
+
+                DataTable readings = service.Query("SELECT InputVoltage, OutputVoltage, LoadPercent, Frequency, Temperature FROM gongM0 WHERE InputVoltage = 0");
+                Assert.Equal(new float[] { 0, 230, 42, 50, 31.5f }, readings.Rows[0].ItemArray.Select(Convert.ToSingle));
+                Assert.Equal(new[] { "gongM1:10", "gongM1:1", "gongM1:9" }, Events(service));
+            }
+        }
+
+        [Fact]
+        public void TwoUpsesOnOneLineAreEachPolledAtTheirAddressAndTaggedWithTheirLetter()
+        {
+            using (UpsSimulator ups = new UpsSimulator("--ups", "1,2", "2:load=60"))
+            using (RunningService service = new RunningService((1, "2"), RunningService.UpsRow(1, ups), RunningService.UpsRow(2, ups)))
+            using (ServiceClient client = new ServiceClient())
+            {
+                Assert.Equal("UA,APDATA,(2300 2300 2300 025 500 225 250 00000000\r", client.Receive(m => m.StartsWith("UA,APDATA,")));
+                Assert.Equal("UB,APDATA,(2300 2300 2300 060 500 225 250 00000000\r", client.Receive(m => m.StartsWith("UB,APDATA,")));
+                Assert.Equal(new[] { "gongM1:10", "gongM2:10" }, Events(service));
+            }
+        }
+
+        private static string[] Events(RunningService service)
+        {
+            return service.Query("SELECT Source, EventCode FROM EventLog").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray();
+        }
+    }
+}
