@@ -232,6 +232,8 @@ INSERT INTO words (WordIndex, English) VALUES
     (303, 'Log in / log out'),
     (304, 'Hide window'),
     (305, 'A shutdown countdown is running. Cancel it before closing?'),
-    (306, 'Shutdown countdown');
+    (306, 'Shutdown countdown'),
+    (307, 'Change password'),
+    (308, 'Account activity');
 
 UPDATE words SET TraditionalChinese = English, SimplifiedChinese = English, Japanese = English, Korean = English, Thai = English, Indonesian = English, German = English, French = English, Spanish = English, Italian = English, Vietnamese = English, Russian = English, Portuguese = English, Turkish = English;

@@ -27,6 +27,8 @@ namespace UserInterface
 
         private NetClient netClient;
 
+        private bool lockedOut;
+
         //コンストラクタ
         public LoginForm()
         {
@@ -42,13 +44,14 @@ namespace UserInterface
         //パスワードチェック用ボタン
         private void ButtonCommit_Click(object sender, EventArgs eventArgs)
         {
+            lockedOut = false;
             if (CheckPassword())
             {
                 Form1.AdministratorRights = true;
                 MessageBox.Show("管理者と認証されました。\r\n後ほど管理者画面から認証解除を\r\nしてください。", "成功", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.Close();
             }
-            else
+            else if (!lockedOut)
             {
                 MessageBox.Show("パスワードが違います。再入力してください。", "失敗", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 textBoxPassword.Text = string.Empty;
@@ -94,6 +97,7 @@ namespace UserInterface
                 else
                 {
                     AddActivateLog(4);
+                    lockedOut = true;
                     MessageBox.Show("パスワード入力に失敗しすぎました。暫くお待ち下さい。", "失敗", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     result = false;
                 }

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using UPS.Tests;
@@ -17,9 +19,15 @@ namespace UI.Tests
         protected static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
         protected Process service;
         protected Form1 window;
+        // the texts of the message boxes the windows showed (closed by CloseMessageBoxes' timer)
+        protected readonly List<string> Messages = new List<string>();
+        private readonly List<KeyValuePair<Type, Action<Form>>> answers = new List<KeyValuePair<Type, Action<Form>>>();
+        private System.Windows.Forms.Timer dialogs;
 
         public virtual void Dispose()
         {
+            if (dialogs != null)
+                dialogs.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 form.Dispose();
             StopService();
@@ -77,6 +85,50 @@ namespace UI.Tests
                 Application.DoEvents();
                 Thread.Sleep(50);
             }
+        }
+
+        // the next window of type T that opens (ShowDialog: modal) gets the action, from CloseMessageBoxes' timer
+        protected void Answer<T>(Action<T> action) where T : Form
+        {
+            answers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), form => action((T)form)));
+            CloseMessageBoxes();
+        }
+
+        // message boxes are modal: a timer on this thread, which ticks in their loops too, closes each as it opens,
+        // keeping its text in Messages
+        protected void CloseMessageBoxes()
+        {
+            if (dialogs != null)
+                return;
+            dialogs = new System.Windows.Forms.Timer { Interval = 100 };
+            dialogs.Tick += delegate
+            {
+                Form[] open = Application.OpenForms.Cast<Form>().ToArray();
+                Form box = open.FirstOrDefault(form => form.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    Messages.Add(Field<string>(box, "msgbox_text"));
+                    box.Close();
+                    return;
+                }
+                KeyValuePair<Type, Action<Form>> answer = answers.FirstOrDefault(a => open.Any(form => form.GetType() == a.Key));
+                if (answer.Value == null)
+                    return;
+                answers.Remove(answer);
+                // from the message loop, where this timer ticks again (Mono's timer does not tick inside its own Tick)
+                window.BeginInvoke(answer.Value, open.First(form => form.GetType() == answer.Key));
+            };
+            dialogs.Start();
+        }
+
+        protected static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        protected ToolStripMenuItem Menu(string name)
+        {
+            return Field<ToolStripMenuItem>(window, name);
         }
 
         protected string Text(string control)

@@ -833,6 +833,8 @@ namespace UserInterface
                 accountMenuItem.Text = LazyStringTable.bdx();
                 exportMenuItem.Visible = true;
                 importMenuItem.Visible = true;
+                passwordMenuItem.Visible = true;
+                activityMenuItem.Visible = true;
                 controlToolStripMenuItem.Enabled = true;
                 MenuItem1.Enabled = true;
                 MenuItem9.Enabled = true;
@@ -846,6 +848,8 @@ namespace UserInterface
                 accountMenuItem.Text = LazyStringTable.bdu();
                 exportMenuItem.Visible = false;
                 importMenuItem.Visible = false;
+                passwordMenuItem.Visible = false;
+                activityMenuItem.Visible = false;
                 controlToolStripMenuItem.Enabled = false;
                 MenuItem1.Enabled = false;
                 MenuItem9.Enabled = false;

@@ -268,6 +268,8 @@ namespace UserInterface
             {
                 LoginMenuItem.Text = words[303];
                 HideMenuItem.Text = words[304];
+                passwordMenuItem.Text = words[307];
+                activityMenuItem.Text = words[308];
                 controlToolStripMenuItem.Text = words[34];
                 MenuItem1.Text = words[35];
                 MenuItem9.Text = words[41];

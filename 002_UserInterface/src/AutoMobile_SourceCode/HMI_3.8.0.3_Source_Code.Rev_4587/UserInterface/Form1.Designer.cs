@@ -30,6 +30,8 @@ namespace UserInterface
             this.HideMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.importMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.passwordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.activityMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.startMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stopMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.languageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -281,7 +283,9 @@ namespace UserInterface
             this.LoginMenuItem,
             this.HideMenuItem,
             this.exportMenuItem,
-            this.importMenuItem});
+            this.importMenuItem,
+            this.passwordMenuItem,
+            this.activityMenuItem});
             this.accountMenuItem.ForeColor = System.Drawing.SystemColors.ControlLightLight;
             this.accountMenuItem.Name = "accountMenuItem";
             this.accountMenuItem.Size = new System.Drawing.Size(100, 20);
@@ -357,6 +361,18 @@ namespace UserInterface
             this.importMenuItem.Name = "importMenuItem";
             this.importMenuItem.Size = new System.Drawing.Size(180, 22);
             this.importMenuItem.Click += new System.EventHandler(this.ImportGeneralSettings);
+            // 
+            // passwordMenuItem
+            // 
+            this.passwordMenuItem.Name = "passwordMenuItem";
+            this.passwordMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.passwordMenuItem.Click += new System.EventHandler(this.OpenChangePassword);
+            // 
+            // activityMenuItem
+            // 
+            this.activityMenuItem.Name = "activityMenuItem";
+            this.activityMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.activityMenuItem.Click += new System.EventHandler(this.OpenAccountActivity);
             // 
             // startMenuItem
             // 
@@ -1496,5 +1512,8 @@ namespace UserInterface
         }
 
         #endregion
+
+        private System.Windows.Forms.ToolStripMenuItem passwordMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem activityMenuItem;
     }
 }

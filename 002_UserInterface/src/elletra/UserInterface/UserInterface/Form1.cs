@@ -292,6 +292,8 @@ namespace UserInterface
             ChoiceLabel5.Text = words[63];
             LoginMenuItem.Text = words[303];
             HideMenuItem.Text = words[304];
+            passwordMenuItem.Text = words[307];
+            activityMenuItem.Text = words[308];
             controlToolStripMenuItem.Text = words[34];
             MenuItem1.Text = words[35];
             MenuItem9.Text = words[41];
