@@ -12,14 +12,25 @@ namespace UI.Tests
     {
         const string Wrong = "パスワードが違います。再入力してください。";
 
-        // the shipped password (admin) with no failures, an empty activity log; the window as it starts: logged out
+        // the window as it starts (logged out) on the shipped password (admin) with no failures, an empty activity log
         public AccountTests()
         {
-            Process.Start(new ProcessStartInfo("sqlite3", "UPSData.mdb \"UPDATE password SET pass = '" + Encryption.AES.Encrypt("admin")
-                + "', failureRock = 0; DELETE FROM activateLog\"") { WorkingDirectory = Folder, UseShellExecute = false }).WaitForExit();
+            Reset();
             Open();
             Form1.AdministratorRights = false;
             Until(() => !Menu("controlToolStripMenuItem").Enabled);
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
+            Reset();
+        }
+
+        static void Reset()
+        {
+            Process.Start(new ProcessStartInfo("sqlite3", "UPSData.mdb \"UPDATE password SET pass = '" + Encryption.AES.Encrypt("admin")
+                + "', failureRock = 0; DELETE FROM activateLog\"") { WorkingDirectory = Folder, UseShellExecute = false }).WaitForExit();
         }
 
         // tries each password in turn in the login window the account menu opens
