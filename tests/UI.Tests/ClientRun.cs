@@ -19,12 +19,15 @@ namespace UI.Tests
         protected static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
         protected Process service;
         protected Form1 window;
+        // the texts of the message boxes the windows showed (closed by CloseMessageBoxes' timer)
         protected readonly List<string> Messages = new List<string>();
-        private System.Windows.Forms.Timer answer;
+        private readonly List<KeyValuePair<Type, Action<Form>>> answers = new List<KeyValuePair<Type, Action<Form>>>();
+        private System.Windows.Forms.Timer dialogs;
 
         public virtual void Dispose()
         {
-            answer?.Dispose();
+            if (dialogs != null)
+                dialogs.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 form.Dispose();
             StopService();
@@ -84,15 +87,54 @@ namespace UI.Tests
             }
         }
 
-        protected string Text(string control)
+        // the next window of type T that opens (ShowDialog: modal) gets the action, from CloseMessageBoxes' timer
+        protected void Answer<T>(Action<T> action) where T : Form
         {
-            return window.Controls.Find(control, true)[0].Text;
+            answers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), form => action((T)form)));
+            CloseMessageBoxes();
+        }
+
+        // message boxes are modal: a timer on this thread, which ticks in their loops too, closes each as it opens,
+        // keeping its text in Messages
+        protected void CloseMessageBoxes()
+        {
+            if (dialogs != null)
+                return;
+            dialogs = new System.Windows.Forms.Timer { Interval = 100 };
+            dialogs.Tick += delegate
+            {
+                Form[] open = Application.OpenForms.Cast<Form>().ToArray();
+                Form box = open.FirstOrDefault(form => form.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    Messages.Add(Field<string>(box, "msgbox_text"));
+                    box.Close();
+                    return;
+                }
+                KeyValuePair<Type, Action<Form>> answer = answers.FirstOrDefault(a => open.Any(form => form.GetType() == a.Key));
+                if (answer.Value == null)
+                    return;
+                answers.Remove(answer);
+                // from the message loop, where this timer ticks again (Mono's timer does not tick inside its own Tick)
+                window.BeginInvoke(answer.Value, open.First(form => form.GetType() == answer.Key));
+            };
+            dialogs.Start();
+        }
+
+        protected static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
         }
 
         // a menu item of the main window, by its field name
-        protected ToolStripMenuItem MenuItem(string name)
+        protected ToolStripMenuItem Menu(string name)
         {
-            return (ToolStripMenuItem)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(window);
+            return Field<ToolStripMenuItem>(window, name);
+        }
+
+        protected string Text(string control)
+        {
+            return window.Controls.Find(control, true)[0].Text;
         }
 
         // does what opens modal windows and answers them as a user would, from a timer of their loop: a file dialog is
@@ -141,21 +183,6 @@ namespace UI.Tests
         {
             ListView list = (ListView)window.Controls.Find("ItemListView", true)[0];
             return string.Join(" ", list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text));
-        }
-
-        // from now on each message box is closed as it opens, as with a click on OK, and its text kept in Messages: a
-        // timer of this thread does it, which runs in the box's modal loop
-        protected void AnswerMessageBoxes()
-        {
-            answer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true };
-            answer.Tick += delegate
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                {
-                    Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.Close();
-                }
-            };
         }
     }
 }

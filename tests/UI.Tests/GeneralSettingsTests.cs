@@ -24,7 +24,7 @@ namespace UI.Tests
 
         private newGeneralForm OpenGeneralSettings()
         {
-            MenuItem("MenuItem4").PerformClick();
+            Menu("MenuItem4").PerformClick();
             return Application.OpenForms.OfType<newGeneralForm>().Single();
         }
 
@@ -88,13 +88,13 @@ namespace UI.Tests
             string export = Path.Combine(Path.GetTempPath(), "ui-tests-settings.ini");
             File.Delete(export);
             Open();
-            Assert.Equal(new[] { "匯出成功。" }, Answer(MenuItem("exportMenuItem").PerformClick, export));
+            Assert.Equal(new[] { "匯出成功。" }, Answer(Menu("exportMenuItem").PerformClick, export));
             Assert.Equal(shipped, File.ReadAllBytes(export));
 
             string[] lines = Saved();
             lines[2] = "Other,AP,/tmp/ttyUPS,1,2400";
             File.WriteAllLines(Settings, Encryption.AES.EncryptStringArray(lines));
-            Assert.Equal(new[] { "匯入成功, 請重新開啟使用介面。" }, Answer(MenuItem("importMenuItem").PerformClick, export));
+            Assert.Equal(new[] { "匯入成功, 請重新開啟使用介面。" }, Answer(Menu("importMenuItem").PerformClick, export));
             Assert.Equal(shipped, File.ReadAllBytes(Settings));
             Until(() => Rows().Length == 1 && Rows()[0].StartsWith("UPS1 "));
             File.Delete(export);
@@ -109,13 +109,13 @@ namespace UI.Tests
             try
             {
                 Open();
-                MenuItem("MenuItem14").PerformClick();
+                Menu("MenuItem14").PerformClick();
                 AboutForm about = Application.OpenForms.OfType<AboutForm>().Single();
                 newGeneralForm form = OpenGeneralSettings();
                 Find<ComboBox>(form, "nn_OSType").SelectedIndex = 1;
                 Find<ComboBox>(form, "nn_Language").SelectedIndex = 6;
 
-                Assert.Equal("Info", MenuItem("MenuItem14").Text);
+                Assert.Equal("Info", Menu("MenuItem14").Text);
                 Assert.Equal("Info", about.Text);
                 Assert.StartsWith("6,", Saved()[6]);
                 // the window's lists, filled again in the new language, keep what was chosen
