@@ -68,12 +68,12 @@ namespace UserInterface
             {
                 if (flg)
                 {
-                    string fileName = System.Windows.Forms.Application.StartupPath + "Setting.ini";
+                    string fileName = System.Windows.Forms.Application.StartupPath + App.StringTable.CachedText3();
                     string[] text2 = new string[15];
-                    text2 = System.IO.File.ReadAllLines(fileName);
+                    text2 = Encryption.AES.DecryptStringArray(System.IO.File.ReadAllLines(fileName));
                     text2[0] = this.textBoxAddress.Text;
-                    System.IO.File.WriteAllLines(fileName, text2);
-                    string message = "ChgAdr/" + text2[0];
+                    System.IO.File.WriteAllLines(fileName, Encryption.AES.EncryptStringArray(text2));
+                    string message = App.StringTable.CachedText35();
                     this.netClient.ClientSendCommand(message);
                 }
                 else

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using UPS.Tests;
@@ -25,11 +26,13 @@ namespace UI.Tests
             StopService();
         }
 
-        // settings line 1: one UPS, line 2: on the simulator's line (each line encrypted, as the programs keep them)
+        // settings line 0: local mode, line 1: one UPS, line 2: on the simulator's line (each line encrypted, as the
+        // programs keep them)
         protected static void WriteSettings(string port)
         {
             string file = Path.Combine(Folder, "Setting.ini");
             string[] lines = Encryption.AES.DecryptStringArray(File.ReadAllLines(file));
+            lines[0] = "127.0.0.1";
             lines[1] = "1";
             lines[2] = "UPS1,AP," + port + ",1,2400";
             File.WriteAllLines(file, Encryption.AES.EncryptStringArray(lines));
@@ -82,6 +85,13 @@ namespace UI.Tests
         protected string Text(string control)
         {
             return window.Controls.Find(control, true)[0].Text;
+        }
+
+        // clicks a menu item of the main window and gives the window it opened
+        protected T Menu<T>(string item) where T : Form
+        {
+            ((ToolStripMenuItem)typeof(Form1).GetField(item, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).PerformClick();
+            return Application.OpenForms.OfType<T>().Single();
         }
 
         protected string Row()

@@ -79,6 +79,26 @@ namespace UPS.Tests
             Accept().Close();
         }
 
+        // the connection window's change back to local mode: line 0 = 127.0.0.1, then the restart word
+        [Fact]
+        public void FollowerSetToLocalModeByTheRestartWordPollsItsUps()
+        {
+            Accept().Close();
+            using (UpsSimulator ups = new UpsSimulator())
+            using (TcpClient client = new TcpClient("127.0.0.1", 8001))
+            {
+                string file = Path.Combine(folder, "Setting.ini");
+                string[] settings = Encryption.AES.DecryptStringArray(File.ReadAllLines(file));
+                settings[0] = "127.0.0.1";
+                settings[2] = "UPS1,AP," + ups.Port + ",1,2400";
+                File.WriteAllLines(file, Encryption.AES.EncryptStringArray(settings));
+                client.GetStream().Write(Encoding.ASCII.GetBytes("RestartService"), 0, 14);
+                for (int wait = 0; wait < 100 && ups.Commands().Length == 0; wait++)
+                    Thread.Sleep(100);
+                Assert.Contains("Q1", ups.Commands());
+            }
+        }
+
         private Socket Accept()
         {
             Task<Socket> accept = master.AcceptSocketAsync();

@@ -43,7 +43,8 @@ namespace App.Remoting
 
         public void RemoteStopListening()
         {
-            listener.Close();
+            if (listener != null)
+                listener.Close();
         }
 
         private void OnAccept(System.IAsyncResult ar)

@@ -189,5 +189,7 @@ namespace App
         public static string CachedText179() { return "@EventCode"; }
         public static string CachedText180() { return "INSERT INTO EventLog (RecordTime, Source, EventCode, FaultCode) VALUES (?, ?, ?, ?)"; }
         public static string CachedText181() { return "@FaultCode"; }
+        public static string CachedText182() { return "STROKE]"; }
+        public static string CachedText183() { return "RESTART]"; }
     }
 }

@@ -558,6 +558,13 @@ namespace App.Remoting
                 Net.SocketServerOneTcpUser.Getsb = null;
             }
 
+            if ((object)Net.SocketServerOneTcpUser.Getsb != null && (Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText182()) || Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183())))
+            {
+                PowerControl power = new PowerControl();
+                power.Shutdown(Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183()) ? 2 : 1);
+                Net.SocketServerOneTcpUser.Getsb = null;
+            }
+
             if (Net.RemoteServerOneTcpUser.RemoteServerRestart)
             {
                 if (remoteServer != null)

@@ -210,7 +210,7 @@ namespace UserInterface
         {
             TopMost = false;
 
-            string shutdownData = "[SETSHUTDOWN]";//初始化要設定關機時間
+            string shutdownData = App.StringTable.CachedText42() + " S";//初始化要設定關機時間
 
             //設定關機條件值
             if (dtpSetWindowTime.Text.Length < 1 || dtpSetTime.Text.Length < 1) return;
@@ -277,7 +277,7 @@ namespace UserInterface
                 //送出設定或取消停電關機命令
                 if (Form1.MachineCount != "1")
                 {
-                    shutdownData += "[SEL]" + MachineSelect.SelectedIndex.ToString();
+                    shutdownData += "," + MachineSelect.SelectedIndex.ToString();
                 }
                 Client.ClientSendCommand(shutdownData);
             }
@@ -288,12 +288,12 @@ namespace UserInterface
             //送出取消停電關機命令
             if (Form1.MachineCount == "1")//單機判斷
             {
-                Client.ClientSendCommand("[CANCELSHUTDOWN]");
+                Client.ClientSendCommand(App.StringTable.CachedText42() + " C");
             }
             else//多機判斷
             {
                 int count = MachineSelect.SelectedIndex;
-                Client.ClientSendCommand("[SELECANCELQSHUTDOWN]" + count.ToString());
+                Client.ClientSendCommand(App.StringTable.CachedText42() + " C," + count.ToString());
             }
 
             //隱藏停電關機畫面
