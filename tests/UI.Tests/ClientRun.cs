@@ -33,11 +33,13 @@ namespace UI.Tests
             StopService();
         }
 
-        // settings line 1: one UPS, line 2: on the simulator's line (each line encrypted, as the programs keep them)
+        // settings line 0: local mode, line 1: one UPS, line 2: on the simulator's line (each line encrypted, as the
+        // programs keep them)
         protected static void WriteSettings(string port)
         {
             string file = Path.Combine(Folder, "Setting.ini");
             string[] lines = Encryption.AES.DecryptStringArray(File.ReadAllLines(file));
+            lines[0] = "127.0.0.1";
             lines[1] = "1";
             lines[2] = "UPS1,AP," + port + ",1,2400";
             File.WriteAllLines(file, Encryption.AES.EncryptStringArray(lines));
@@ -177,6 +179,13 @@ namespace UI.Tests
         private static object Internal(object dialog, string field)
         {
             return typeof(FileDialog).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+        }
+
+        // clicks a menu item of the main window and gives the window it opened
+        protected T Menu<T>(string item) where T : Form
+        {
+            Menu(item).PerformClick();
+            return Application.OpenForms.OfType<T>().Single();
         }
 
         protected string Row()
