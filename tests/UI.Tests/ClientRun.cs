@@ -79,6 +79,36 @@ namespace UI.Tests
             }
         }
 
+        // runs inside() once open() shows a modal window (ShowDialog, MessageBox.Show), which inside() must close;
+        // a failure in inside() closes the modal windows and is thrown here
+        protected static void Modal(Action open, Action inside)
+        {
+            Exception failure = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                timer.Stop();
+                try { inside(); }
+                catch (Exception e2)
+                {
+                    failure = e2;
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToArray())
+                        form.Close();
+                }
+            };
+            timer.Start();
+            open();
+            timer.Dispose();
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        // a window's control by its field name
+        protected static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
         protected string Text(string control)
         {
             return window.Controls.Find(control, true)[0].Text;
