@@ -89,6 +89,30 @@ namespace UI.Tests
             }
         }
 
+        // runs inside() once open() shows a modal window (ShowDialog, MessageBox.Show), which inside() must close;
+        // a failure in inside() closes the modal windows and is thrown here
+        protected static void Modal(Action open, Action inside)
+        {
+            Exception failure = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                timer.Stop();
+                try { inside(); }
+                catch (Exception e2)
+                {
+                    failure = e2;
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToArray())
+                        form.Close();
+                }
+            };
+            timer.Start();
+            open();
+            timer.Dispose();
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
         // the next window of type T that opens (ShowDialog: modal) gets the action, from CloseMessageBoxes' timer
         protected void Answer<T>(Action<T> action) where T : Form
         {
