@@ -670,6 +670,7 @@ namespace App.Remoting
                                     Device.SetCommand(command, true);
                                     if (batteryTestScheduled)
                                         batteryTestTimer.Enabled = true;
+                                    batteryTestScheduled = false;
 
                                     scheduledCommandPending = false;
                                     scheduledCommand = StringTable.CachedText5();
@@ -2101,9 +2102,9 @@ namespace App.Remoting
                 string delay = upsOff[1].PadLeft(2, '0');
                 double delayMinutes;
 
-                if (content.Length == 11)
+                if (request.Length == 11)
                 {
-                    if (content.Substring(6, 1) == StringTable.CachedText92())
+                    if (request.Substring(6, 1) == StringTable.CachedText92())
                     {
                         DateTime start = Convert.ToDateTime(scheduleStartTime.Split(new char[] { ',' })[0]);
                         DateTime end = Convert.ToDateTime(scheduleEndTime.Split(new char[] { ',' })[0]);
@@ -2128,7 +2129,7 @@ namespace App.Remoting
                         ShutdownComputer();
                     }
                 }
-                else if (content.Length == 6)
+                else if (request.Length == 6)
                 {
                     if (address == 0)
                         command = new byte[] { 83, Convert.ToByte(delay[0]), Convert.ToByte(delay[1]), 13 };
