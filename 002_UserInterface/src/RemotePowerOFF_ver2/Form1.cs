@@ -198,7 +198,7 @@ namespace UserInterface
                     ShutdownPF.Show();
 
 
-                    if (NetClient.ShutdownStr.Substring(10, 1) == "s")
+                    if (NetClient.ShutdownStr.Substring(14, 1) == ":")
                     {
 
                         string[] array8;
@@ -224,7 +224,7 @@ namespace UserInterface
                     ShutdownBatL.Show();
 
 
-                    if (NetClient.ShutdownStr.Substring(12, 1) == "s")
+                    if (NetClient.ShutdownStr.Substring(17, 1) == ":")
                     {
                         string[] array9;
                         array9 = currentStatus.Split(':');
@@ -247,7 +247,7 @@ namespace UserInterface
                     ShutdownBatCL.Show();
 
 
-                    if (NetClient.ShutdownStr.Substring(13, 1) == "s")
+                    if (NetClient.ShutdownStr.Substring(20, 1) == ":")
                     {
                         string[] array9;
                         array9 = currentStatus.Split(':');
@@ -268,7 +268,7 @@ namespace UserInterface
                     Shutdown.Show();
 
 
-                    if (NetClient.ShutdownStr.Substring(8, 1) == "s")
+                    if (NetClient.ShutdownStr.Substring(11, 1) == ":")
                     {
                         string[] array6;
                         array6 = currentStatus.Split(':');
@@ -291,7 +291,7 @@ namespace UserInterface
                         UPSShutdown.Show();
 
 
-                        if (NetClient.ShutdownStr.Substring(11, 1) == "s")
+                        if (NetClient.ShutdownStr.Substring(13, 1) == ":")
                         {
 
                             string[] array5;

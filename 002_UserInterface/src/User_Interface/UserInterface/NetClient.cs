@@ -125,7 +125,7 @@ namespace UserInterface
                 string dd = System.Text.Encoding.ASCII.GetString(RecBufferArray, 0, intReceiveLength);
                 if (RecBufferArray[0] != 0)
                 {
-                    if (!dd.StartsWith("OK:Open!") && !dd.StartsWith("ShutdownOK"))
+                    if (!dd.StartsWith("OK:Open!") && !dd.StartsWith("ShutdownOK") && !dd.Contains("START:") && !dd.EndsWith("END"))
                         DisplayReceiveData(dd);
                     else ShutdownStr = dd;
                 }
