@@ -35,6 +35,15 @@ namespace UI.Tests
             File.WriteAllLines(file, Encryption.AES.EncryptStringArray(lines));
         }
 
+        // one more settings line (line 6: power-fail and battery-low shutdown switches and minutes)
+        protected static void WriteSetting(int index, string value)
+        {
+            string file = Path.Combine(Folder, "Setting.ini");
+            string[] lines = Encryption.AES.DecryptStringArray(File.ReadAllLines(file));
+            lines[index] = value;
+            File.WriteAllLines(file, Encryption.AES.EncryptStringArray(lines));
+        }
+
         // as README starts it; it listens on 8001 before it polls the UPS
         protected void StartService(UpsSimulator ups)
         {
@@ -61,6 +70,7 @@ namespace UI.Tests
             NetClient.ClientClose = false;
             NetClient.PresentDataArray = new string[4, 4];
             NetClient.RealTimeStatus = new string[4, 10];
+            typeof(Form1).GetField("IsSuspended", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
             Form1.AdministratorRights = true;
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
             window = new Form1();
