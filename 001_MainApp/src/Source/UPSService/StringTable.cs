@@ -123,7 +123,7 @@ namespace App
         public static string CachedText115() { return "R0001,"; }
         public static string CachedText116() { return "C,"; }
         // 排程與資料庫 (schedules and database)
-        public static string CachedText117() { return "SELECT TaskName, UpsName, RepeatType, TaskKind, StartTime, WeekDays, EndTime, Command, Capacity FROM Schedule"; }
+        public static string CachedText117() { return "SELECT TaskName, UpsName, RepeatType, TaskKind, StartTime, WeekDays, EndTime, Capacity, Command FROM Schedule"; }
         public static string CachedText118() { return "Once"; }
         public static string CachedText119() { return "Daily"; }
         public static string CachedText120() { return "Weekly"; }

@@ -2088,7 +2088,7 @@ namespace App.Remoting
                 string delay = upsOff[1].PadLeft(2, '0');
                 double delayMinutes;
 
-                if (content.Length == 11)
+                if (request.Length == 11)
                 {
                     if (content.Substring(6, 1) == StringTable.CachedText92())
                     {
@@ -2115,7 +2115,7 @@ namespace App.Remoting
                         ShutdownComputer();
                     }
                 }
-                else if (content.Length == 6)
+                else if (request.Length == 6)
                 {
                     if (address == 0)
                         command = new byte[] { 83, Convert.ToByte(delay[0]), Convert.ToByte(delay[1]), 13 };
@@ -2745,6 +2745,8 @@ namespace App.Remoting
                 PowerControl power = new PowerControl();
                 power.Shutdown(1);
             }
+            else
+                shutdownStarted = false;
         }
 
         private void LoadSchedules()
