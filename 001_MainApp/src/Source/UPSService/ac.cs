@@ -2524,6 +2524,7 @@ namespace App.Remoting
             {
                 if (!upsOffSent)
                 {
+                    upsOffTimer.Enabled = false;
                     QueueUpsOff(upsOffDelay, StringTable.CachedText39(), true);
                     upsOffMessage = StringTable.CachedText109() + upsOffDelay + StringTable.CachedText110();
                     if (upsOffMessage != StringTable.CachedText5())
@@ -2533,7 +2534,6 @@ namespace App.Remoting
                     }
 
                     upsOffDelay = StringTable.CachedText5();
-                    upsOffTimer.Enabled = false;
                     NotifyUpsOff();
                     Thread.Sleep(5000);
                 }
