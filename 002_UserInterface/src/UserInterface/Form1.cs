@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ServiceProcess;
 using System.IO;
-using MaterialSkin;
-using MaterialSkin.Controls;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace UserInterface
@@ -86,6 +84,7 @@ namespace UserInterface
 
                 if (read[45] == Resources2.LazyStringTable.avn()) acpiSwitch = true;
                 else acpiSwitch = false;
+                if (read[64] == Resources2.LazyStringTable.bfg()) AbnormalSwitch = true; else AbnormalSwitch = false;
                 #region ADMIN_MODE
                 if (read[0] == Resources2.LazyStringTable.bie())
                 {

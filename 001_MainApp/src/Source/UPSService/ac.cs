@@ -558,6 +558,13 @@ namespace App.Remoting
                 Net.SocketServerOneTcpUser.Getsb = null;
             }
 
+            if ((object)Net.SocketServerOneTcpUser.Getsb != null && (Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText182()) || Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183())))
+            {
+                PowerControl power = new PowerControl();
+                power.Shutdown(Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183()) ? 2 : 1);
+                Net.SocketServerOneTcpUser.Getsb = null;
+            }
+
             if (Net.RemoteServerOneTcpUser.RemoteServerRestart)
             {
                 if (remoteServer != null)
@@ -1323,6 +1330,11 @@ namespace App.Remoting
                                     remoteServer.SendToAllRemote(outgoingMessage);
                             }
                         }
+                        else if (upsSettings[currentUps - 1, 1] == StringTable.CachedText44() && packetProcessor.ValidateFrame(received))
+                        {
+                            packetProcessor.ParseFrame(received, expectedResponseLength);
+                            stage = StageName.SendByte;
+                        }
                         else if (received == null)
                         {
                             retryCount++;
@@ -1395,11 +1407,11 @@ namespace App.Remoting
                 if (!remoteClient.ConState)
                     remoteClient.Connect();
 
-                remoteData = Net.RemoteClient.remoteClientData;
+                remoteData = Interlocked.Exchange(ref Net.RemoteClient.remoteClientData, StringTable.CachedText5());
 
                 if (Net.SocketServerOneTcpUser.ConnectCorrect)
                 {
-                    if (Net.RemoteClient.remoteClientData != StringTable.CachedText5())
+                    if (remoteData != StringTable.CachedText5())
                         tcpServer.SendToAll(remoteData);
                 }
 
@@ -1411,6 +1423,7 @@ namespace App.Remoting
                     string statusText = remoteData.Substring(10, 46) + StringTable.CachedText81();
                     string flag = remoteData.Substring(3, 2);
                     string origin = remoteData.Substring(0, 2);
+                    batteryMonitor.SetStatusReport(statusText);
 
                     if (singleUps)
                     {
@@ -2257,7 +2270,7 @@ namespace App.Remoting
                 }
                 else if (kind == StringTable.CachedText43())
                 {
-                    if (content.Substring(1, 1) == StringTable.CachedText21())
+                    if (content.Length > 1 && content.Substring(1, 1) == StringTable.CachedText21())
                         command = new byte[] { 67, 84, 13 };
                     else
                         command = new byte[] { 67, 13 };
@@ -3343,6 +3356,8 @@ namespace App.Remoting
         private string ConvertRemoteData(string data)
         {
             string[] fields = data.Split(new char[] { ',' });
+            if (fields.Length < 3)
+                return data;
             string[] values = fields[2].Split(new char[] { ' ' });
             string kind = fields[1];
 
@@ -3353,7 +3368,7 @@ namespace App.Remoting
                 string outputVoltage = (Convert.ToDouble(values[2]) / 10d).ToString(StringTable.CachedText137()) + StringTable.CachedText22();
                 string loadPercent = Convert.ToDouble(values[3]).ToString(StringTable.CachedText134()) + StringTable.CachedText22();
                 string frequency = (Convert.ToDouble(values[4]) / 10d).ToString(StringTable.CachedText135()) + StringTable.CachedText22();
-                if (values[7].Substring(5, 1) == StringTable.CachedText38())
+                if (values[7].Substring(4, 1) == StringTable.CachedText38())
                 {
                     values[5] = (Convert.ToDouble(values[5]) / 100d).ToString(StringTable.CachedText136()) + StringTable.CachedText22();
                     batteryVoltageScale = 0;

@@ -37,9 +37,9 @@ namespace UserInterface
             DetailLabelA.Text = cellTable[currentRow, 3];
             DetailLabelB.Text = cellTable[currentRow, 1];
             DetailLabelF.Text = cellTable[currentRow, 5];
-            double timep = Convert.ToDouble(cellTable[currentRow, 5]);
-            double pressure_Setting_G10 = Convert.ToDouble(cellTable[currentRow, 1]);
-            double Temperature = Convert.ToDouble(cellTable[currentRow, 0]);
+            double.TryParse(cellTable[currentRow, 5], out double timep);
+            double.TryParse(cellTable[currentRow, 1], out double pressure_Setting_G10);
+            double.TryParse(cellTable[currentRow, 0], out double Temperature);
 
             bool skipflag = false;
 
@@ -82,8 +82,8 @@ namespace UserInterface
                     SlotPicture10.Load(System.Windows.Forms.Application.StartupPath + LazyStringTable.bsf());
                     if (StatusB.Substring(2, 1) == LazyStringTable.apr() && StatusB.Substring(4, 1) == LazyStringTable.apr())
                     {
-                        double P1 = System.Convert.ToDouble(cellTable[currentRow, 0]);
-                        double P2 = System.Convert.ToDouble(cellTable[currentRow, 1]);
+                        double.TryParse(cellTable[currentRow, 0], out double P1);
+                        double.TryParse(cellTable[currentRow, 1], out double P2);
 
                         if (P1 > P2)
                         {
@@ -136,8 +136,8 @@ namespace UserInterface
                     else
                     {
                         skipflag = true;
-                        double P1 = System.Convert.ToDouble(cellTable[currentRow, 0]);
-                        double P2 = System.Convert.ToDouble(cellTable[currentRow, 1]);
+                        double.TryParse(cellTable[currentRow, 0], out double P1);
+                        double.TryParse(cellTable[currentRow, 1], out double P2);
                         if (P2 <= 30)
                         {
                             if (ScanTimerA.Enabled) { ScanTimerA.Enabled = false; }
@@ -775,6 +775,7 @@ namespace UserInterface
             {
                 try
                 {
+                    if (File.Exists(imesg)) File.SetAttributes(imesg, FileAttributes.Normal);
                     File.Copy(System.Windows.Forms.Application.StartupPath + configFileName, imesg, true);
                     FileInfo fInfo = new FileInfo(imesg);
                     fInfo.Attributes = FileAttributes.ReadOnly;
@@ -833,6 +834,8 @@ namespace UserInterface
                 accountMenuItem.Text = LazyStringTable.bdx();
                 exportMenuItem.Visible = true;
                 importMenuItem.Visible = true;
+                passwordMenuItem.Visible = true;
+                activityMenuItem.Visible = true;
                 controlToolStripMenuItem.Enabled = true;
                 MenuItem1.Enabled = true;
                 MenuItem9.Enabled = true;
@@ -846,6 +849,8 @@ namespace UserInterface
                 accountMenuItem.Text = LazyStringTable.bdu();
                 exportMenuItem.Visible = false;
                 importMenuItem.Visible = false;
+                passwordMenuItem.Visible = false;
+                activityMenuItem.Visible = false;
                 controlToolStripMenuItem.Enabled = false;
                 MenuItem1.Enabled = false;
                 MenuItem9.Enabled = false;

@@ -5,8 +5,6 @@ using System.Net.Sockets;
 using System.Text;
 using System.IO;
 using System.Threading;
-using MaterialSkin;
-using MaterialSkin.Controls;
 //--------------------------------------------------------------------------
 //------------------------------NetClient設定------------------------------
 
@@ -21,7 +19,7 @@ namespace UserInterface
         private byte[] RecBufferArray = new byte[1024];
         public bool ConState = false;
         private int Port = 8001;
-        private string Ipaddress = "192.168.1.250";
+        private string Ipaddress = App.StringTable.CachedText0();
 
         public NetClient()
         {
@@ -108,7 +106,8 @@ namespace UserInterface
         {
             try
             {
-                SocketObj.EndReceive(iar);
+                if (SocketObj.EndReceive(iar) == 0)
+                    SocketObj.Close();
 
                 if (ReceiveDataEvent != null)
                     ReceiveDataEvent(this, RecBufferArray);
@@ -126,7 +125,7 @@ namespace UserInterface
                 string dd = System.Text.Encoding.ASCII.GetString(RecBufferArray, 0, intReceiveLength);
                 if (RecBufferArray[0] != 0)
                 {
-                    if (dd.Substring(0, 8) != "OK:Open!" && dd.Substring(0, 11) != "ShutdownOK")
+                    if (!dd.StartsWith("OK:Open!") && !dd.StartsWith("ShutdownOK"))
                         DisplayReceiveData(dd);
                     else ShutdownStr = dd;
                 }

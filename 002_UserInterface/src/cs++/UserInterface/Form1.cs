@@ -6,7 +6,6 @@ using System.Drawing;
 
 using Application = System.Windows.Forms.Application;
 using Excel = Microsoft.Office.Interop.Excel;
-using MaterialSkin;
 using Resources2;
 
 namespace UserInterface
@@ -269,6 +268,8 @@ namespace UserInterface
             {
                 LoginMenuItem.Text = words[303];
                 HideMenuItem.Text = words[304];
+                passwordMenuItem.Text = words[307];
+                activityMenuItem.Text = words[308];
                 controlToolStripMenuItem.Text = words[34];
                 MenuItem1.Text = words[35];
                 MenuItem9.Text = words[41];
