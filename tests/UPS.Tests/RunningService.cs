@@ -20,10 +20,15 @@ namespace UPS.Tests
         private readonly Process process;
 
         // settings: (line, text), lines counted from 0 as the code does, e.g. (2, "UPS1,AP," + ups.Port + ",1,2400")
-        public RunningService(params (int Line, string Text)[] settings)
+        public RunningService(params (int Line, string Text)[] settings) : this(null, settings)
+        {
+        }
+
+        // sql: run on the shipped database before the service starts, e.g. rows of Schedule
+        public RunningService(string sql, params (int Line, string Text)[] settings)
         {
             Directory.CreateDirectory(folder);
-            foreach (string file in new[] { "UPSService.exe", "UPSService.exe.config", "libwinstub.so" })
+            foreach (string file in new[] { "UPSService.exe", "UPSService.exe.config", "libwinstub.so", "UPSMail.exe", "UPSSms.exe" })
                 File.Copy(Path.Combine(Bin, file), Path.Combine(folder, file));
 
             string[] lines = File.ReadAllLines(Path.Combine(Bin, "Setting.template.txt"));
@@ -33,7 +38,7 @@ namespace UPS.Tests
 
             File.WriteAllBytes(Path.Combine(folder, "UPSData.mdb"), new byte[0]);
             using (OleDbConnection connection = Open())
-                new OleDbCommand(File.ReadAllText(Path.Combine(Bin, "UPSData.sql")), connection).ExecuteNonQuery();
+                new OleDbCommand(File.ReadAllText(Path.Combine(Bin, "UPSData.sql")) + sql, connection).ExecuteNonQuery();
 
             // LD_PRELOAD (the pty shim) and PATH (cmd.exe) come from test.sh's environment
             process = Process.Start(new ProcessStartInfo("sh", "-c 'exec mono-service --no-daemon -l:\"$PWD/lock\" -d:\"$PWD\" \"$PWD/UPSService.exe\" > service.log 2>&1'")
@@ -55,6 +60,13 @@ namespace UPS.Tests
                 new OleDbDataAdapter(sql, connection).Fill(data, "result");
                 return data.Tables["result"];
             }
+        }
+
+        // a file the service or the programs it runs wrote in its folder, e.g. power-calls.log ("" while there is none)
+        public string Text(string name)
+        {
+            string path = Path.Combine(folder, name);
+            return File.Exists(path) ? File.ReadAllText(path) : "";
         }
 
         private OleDbConnection Open()

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading;
@@ -14,11 +15,12 @@ namespace UPS.Tests
         public void PowerFailCountsDownThenShutsThePcDown()
         {
             using (UpsSimulator ups = new UpsSimulator())
-            using (UpsService service = new UpsService(ups, "6=10,T,1,F,1,F,60,F,5,F,0,F,0"))
+            using (RunningService service = new RunningService(RunningService.UpsRow(1, ups), (6, "10,T,1,F,1,F,60,F,5,F,0,F,0")))
+            using (ServiceClient client = new ServiceClient())
             {
-                FailPower(ups, service);
+                FailPower(ups, client);
                 Assert.Equal("", service.Text("power-calls.log"));
-                Assert.True(UpsService.Within(90, () => service.Text("power-calls.log").Contains("ExitWindowsEx(1, 0)")));
+                Assert.True(Within(90, () => service.Text("power-calls.log").Contains("ExitWindowsEx(1, 0)")));
             }
         }
 
@@ -26,21 +28,21 @@ namespace UPS.Tests
         public void PowerBackBeforeTheEndCancelsTheCountdown()
         {
             using (UpsSimulator ups = new UpsSimulator())
-            using (UpsService service = new UpsService(ups, "6=10,T,1,F,1,F,60,F,5,F,0,F,0"))
+            using (new RunningService(RunningService.UpsRow(1, ups), (6, "10,T,1,F,1,F,60,F,5,F,0,F,0")))
+            using (ServiceClient client = new ServiceClient())
             {
-                FailPower(ups, service);
+                FailPower(ups, client);
                 ups.Set("power=ok");
-                Assert.True(service.Received("PF-boushiEND", 20));
+                client.Receive(m => m.Contains("PF-boushiEND"));
             }
         }
 
         // the 1-minute countdown's message once the utility fails
-        private static void FailPower(UpsSimulator ups, UpsService service)
+        private static void FailPower(UpsSimulator ups, ServiceClient client)
         {
-            service.Start();
-            Assert.True(service.Received("UA,APDATA,", 20));
+            client.Receive(m => m.StartsWith("UA,APDATA,"));
             ups.Set("power=fail");
-            Assert.True(service.Received("PF-boushiSTART:1", 20));
+            client.Receive(m => m.Contains("PF-boushiSTART:1"));
         }
 
         // battery low with 0 minutes shuts down at once; line 48 "1": no OS action, line 56: UPS off after 1 minute;
@@ -49,20 +51,20 @@ namespace UPS.Tests
         public void UpsTurnsOffAfterTheShutdownAndBackOnWhenTheBatteryRecovers()
         {
             using (UpsSimulator ups = new UpsSimulator())
-            using (UpsService service = new UpsService(ups, "6=10,T,1,T,0,F,60,F,5,F,0,F,0", "48=1", "56=T,1"))
+            using (new RunningService(RunningService.UpsRow(1, ups), (6, "10,T,1,T,0,F,60,F,5,F,0,F,0"), (48, "1"), (56, "T,1")))
+            using (ServiceClient client = new ServiceClient())
             {
-                service.Start();
-                Assert.True(service.Received("UA,APDATA,", 20));
+                client.Receive(m => m.StartsWith("UA,APDATA,"));
                 ups.Set("battery_low=1");
-                Assert.True(service.Received("BatLo-boushiSTART:0", 20));
-                Assert.True(service.Received("S-boushiSTART:1,1", 20));
-                Assert.True(UpsService.Within(10, () => ups.Commands().Contains("S01R0001")));
+                client.Receive(m => m.Contains("BatLo-boushiSTART:0"));
+                client.Receive(m => m.Contains("S-boushiSTART:1,1"));
+                Assert.True(Within(10, () => ups.Commands().Contains("S01R0001")));
                 ups.Set("battery_low=0");
-                Assert.True(service.Received("BatLo-boushiEND", 20));
-                Assert.True(UpsService.Within(10, () => ups.Commands().Contains("C")));
+                client.Receive(m => m.Contains("BatLo-boushiEND"));
+                Assert.True(Within(10, () => ups.Commands().Contains("C")));
                 ups.Set("power=fail");
-                Assert.True(service.Received("PF-boushiSTART:1", 20));
-                Assert.False(UpsService.Within(5, () => ups.Commands().Count(c => c.StartsWith("S")) > 1));
+                client.Receive(m => m.Contains("PF-boushiSTART:1"));
+                Assert.False(Within(5, () => ups.Commands().Count(c => c.StartsWith("S")) > 1));
             }
         }
 
@@ -70,13 +72,13 @@ namespace UPS.Tests
         public void ClientsTestCommandStartsTheUpsBatteryTest()
         {
             using (UpsSimulator ups = new UpsSimulator())
-            using (UpsService service = new UpsService(ups))
+            using (new RunningService(RunningService.UpsRow(1, ups)))
+            using (ServiceClient client = new ServiceClient())
             {
-                service.Start();
-                Assert.True(service.Received("UA,APDATA,", 20));
-                service.Send("UPSORDER,T05");
-                Assert.True(UpsService.Within(10, () => ups.Commands().Contains("T05")));
-                Assert.True(service.Received(" 00000100\r", 20));
+                client.Receive(m => m.StartsWith("UA,APDATA,"));
+                client.Send("UPSORDER,T05");
+                Assert.True(Within(10, () => ups.Commands().Contains("T05")));
+                client.Receive(m => m.Contains(" 00000100\r"));
             }
         }
 
@@ -84,17 +86,13 @@ namespace UPS.Tests
         [Fact]
         public void ScheduledBatteryTestRunsAndIsCancelledAtItsCapacity()
         {
-            if (DateTime.Now.Second > 45)
-                Thread.Sleep((61 - DateTime.Now.Second) * 1000);
-            DateTime now = DateTime.Now;
+            DateTime now = StartOfAMinute();
             using (UpsSimulator ups = new UpsSimulator())
-            using (UpsService service = new UpsService(ups))
+            using (new RunningService("INSERT INTO Schedule VALUES ('Test', 'UPS1', 'Once', '3,Battery test UPS1', '" + now.ToString("yyyy'/'MM'/'dd")
+                + " 00:00', '" + now.DayOfWeek + "', '" + now.ToString("HH':'mm") + "', 'TL', 100);", RunningService.UpsRow(1, ups)))
             {
-                service.Sql("INSERT INTO Schedule VALUES ('Test', 'UPS1', 'Once', '3,Battery test UPS1', '" + now.ToString("yyyy'/'MM'/'dd") + " 00:00', '"
-                    + now.DayOfWeek + "', '" + now.ToString("HH':'mm") + "', 'TL', 100);");
-                service.Start();
-                Assert.True(UpsService.Within(20, () => ups.Commands().Contains("TL")));
-                Assert.True(UpsService.Within(20, () => ups.Commands().Contains("CT")));
+                Assert.True(Within(20, () => ups.Commands().Contains("TL")));
+                Assert.True(Within(20, () => ups.Commands().Contains("CT")));
             }
         }
 
@@ -103,16 +101,13 @@ namespace UPS.Tests
         [Fact]
         public void ScheduledUpsOffAndRestoreGoesToItsUpsAmongSeveral()
         {
-            if (DateTime.Now.Second > 45)
-                Thread.Sleep((61 - DateTime.Now.Second) * 1000);
-            DateTime now = DateTime.Now;
+            DateTime now = StartOfAMinute();
             using (UpsSimulator ups = new UpsSimulator("--ups", "1,2"))
-            using (UpsService service = new UpsService(ups, "1=2", "3=UPS2,AP," + ups.Port + ",2,2400", "48=1"))
+            using (new RunningService("INSERT INTO Schedule VALUES ('Off', 'UPS2', 'Once', '7,UPS off UPS2', '" + now.ToString("yyyy'/'MM'/'dd HH':'mm") + "', '', '"
+                + now.AddHours(2).ToString("yyyy'/'MM'/'dd HH':'mm") + "', 'S" + now.ToString("HH':'mm") + "R0120', 0);",
+                (1, "2"), RunningService.UpsRow(1, ups), RunningService.UpsRow(2, ups), (48, "1")))
             {
-                service.Sql("INSERT INTO Schedule VALUES ('Off', 'UPS2', 'Once', '7,UPS off UPS2', '" + now.ToString("yyyy'/'MM'/'dd HH':'mm") + "', '', '"
-                    + now.AddHours(2).ToString("yyyy'/'MM'/'dd HH':'mm") + "', 'S" + now.ToString("HH':'mm") + "R0120', 0);");
-                service.Start();
-                Assert.True(UpsService.Within(30, () => ups.Commands().Contains("S01R0119 @2")));
+                Assert.True(Within(30, () => ups.Commands().Contains("S01R0119 @2")));
             }
         }
 
@@ -122,14 +117,12 @@ namespace UPS.Tests
         {
             string recent = DateTime.Now.AddDays(-29).ToString("yyyy'/'MM'/'dd HH:mm:ss");
             using (UpsSimulator ups = new UpsSimulator())
-            using (UpsService service = new UpsService(ups))
+            using (RunningService service = new RunningService("INSERT INTO gongM0 VALUES ('2020/01/01 00:00:00', 1, 1, 1, 1, 1, 1), ('" + recent + "', 2, 2, 2, 2, 2, 2);"
+                + "INSERT INTO EventLog VALUES ('2020/01/01 00:00:00', 'gongM1', 1, ''), ('" + recent + "', 'gongM1', 9, '');", RunningService.UpsRow(1, ups)))
             {
-                service.Sql("INSERT INTO gongM0 VALUES ('2020/01/01 00:00:00', 1, 1, 1, 1, 1, 1), ('" + recent + "', 2, 2, 2, 2, 2, 2);"
-                    + "INSERT INTO EventLog VALUES ('2020/01/01 00:00:00', 'gongM1', 1, ''), ('" + recent + "', 'gongM1', 9, '');");
-                service.Start();
-                Assert.True(UpsService.Within(20, () => service.Sql("SELECT COUNT(*) FROM EventLog WHERE RecordTime < '2021';") == "0\n"));
-                Assert.Equal(recent + "\n", service.Sql("SELECT RecordTime FROM gongM0 WHERE InputVoltage < 3;"));
-                Assert.Equal(recent + "|9\n", service.Sql("SELECT RecordTime, EventCode FROM EventLog WHERE EventCode < 10;"));
+                Assert.True(Within(20, () => service.Query("SELECT * FROM EventLog WHERE RecordTime < '2021'").Rows.Count == 0));
+                Assert.Equal(new object[] { recent }, service.Query("SELECT RecordTime FROM gongM0 WHERE InputVoltage < 3").Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.Equal(new object[] { recent }, service.Query("SELECT RecordTime FROM EventLog WHERE EventCode = 9").Rows.Cast<DataRow>().Select(r => r[0]));
             }
         }
 
@@ -140,25 +133,41 @@ namespace UPS.Tests
             Process smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-u -m aiosmtpd -n -l 127.0.0.1:2525")
                 { UseShellExecute = false, RedirectStandardOutput = true });
             using (UpsSimulator ups = new UpsSimulator())
-            using (UpsService service = new UpsService(ups, "8=From:UPS Monitor,ups@example.com,L9IvcFQsEfU=", "9=SMTP Server:127.0.0.1,2525,False",
-                "10=To:Admin,admin@example.com,UPS alert", "16=True,Power failure at the office", "24=Gateway,", "25=acct01,L9IvcFQsEfU=", "26=key001",
-                "32=True,Power failure at the office"))
+            using (RunningService service = new RunningService(RunningService.UpsRow(1, ups), (8, "From:UPS Monitor,ups@example.com,L9IvcFQsEfU="),
+                (9, "SMTP Server:127.0.0.1,2525,False"), (10, "To:Admin,admin@example.com,UPS alert"), (16, "True,Power failure at the office"),
+                (24, "Gateway,"), (25, "acct01,L9IvcFQsEfU="), (26, "key001"), (32, "True,Power failure at the office")))
+            using (ServiceClient client = new ServiceClient())
             {
                 try
                 {
-                    service.Start();
-                    Assert.True(service.Received("UA,APDATA,", 20));
+                    client.Receive(m => m.StartsWith("UA,APDATA,"));
                     ups.Set("power=fail");
-                    Assert.True(UpsService.Within(20, () => service.Text("sms-outbox.txt").Contains("\tacct01\tkey001\t\tPower failure at the office\n")));
+                    Assert.True(Within(20, () => service.Text("sms-outbox.txt").Contains("\tacct01\tkey001\t\tPower failure at the office\n")));
                 }
                 finally
                 {
                     smtp.Kill();
                 }
-                string mail = smtp.StandardOutput.ReadToEnd();
-                Assert.Contains("To: \"Admin\" <admin@example.com>\nSubject: UPS alert", mail.Replace("\r", ""));
-                Assert.Contains("\nPower failure at the office\n", mail.Replace("\r", ""));
+                string mail = smtp.StandardOutput.ReadToEnd().Replace("\r", "");
+                Assert.Contains("To: \"Admin\" <admin@example.com>\nSubject: UPS alert", mail);
+                Assert.Contains("\nPower failure at the office\n", mail);
             }
+        }
+
+        // now, at least 15 s before the minute ends: a schedule due now is read at the service's first poll
+        private static DateTime StartOfAMinute()
+        {
+            if (DateTime.Now.Second > 45)
+                Thread.Sleep((61 - DateTime.Now.Second) * 1000);
+            return DateTime.Now;
+        }
+
+        private static bool Within(int seconds, Func<bool> condition)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; Thread.Sleep(200))
+                if (condition())
+                    return true;
+            return condition();
         }
     }
 }

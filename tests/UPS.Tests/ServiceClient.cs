@@ -45,6 +45,13 @@ namespace UPS.Tests
             throw new TimeoutException("no such message from the service");
         }
 
+        // a client's word, as the client's NetClient sends it: the text alone
+        public void Send(string word)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(word);
+            client.GetStream().Write(bytes, 0, bytes.Length);
+        }
+
         public void Dispose()
         {
             client.Close();
