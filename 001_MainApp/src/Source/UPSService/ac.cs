@@ -2538,6 +2538,7 @@ namespace App.Remoting
             {
                 if (!upsOffSent)
                 {
+                    upsOffTimer.Enabled = false;
                     QueueUpsOff(upsOffDelay, StringTable.CachedText39(), true);
                     upsOffMessage = StringTable.CachedText109() + upsOffDelay + StringTable.CachedText110();
                     if (upsOffMessage != StringTable.CachedText5())
@@ -2547,7 +2548,6 @@ namespace App.Remoting
                     }
 
                     upsOffDelay = StringTable.CachedText5();
-                    upsOffTimer.Enabled = false;
                     NotifyUpsOff();
                     Thread.Sleep(5000);
                 }
@@ -2759,6 +2759,8 @@ namespace App.Remoting
                 PowerControl power = new PowerControl();
                 power.Shutdown(1);
             }
+            else
+                shutdownStarted = false;
         }
 
         private void LoadSchedules()
