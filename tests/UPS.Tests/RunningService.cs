@@ -69,6 +69,9 @@ namespace UPS.Tests
             return File.Exists(path) ? File.ReadAllText(path) : "";
         }
 
+        // its folder, e.g. to change Setting.ini while it runs
+        public string Folder => folder;
+
         private OleDbConnection Open()
         {
             OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(folder, "UPSData.mdb"));
