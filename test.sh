@@ -9,6 +9,7 @@ dotnet build -c Release UPSMonitor.slnx -nologo -v q
 LD_PRELOAD="$PWD/out/libptyfix.so" PATH="$PWD/out:$PATH" mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
     tests/UPS.Tests/bin/Release/net48/UPS.Tests.dll -nologo -noshadow "$@"
 # the client's tests open its windows under Xvfb, run by the copy of the runner in their folder, which is the client's
-# program folder (Application.StartupPath) as out/ is
-LD_PRELOAD="$PWD/out/libptyfix.so" PATH="$PWD/out:$PATH" xvfb-run -a -s "-screen 0 1280x1024x24" \
+# program folder (Application.StartupPath) as out/ is; a HOME of their own, since Mono's file dialog opens in the last
+# folder it kept in ~/.mono, which an earlier run may have removed
+HOME="$(mktemp -d)" LD_PRELOAD="$PWD/out/libptyfix.so" PATH="$PWD/out:$PATH" xvfb-run -a -s "-screen 0 1280x1024x24" \
     mono tests/UI.Tests/bin/Release/net48/xunit.console.exe tests/UI.Tests/bin/Release/net48/UI.Tests.dll -nologo -noshadow "$@"
