@@ -17,14 +17,17 @@ namespace UPS.Tests
     // Each test gets the shipped database made afresh in a temporary folder, which DataDirectory points both programs at.
     public class DatabaseTests : IDisposable
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        private readonly string folder = MakeDatabase();
 
-        public DatabaseTests()
+        // the shipped database made afresh in a new temporary folder, where DataDirectory points; returns the folder
+        internal static string MakeDatabase()
         {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
             File.WriteAllBytes(Path.Combine(folder, "UPSData.mdb"), new byte[0]);
             AppDomain.CurrentDomain.SetData("DataDirectory", folder);
             Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UPSData.sql")));
+            return folder;
         }
 
         public void Dispose()

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -18,17 +17,13 @@ namespace UPS.Tests
 
         private readonly string settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Setting.ini");
         private readonly byte[] shipped;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        private readonly string folder = DatabaseTests.MakeDatabase();
         private UpsSimulator ups;
         private PortPoller poller;
 
         public OtherProtocolTests()
         {
             shipped = File.ReadAllBytes(settings);
-            Directory.CreateDirectory(folder);
-            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UPSData.sql");
-            Process.Start("sh", "-c 'sqlite3 \"" + folder + "/UPSData.mdb\" < \"" + schema + "\"'").WaitForExit();
-            AppDomain.CurrentDomain.SetData("DataDirectory", folder);
         }
 
         public void Dispose()
