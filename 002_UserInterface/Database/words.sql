@@ -234,6 +234,8 @@ INSERT INTO words (WordIndex, English) VALUES
     (305, 'A shutdown countdown is running. Cancel it before closing?'),
     (306, 'Shutdown countdown'),
     (307, 'Change password'),
-    (308, 'Account activity');
+    (308, 'Account activity'),
+    (309, 'PC restart'),
+    (310, 'This task name is already taken:');
 
 UPDATE words SET TraditionalChinese = English, SimplifiedChinese = English, Japanese = English, Korean = English, Thai = English, Indonesian = English, German = English, French = English, Spanish = English, Italian = English, Vietnamese = English, Russian = English, Portuguese = English, Turkish = English;

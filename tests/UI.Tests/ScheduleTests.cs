@@ -94,18 +94,19 @@ namespace UI.Tests
                     Until(() => Rows(list)[0].Contains("04:45"));
                     Assert.Equal("[UPS1]|" + day + " 04:45 " + today.DayOfWeek + "|Test UPS1|Weekly||", Rows(list)[0]);
 
-                    // a second task of the same name is refused with a message
-                    Form box = null;
+                    // a second task of the same name is refused with a message that says the name is taken
+                    string message = null;
                     Add(list, second =>
                     {
                         Modal(() => Fill(second, "night", "Daily", today.AddHours(5), "30"), () =>
                         {
-                            box = Application.OpenForms.Cast<Form>().Last(form => form.Modal);
+                            Form box = Application.OpenForms.Cast<Form>().Last(form => form.Modal);
+                            message = Field<string>(box, "msgbox_text");
                             box.Close();
                         });
                         second.Close();
                     });
-                    Assert.Equal("MessageBoxForm", box?.GetType().Name);
+                    Assert.Equal("This task name is already taken: night", message);
 
                     lv.Items[0].Focused = true;
                     Field<Button>(list, "DeleteTask").PerformClick();
@@ -126,10 +127,11 @@ namespace UI.Tests
                 DateTime now = DateTime.Now;
                 DateTime due = now.Date.AddHours(now.Hour).AddMinutes(now.Minute + 1);
                 Tasks(list =>
-                    Add(list, task => Fill(task, "now", "Daily", due, "0")));
+                    Add(list, task => Fill(task, "now", "Daily", due, "100")));
                 Until(() => DateTime.Now >= due.AddSeconds(-1));
                 Assert.DoesNotContain("TL", ups.Commands());
                 Until(() => ups.Commands().Contains("TL"));
+                Until(() => ups.Commands().Contains("CT"));  // the test ends at its capacity
             }
         }
     }

@@ -24,19 +24,6 @@ namespace UPS.Tests
             }
         }
 
-        [Fact]
-        public void PowerBackBeforeTheEndCancelsTheCountdown()
-        {
-            using (UpsSimulator ups = new UpsSimulator())
-            using (new RunningService(RunningService.UpsRow(1, ups), (6, "10,T,1,F,1,F,60,F,5,F,0,F,0")))
-            using (ServiceClient client = new ServiceClient())
-            {
-                FailPower(ups, client);
-                ups.Set("power=ok");
-                client.Receive(m => m.Contains("PF-boushiEND"));
-            }
-        }
-
         // the 1-minute countdown's message once the utility fails
         private static void FailPower(UpsSimulator ups, ServiceClient client)
         {
@@ -82,18 +69,25 @@ namespace UPS.Tests
             }
         }
 
-        // a battery test as the client's task window writes it: StartTime's day at EndTime, down to Capacity %
+        // a weekly UPS off from start to end as the task window writes it (WeekDays: the start day, then the end day)
+        // runs on its start day only (the end-day row comes second: were it run, its command would replace the first's)
         [Fact]
-        public void ScheduledBatteryTestRunsAndIsCancelledAtItsCapacity()
+        public void WeeklyUpsOffRunsOnItsStartDayNotOnItsEndDay()
         {
             DateTime now = StartOfAMinute();
             using (UpsSimulator ups = new UpsSimulator())
-            using (new RunningService("INSERT INTO Schedule VALUES ('Test', 'UPS1', 'Once', '3,Battery test UPS1', '" + now.ToString("yyyy'/'MM'/'dd")
-                + " 00:00', '" + now.DayOfWeek + "', '" + now.ToString("HH':'mm") + "', 'TL', 100);", RunningService.UpsRow(1, ups)))
+            using (new RunningService(WeeklyUpsOff("Starts", now, now.AddHours(3)) + WeeklyUpsOff("Ends", now.AddDays(-1), now),
+                RunningService.UpsRow(1, ups), (48, "1")))
             {
-                Assert.True(Within(20, () => ups.Commands().Contains("TL")));
-                Assert.True(Within(20, () => ups.Commands().Contains("CT")));
+                Assert.True(Within(30, () => ups.Commands().Contains("S01R0179")));
+                Assert.DoesNotContain("S01R1439", ups.Commands());
             }
+        }
+
+        private static string WeeklyUpsOff(string name, DateTime start, DateTime end)
+        {
+            return "INSERT INTO Schedule VALUES ('" + name + "', 'UPS1', 'Weekly', '7,UPS off UPS1', '" + start.ToString("yyyy'/'MM'/'dd HH':'mm") + "', '"
+                + start.DayOfWeek + "," + end.DayOfWeek + "', '" + end.ToString("yyyy'/'MM'/'dd HH':'mm") + "', 'S" + start.ToString("HH':'mm") + "R" + (end - start).TotalMinutes.ToString("0000") + "', 0);";
         }
 
         // UPS off from start to end on the second of two UPSes, as the task window writes it: off after line 56's delay

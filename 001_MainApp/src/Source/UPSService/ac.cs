@@ -2879,7 +2879,7 @@ namespace App.Remoting
                     if (due.Date <= now.Date)
                     {
                         string[] days = schedules[row, 5].Split(new char[] { ',' });
-                        if (Array.IndexOf(days, now.DayOfWeek.ToString()) >= 0 && sameTime)
+                        if (days[0] == now.DayOfWeek.ToString() && sameTime)
                             ApplySchedule(row);
                     }
                 }

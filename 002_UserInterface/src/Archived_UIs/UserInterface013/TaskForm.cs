@@ -170,7 +170,7 @@ namespace UserInterface
                     find.Parameters.AddWithValue("@TaskName", name);
                     if (Convert.ToInt32(find.ExecuteScalar()) > 0)
                     {
-                        MessageBox.Show(Form1.words[297] + LazyStringTable.GetString994() + Form1.words[143]);
+                        MessageBox.Show(Form1.words[310] + LazyStringTable.GetString994() + name);
                         return;
                     }
                 }

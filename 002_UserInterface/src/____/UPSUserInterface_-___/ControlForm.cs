@@ -74,8 +74,8 @@ namespace UserInterface
                 lbllblSetWindowTime.Text = lblMinute.Text = Form1.words[220];
                 label1.Text = Form1.words[65] + Form1.words[75];
                 STARTGroup.Text = Form1.words[86];
-                btnStartShutdownWindow.Text = Form1.words[87];
-                btnStartRestart.Text = Form1.words[88];
+                btnStartShutdownWindow.Text = Form1.words[107];
+                btnStartRestart.Text = Form1.words[309];
                 btnStartShutdown.Text = Form1.words[89];
                 SHUTDOWNGroup.Text = Form1.words[218];
                 btnShutdownOK.Text = Form1.words[92];
@@ -125,8 +125,8 @@ namespace UserInterface
             lbllblSetWindowTime.Text = lblMinute.Text = Form1.words[220];
             label1.Text = Form1.words[65]+Form1.words[75];
             STARTGroup.Text = Form1.words[86];
-            btnStartShutdownWindow.Text = Form1.words[87];
-            btnStartRestart.Text = Form1.words[88];
+            btnStartShutdownWindow.Text = Form1.words[107];
+            btnStartRestart.Text = Form1.words[309];
             btnStartShutdown.Text = Form1.words[89];
             SHUTDOWNGroup.Text = Form1.words[218];
             btnShutdownOK.Text = Form1.words[92];
