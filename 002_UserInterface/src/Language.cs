@@ -8,7 +8,6 @@ namespace UserInterface
         // 狀態值 (status bits '0'/'1' and the no-data placeholders the refresh code writes)
         public static readonly string bundle_s_0d575e2216ad41158ca96a1f04d93cdc = "1";
         public static readonly string bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780 = "0";
-        public static readonly string bundle_s_b7d839970fdc411f92fe2fb07f3e74d764dfa2dc9041437b90499aeadfbcf2d3 = "0";
         public static readonly string bundle_s_80dc4d7e4a3744e3be2304c8e7ebab391cedcd2875ca46e4868cd3a7da54b4b0 = "0";
         public static readonly string bundle_s_00ac8b75b5264f1ea90f3a52594e21900e709c23e413433094b11e8d437a6323 = "- -";
         public static readonly string bundle_s_e07269ac1db64fccb69b0fcad1b5a9ff4bb00eb6c72e45ae820ec9602fa8eefd = Resources2.LazyStringTable.InitialStatus();

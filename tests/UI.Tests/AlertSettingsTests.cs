@@ -14,24 +14,10 @@ namespace UI.Tests
     // the senders in the program folder (UPSMail.exe, UPSSms.exe); the OK buttons save their settings lines
     public sealed class AlertSettingsTests : ClientRun
     {
-        static readonly string Settings = Path.Combine(Folder, "Setting.ini");
-        readonly string[] shipped = File.ReadAllLines(Settings);
-
         public AlertSettingsTests()
         {
             Open();
             CloseMessageBoxes();
-        }
-
-        public override void Dispose()
-        {
-            base.Dispose();
-            File.WriteAllLines(Settings, shipped);
-        }
-
-        static string[] Lines()
-        {
-            return Encryption.AES.DecryptStringArray(File.ReadAllLines(Settings));
         }
 
         static void Type(Form form, string box, string text)
@@ -83,7 +69,7 @@ namespace UI.Tests
             string received = smtp.StandardOutput.ReadToEnd();
             Assert.Contains("To: \"Admin\" <admin@example.com>", received);
             Assert.Contains("This is a test mail from UPS Monitor.", received);
-            Assert.Equal("SMTP Server:127.0.0.1,2525,False", Lines()[9]);
+            Assert.Equal("SMTP Server:127.0.0.1,2525,False", Saved()[9]);
         }
 
         [Fact]
@@ -110,7 +96,7 @@ namespace UI.Tests
 
             Assert.True(form.IsDisposed);
             Assert.DoesNotContain("ups@example.com", File.ReadAllText(Settings));
-            string[] lines = Lines();
+            string[] lines = Saved();
             Assert.Equal(new[] { "From:UPS Monitor,ups@example.com," + form.EnCode("secret"), "SMTP Server:127.0.0.1,2525,False", "To:Admin,admin@example.com,UPS Monitor" },
                 lines.Skip(8).Take(3));
             Assert.Equal("True,Power failure!", lines[16]);
@@ -143,7 +129,7 @@ namespace UI.Tests
 
             Assert.True(form.IsDisposed);
             Assert.DoesNotContain("acct01", File.ReadAllText(Settings));
-            string[] lines = Lines();
+            string[] lines = Saved();
             Assert.Equal(new[] { "Gateway,", "acct01," + form.EnCode("secret"), "https://sms.example/send" }, lines.Skip(24).Take(3));
             Assert.Equal("True,Power failure!", lines[32]);
             Assert.Equal("False,Communication with the UPS restored", lines[29]);

@@ -17,6 +17,9 @@ namespace UI.Tests
     public abstract class ClientRun : IDisposable
     {
         protected static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+        protected static readonly string Settings = Path.Combine(Folder, "Setting.ini");
+        // the settings file as the test found it, put back by Dispose
+        protected readonly byte[] shippedSettings = File.ReadAllBytes(Settings);
         protected Process service;
         protected Form1 window;
         // the texts of the message boxes the windows showed (closed by CloseMessageBoxes' timer)
@@ -31,27 +34,30 @@ namespace UI.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 form.Dispose();
             StopService();
+            File.WriteAllBytes(Settings, shippedSettings);
         }
 
         // settings line 0: local mode, line 1: one UPS, line 2: on the simulator's line (each line encrypted, as the
         // programs keep them)
         protected static void WriteSettings(string port)
         {
-            string file = Path.Combine(Folder, "Setting.ini");
-            string[] lines = Encryption.AES.DecryptStringArray(File.ReadAllLines(file));
-            lines[0] = "127.0.0.1";
-            lines[1] = "1";
-            lines[2] = "UPS1,AP," + port + ",1,2400";
-            File.WriteAllLines(file, Encryption.AES.EncryptStringArray(lines));
+            WriteSetting(0, "127.0.0.1");
+            WriteSetting(1, "1");
+            WriteSetting(2, "UPS1,AP," + port + ",1,2400");
         }
 
         // one more settings line (line 6: power-fail and battery-low shutdown switches and minutes)
         protected static void WriteSetting(int index, string value)
         {
-            string file = Path.Combine(Folder, "Setting.ini");
-            string[] lines = Encryption.AES.DecryptStringArray(File.ReadAllLines(file));
+            string[] lines = Saved();
             lines[index] = value;
-            File.WriteAllLines(file, Encryption.AES.EncryptStringArray(lines));
+            File.WriteAllLines(Settings, Encryption.AES.EncryptStringArray(lines));
+        }
+
+        // the settings lines as the programs read them
+        protected static string[] Saved()
+        {
+            return Encryption.AES.DecryptStringArray(File.ReadAllLines(Settings));
         }
 
         // as README starts it; it listens on 8001 before it polls the UPS
@@ -155,6 +161,12 @@ namespace UI.Tests
                 window.BeginInvoke(answer.Value, open.First(form => form.GetType() == answer.Key));
             };
             dialogs.Start();
+        }
+
+        // a control of a window, by its name
+        protected static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
         }
 
         protected static T Field<T>(object owner, string name)

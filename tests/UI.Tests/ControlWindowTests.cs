@@ -13,16 +13,6 @@ namespace UI.Tests
     // and the UPS simulator (ClientRun)
     public sealed class ControlWindowTests : ClientRun
     {
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        private static string SettingsLine0()
-        {
-            return Encryption.AES.DecryptStringArray(File.ReadAllLines(Path.Combine(Folder, "Setting.ini")))[0];
-        }
-
         [Fact]
         public void UpsShutdownAfterADelaySendsSToTheUpsAndCancelSendsC()
         {
@@ -81,11 +71,11 @@ namespace UI.Tests
                     address.Text = "127.0.0.256";
                     Find<Button>(connection, "button_Commit").PerformClick();
                     Assert.Equal("", address.Text);
-                    Assert.Equal("127.0.0.1", SettingsLine0());
+                    Assert.Equal("127.0.0.1", Saved()[0]);
 
                     address.Text = "127.0.0.2";
                     Find<Button>(connection, "button_Commit").PerformClick();
-                    Assert.Equal("127.0.0.2", SettingsLine0());
+                    Assert.Equal("127.0.0.2", Saved()[0]);
                     Until(() => master.Pending());
                 }
             }

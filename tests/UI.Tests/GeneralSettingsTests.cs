@@ -10,32 +10,13 @@ using Xunit;
 namespace UI.Tests
 {
     // The general settings window (newGeneralForm) from the main window's menu, export and import, the log window;
-    // on the shipped settings file, which each test gets back
+    // on the shipped settings file, which each test gets back (ClientRun)
     public sealed class GeneralSettingsTests : ClientRun
     {
-        private static readonly string Settings = Path.Combine(Folder, "Setting.ini");
-        private readonly byte[] shipped = File.ReadAllBytes(Settings);
-
-        public override void Dispose()
-        {
-            base.Dispose();
-            File.WriteAllBytes(Settings, shipped);
-        }
-
         private newGeneralForm OpenGeneralSettings()
         {
             Menu("MenuItem4").PerformClick();
             return Application.OpenForms.OfType<newGeneralForm>().Single();
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        private static string[] Saved()
-        {
-            return Encryption.AES.DecryptStringArray(File.ReadAllLines(Settings));
         }
 
         // the main window's list, a row a UPS
@@ -78,7 +59,7 @@ namespace UI.Tests
             Find<TextBox>(form, "nn_UPSBoxIP").Text = "";
 
             Assert.Equal(new[] { Form1.words[125] }, Answer(Find<Button>(form, "nn_SaveBtn").PerformClick));
-            Assert.Equal(shipped, File.ReadAllBytes(Settings));
+            Assert.Equal(shippedSettings, File.ReadAllBytes(Settings));
             Assert.False(form.IsDisposed);
         }
 
@@ -89,13 +70,11 @@ namespace UI.Tests
             File.Delete(export);
             Open();
             Assert.Equal(new[] { "匯出成功。" }, Answer(Menu("exportMenuItem").PerformClick, export));
-            Assert.Equal(shipped, File.ReadAllBytes(export));
+            Assert.Equal(shippedSettings, File.ReadAllBytes(export));
 
-            string[] lines = Saved();
-            lines[2] = "Other,AP,/tmp/ttyUPS,1,2400";
-            File.WriteAllLines(Settings, Encryption.AES.EncryptStringArray(lines));
+            WriteSetting(2, "Other,AP,/tmp/ttyUPS,1,2400");
             Assert.Equal(new[] { "匯入成功, 請重新開啟使用介面。" }, Answer(Menu("importMenuItem").PerformClick, export));
-            Assert.Equal(shipped, File.ReadAllBytes(Settings));
+            Assert.Equal(shippedSettings, File.ReadAllBytes(Settings));
             Until(() => Rows().Length == 1 && Rows()[0].StartsWith("UPS1 "));
             File.Delete(export);
         }
@@ -131,9 +110,7 @@ namespace UI.Tests
         [Fact]
         public void TheAbnormalPopupStaysClosedWhenTheSettingsTurnItOff()
         {
-            string[] lines = Saved();
-            lines[64] = "F";
-            File.WriteAllLines(Settings, Encryption.AES.EncryptStringArray(lines));
+            WriteSetting(64, "F");
             using (UpsSimulator ups = new UpsSimulator("load=110"))
             {
                 StartService(ups);
@@ -150,9 +127,7 @@ namespace UI.Tests
         {
             string log = Path.Combine(Folder, "Log.txt");
             File.WriteAllLines(log, new[] { "first", "second" });
-            string[] lines = Saved();
-            lines[51] = "T";
-            File.WriteAllLines(Settings, Encryption.AES.EncryptStringArray(lines));
+            WriteSetting(51, "T");
             Open();
 
             Form logWindow = Application.OpenForms.OfType<Log>().Single();

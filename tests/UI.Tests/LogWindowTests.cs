@@ -21,8 +21,6 @@ namespace UI.Tests
     public sealed class LogWindowTests : ClientRun
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        private readonly string settings = Path.Combine(Folder, "Setting.ini");
-        private readonly byte[] shippedSettings;
         private readonly DateTime logged = DateTime.Now;
 
         public LogWindowTests()
@@ -32,12 +30,9 @@ namespace UI.Tests
             AppDomain.CurrentDomain.SetData("DataDirectory", folder);
             // without what services of other tests logged there
             Execute("DELETE FROM gongM0; DELETE FROM gongM1; DELETE FROM gongM2; DELETE FROM gongM3; DELETE FROM EventLog");
-            shippedSettings = File.ReadAllBytes(settings);
-            string[] lines = Encryption.AES.DecryptStringArray(File.ReadAllLines(settings));
-            lines[1] = "2";
-            lines[2] = "UPS1,AP,/tmp/ttyUPS,1,2400";
-            lines[3] = "UPS2,AP,/tmp/ttyUPS,2,2400";
-            File.WriteAllLines(settings, Encryption.AES.EncryptStringArray(lines));
+            WriteSetting(1, "2");
+            WriteSetting(2, "UPS1,AP,/tmp/ttyUPS,1,2400");
+            WriteSetting(3, "UPS2,AP,/tmp/ttyUPS,2,2400");
 
             // UPS1 one reading; UPS2 one, and (the service's own INSERT) one a second before and one a day before
             Log(0, "(230.0 229.0 221.5 035 50.0 2.15 30.5 00000000\r");
@@ -58,7 +53,6 @@ namespace UI.Tests
         public override void Dispose()
         {
             base.Dispose();
-            File.WriteAllBytes(settings, shippedSettings);
             AppDomain.CurrentDomain.SetData("DataDirectory", null);
             Directory.Delete(folder, true);
         }
@@ -150,11 +144,6 @@ namespace UI.Tests
                     command.Parameters.AddWithValue("@" + k, values[k]);
                 command.ExecuteNonQuery();
             }
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
         }
 
         // a grid's rows, each as its cells joined by commas, as the CSV export writes them

@@ -22,8 +22,6 @@ namespace UserInterface
         //残り時間の上に出すForm1.wordsの番号（ShutdownUPSFormは219）
         protected int messageIndex = 245;
 
-        NetClient netClient;
-
         [DllImport("kernel32.dll", ExactSpelling = true)]
         private static extern IntPtr GetCurrentProcess();
 
@@ -57,7 +55,6 @@ namespace UserInterface
 
         public void usenet(object o)
         {
-            netClient = (NetClient)o;
         }
 
         //カウントダウン開始（Form1.wordsはここで読む）

@@ -13,7 +13,6 @@ namespace App.Remoting
         private bool standbyType;
         private bool upsFault;
         private float ratedBatteryVoltage;
-        private string extraReport = StringTable.CachedText5();
 
         // Q1 reply: "(MMM.M NNN.N PPP.P QQQ RR.R S.SS TT.T b7b6b5b4b3b2b1b0\r"
         public void SetStatusReport(string realtimeQ1)
@@ -23,10 +22,9 @@ namespace App.Remoting
             standbyType = realtimeQ1.Substring(42, 1) == StringTable.CachedText39();
         }
 
-        // I reply: company, model and version
+        // I reply: company, model and version, which the capacity does not need
         public void SetExtraReport(string iFrame)
         {
-            extraReport = iFrame;
         }
 
         // F reply: "#MMM.M QQQ SS.SS RR.R\r", the rated battery voltage is the third field

@@ -170,7 +170,6 @@ namespace UserInterface
             // Timetest
             // 
             this.Timetest.Enabled = true;
-            this.Timetest.Interval = 1000;
             this.Timetest.Tick += new System.EventHandler(this.Timetest_Tick);
             // 
             // lv

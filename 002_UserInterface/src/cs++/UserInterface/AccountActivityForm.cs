@@ -7,8 +7,6 @@ namespace UserInterface
     //アクティベーションログ一覧フォーム
     public partial class AccountActivityForm : Form
     {
-        private NetClient netClient;
-
         //コンストラクタ
         public AccountActivityForm()
         {
@@ -18,7 +16,6 @@ namespace UserInterface
         //メイン画面のクライアントswitcherを呼び出し
         public void UseNet(object netswitcher)
         {
-            netClient = (NetClient)netswitcher;
         }
 
         //activateLogの全行を表示

@@ -7,8 +7,6 @@ namespace UserInterface
     //パスワード変更フォーム
     public partial class ChangePasswordForm : Form
     {
-        private NetClient netClient;
-
         //コンストラクタ
         public ChangePasswordForm()
         {
@@ -18,7 +16,6 @@ namespace UserInterface
         //メイン画面のクライアントswitcherを呼び出し
         public void UseNet(object netswitcher)
         {
-            netClient = (NetClient)netswitcher;
         }
 
         //変更ボタン

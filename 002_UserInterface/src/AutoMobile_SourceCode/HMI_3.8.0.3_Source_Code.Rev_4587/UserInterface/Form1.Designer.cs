@@ -32,19 +32,6 @@ namespace UserInterface
             this.importMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.passwordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.activityMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.startMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.stopMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.languageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.optionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.communicationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.emailMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.smsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.outletMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.logMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.oscillographMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.FirstMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SecondMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.controlSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -375,58 +362,6 @@ namespace UserInterface
             this.activityMenuItem.Name = "activityMenuItem";
             this.activityMenuItem.Size = new System.Drawing.Size(180, 22);
             this.activityMenuItem.Click += new System.EventHandler(this.OpenAccountActivity);
-            // 
-            // startMenuItem
-            // 
-            this.startMenuItem.Name = "startMenuItem";
-            // 
-            // stopMenuItem
-            // 
-            this.stopMenuItem.Name = "stopMenuItem";
-            // 
-            // languageMenuItem
-            // 
-            this.languageMenuItem.Name = "languageMenuItem";
-            // 
-            // optionMenuItem
-            // 
-            this.optionMenuItem.Name = "optionMenuItem";
-            // 
-            // communicationMenuItem
-            // 
-            this.communicationMenuItem.Name = "communicationMenuItem";
-            // 
-            // emailMenuItem
-            // 
-            this.emailMenuItem.Name = "emailMenuItem";
-            // 
-            // smsMenuItem
-            // 
-            this.smsMenuItem.Name = "smsMenuItem";
-            // 
-            // outletMenuItem
-            // 
-            this.outletMenuItem.Name = "outletMenuItem";
-            // 
-            // logMenuItem
-            // 
-            this.logMenuItem.Name = "logMenuItem";
-            // 
-            // oscillographMenuItem
-            // 
-            this.oscillographMenuItem.Name = "oscillographMenuItem";
-            // 
-            // aboutMenuItem
-            // 
-            this.aboutMenuItem.Name = "aboutMenuItem";
-            // 
-            // helpMenuItem
-            // 
-            this.helpMenuItem.Name = "helpMenuItem";
-            // 
-            // exitMenuItem
-            // 
-            this.exitMenuItem.Name = "exitMenuItem";
             // 
             // FirstMenuItem
             // 
