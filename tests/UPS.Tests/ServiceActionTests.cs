@@ -18,18 +18,12 @@ namespace UPS.Tests
             using (RunningService service = new RunningService(RunningService.UpsRow(1, ups), (6, "10,T,1,F,1,F,60,F,5,F,0,F,0")))
             using (ServiceClient client = new ServiceClient())
             {
-                FailPower(ups, client);
+                client.Receive(m => m.StartsWith("UA,APDATA,"));
+                ups.Set("power=fail");
+                client.Receive(m => m.Contains("PF-boushiSTART:1"));  // the 1-minute countdown
                 Assert.Equal("", service.Text("power-calls.log"));
                 Assert.True(Within(90, () => service.Text("power-calls.log").Contains("ExitWindowsEx(1, 0)")));
             }
-        }
-
-        // the 1-minute countdown's message once the utility fails
-        private static void FailPower(UpsSimulator ups, ServiceClient client)
-        {
-            client.Receive(m => m.StartsWith("UA,APDATA,"));
-            ups.Set("power=fail");
-            client.Receive(m => m.Contains("PF-boushiSTART:1"));
         }
 
         // battery low with 0 minutes shuts down at once; line 48 "1": no OS action, line 56: UPS off after 1 minute;
