@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -18,6 +19,21 @@ namespace UPS.Tests
                 Assert.Equal("UA,APDATA,(2285 2285 2300 042 499 225 315 00000000\r", client.Receive(m => m.StartsWith("UA,APDATA,")));
                 Assert.Equal("UA,BDATA,#UPSSIM          SIM-1000   V1.00     \r", client.Receive(m => m.StartsWith("UA,BDATA,")));
                 Assert.Equal("UA,CDATA,#2300 004 0480 500\r", client.Receive(m => m.StartsWith("UA,CDATA,")));
+            }
+        }
+
+        // line 2's port field USB: the service talks to the device node /dev/ttyUSB0, here the simulator's (root only); a
+        // node that was there before is not this test's to replace
+        [Fact]
+        public void UsbUpsIsPolledThroughItsDeviceNode()
+        {
+            Assert.False(File.Exists("/dev/ttyUSB0") || File.Exists("/dev/ttyUSB0sim"), "/dev/ttyUSB0 or /dev/ttyUSB0sim is there already: the test would replace it");
+            using (new UpsSimulator("--port", "/dev/ttyUSB0", "load=58", "model=USB-900"))
+            using (new RunningService((2, "UPS1,AP,USB,1,2400")))
+            using (ServiceClient client = new ServiceClient())
+            {
+                Assert.StartsWith("UA,APDATA,(2300 2300 2300 058 ", client.Receive(m => m.StartsWith("UA,APDATA,")));
+                Assert.Contains(" USB-900 ", client.Receive(m => m.StartsWith("UA,BDATA,")));
             }
         }
 

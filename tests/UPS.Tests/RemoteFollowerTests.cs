@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -70,11 +69,7 @@ namespace UPS.Tests
             using (UpsSimulator ups = new UpsSimulator())
             using (ServiceClient client = new ServiceClient())
             {
-                string file = Path.Combine(follower.Folder, "Setting.ini");
-                string[] settings = Encryption.AES.DecryptStringArray(File.ReadAllLines(file));
-                settings[0] = "127.0.0.1";
-                settings[2] = "UPS1,AP," + ups.Port + ",1,2400";
-                File.WriteAllLines(file, Encryption.AES.EncryptStringArray(settings));
+                follower.Rewrite((0, "127.0.0.1"), RunningService.UpsRow(1, ups));
                 client.Send("RestartService");
                 for (int wait = 0; wait < 100 && ups.Commands().Length == 0; wait++)
                     Thread.Sleep(100);

@@ -69,8 +69,15 @@ namespace UPS.Tests
             return File.Exists(path) ? File.ReadAllText(path) : "";
         }
 
-        // its folder, e.g. to change Setting.ini while it runs
-        public string Folder => folder;
+        // its Setting.ini with the given lines replaced, as the client's settings windows write it while it runs
+        public void Rewrite(params (int Line, string Text)[] settings)
+        {
+            string file = Path.Combine(folder, "Setting.ini");
+            string[] lines = Encryption.AES.DecryptStringArray(File.ReadAllLines(file));
+            foreach ((int Line, string Text) setting in settings)
+                lines[setting.Line] = setting.Text;
+            File.WriteAllLines(file, Encryption.AES.EncryptStringArray(lines));
+        }
 
         private OleDbConnection Open()
         {

@@ -26,6 +26,24 @@ namespace UPS.Tests
             }
         }
 
+        // a settings window's line 6 (power fail: 2 minutes), then its word: the next power fail counts down the new minutes
+        [Fact]
+        public void ReloadSettingWordTakesTheRewrittenSettings()
+        {
+            using (UpsSimulator ups = new UpsSimulator())
+            using (RunningService service = new RunningService(RunningService.UpsRow(1, ups)))
+            using (ServiceClient client = new ServiceClient())
+            {
+                client.Receive(m => m.StartsWith("UA,APDATA,"));
+                service.Rewrite((6, "10,T,2,F,1,F,60,F,5,F,0,F,0"));
+                client.Send("ReloadSetting");
+                client.Receive(m => m.StartsWith("UA,APDATA,"));
+                client.Receive(m => m.StartsWith("UA,APDATA,"));
+                ups.Set("power=fail");
+                Assert.Contains("PF-boushiSTART:2", client.Receive(m => m.Contains("PF-boushiSTART:")));
+            }
+        }
+
         // battery low with 0 minutes shuts down at once; line 48 "1": no OS action, line 56: UPS off after 1 minute;
         // a later power fail waits for its own countdown's end
         [Fact]
