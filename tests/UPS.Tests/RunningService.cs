@@ -31,10 +31,7 @@ namespace UPS.Tests
             foreach (string file in new[] { "UPSService.exe", "UPSService.exe.config", "libwinstub.so", "UPSMail.exe", "UPSSms.exe" })
                 File.Copy(Path.Combine(Bin, file), Path.Combine(folder, file));
 
-            string[] lines = File.ReadAllLines(Path.Combine(Bin, "Setting.template.txt"));
-            foreach ((int Line, string Text) setting in settings)
-                lines[setting.Line] = setting.Text;
-            File.WriteAllLines(Path.Combine(folder, "Setting.ini"), Encryption.AES.EncryptStringArray(lines));
+            WriteSettings(File.ReadAllLines(Path.Combine(Bin, "Setting.template.txt")), settings);
 
             File.WriteAllBytes(Path.Combine(folder, "UPSData.mdb"), new byte[0]);
             using (OleDbConnection connection = Open())
@@ -72,11 +69,15 @@ namespace UPS.Tests
         // its Setting.ini with the given lines replaced, as the client's settings windows write it while it runs
         public void Rewrite(params (int Line, string Text)[] settings)
         {
-            string file = Path.Combine(folder, "Setting.ini");
-            string[] lines = Encryption.AES.DecryptStringArray(File.ReadAllLines(file));
+            WriteSettings(Encryption.AES.DecryptStringArray(File.ReadAllLines(Path.Combine(folder, "Setting.ini"))), settings);
+        }
+
+        // lines with the given ones replaced, encrypted line by line into its Setting.ini
+        private void WriteSettings(string[] lines, (int Line, string Text)[] settings)
+        {
             foreach ((int Line, string Text) setting in settings)
                 lines[setting.Line] = setting.Text;
-            File.WriteAllLines(file, Encryption.AES.EncryptStringArray(lines));
+            File.WriteAllLines(Path.Combine(folder, "Setting.ini"), Encryption.AES.EncryptStringArray(lines));
         }
 
         private OleDbConnection Open()
