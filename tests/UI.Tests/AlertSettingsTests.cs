@@ -104,6 +104,19 @@ namespace UI.Tests
         }
 
         [Fact]
+        public void EmailOkButtonKeepsTheFieldsOfACommaInANameOrSubject()
+        {
+            EmailSettingForm form = Email("127.0.0.1");
+            Type(form, "alternateNameTextBox", "UPS Monitor, room 2");
+            Type(form, "tmTextBox", "UPS alert, room 2");
+            Field<Button>(form, "qcLab").PerformClick();
+
+            // split at the commas as the service's SendMail and the window's own load read them
+            Assert.Equal(new[] { "From:UPS Monitor room 2", "ups@example.com", form.EnCode("secret") }, Saved()[8].Split(','));
+            Assert.Equal(new[] { "To:Admin", "admin@example.com", "UPS alert room 2" }, Saved()[10].Split(','));
+        }
+
+        [Fact]
         public void SmsTestButtonSendsTheTestMessage()
         {
             File.Delete(Path.Combine(Folder, "sms-outbox.txt"));

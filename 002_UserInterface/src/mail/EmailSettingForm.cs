@@ -309,9 +309,9 @@ namespace UserInterface {
                     string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + filePath);
                     lines = AES.DecryptStringArray(lines);
 
-                    lines[8] = LazyStringTable.avy() + alternateName + LazyStringTable.asf() + addressTextBox.Text + LazyStringTable.asf() + EnCode(pwTextBox.Text);
+                    lines[8] = LazyStringTable.avy() + alternateName.Replace(LazyStringTable.asf(), LazyStringTable.aqw()) + LazyStringTable.asf() + addressTextBox.Text + LazyStringTable.asf() + EnCode(pwTextBox.Text);
                     lines[9] = LazyStringTable.avz() + outgoingserverTextBox.Text + LazyStringTable.asf() + portTextBox.Text + LazyStringTable.asf() + SFcheckBox.Checked.ToString();
-                    lines[10] = LazyStringTable.awa() + pmTextBox.Text + LazyStringTable.asf() + amTextBox.Text + LazyStringTable.asf() + tmTextBox.Text;
+                    lines[10] = LazyStringTable.awa() + pmTextBox.Text.Replace(LazyStringTable.asf(), LazyStringTable.aqw()) + LazyStringTable.asf() + amTextBox.Text + LazyStringTable.asf() + tmTextBox.Text.Replace(LazyStringTable.asf(), LazyStringTable.aqw());
                     System.IO.File.WriteAllLines(Application.StartupPath + filePath, lines);
                     
                     string[] senderSetting = new string[3];
@@ -415,9 +415,9 @@ namespace UserInterface {
             lines = AES.DecryptStringArray(lines);
 
             tmTextBox.Text = tmTextBox.Text.Length == 0 ? LazyStringTable.aop() : tmTextBox.Text;//如果是空值
-            lines[8] = LazyStringTable.avy() + alternateNameTextBox.Text + LazyStringTable.asf() + addressTextBox.Text + LazyStringTable.asf() + EnCode(pwTextBox.Text);
+            lines[8] = LazyStringTable.avy() + alternateNameTextBox.Text.Replace(LazyStringTable.asf(), LazyStringTable.aqw()) + LazyStringTable.asf() + addressTextBox.Text + LazyStringTable.asf() + EnCode(pwTextBox.Text);
             lines[9] = LazyStringTable.avz() + outgoingserverTextBox.Text + LazyStringTable.asf() + portTextBox.Text + LazyStringTable.asf() + SFcheckBox.Checked.ToString();
-            lines[10] = LazyStringTable.awa() + pmTextBox.Text + LazyStringTable.asf() + amTextBox.Text + LazyStringTable.asf() + tmTextBox.Text;
+            lines[10] = LazyStringTable.awa() + pmTextBox.Text.Replace(LazyStringTable.asf(), LazyStringTable.aqw()) + LazyStringTable.asf() + amTextBox.Text + LazyStringTable.asf() + tmTextBox.Text.Replace(LazyStringTable.asf(), LazyStringTable.aqw());
             // 轉入中間匣後是否要發送
             if (resend0AddCheckBox.Checked == true)
                 lines[13] = LazyStringTable.awh() + resend0AddTextBox.Text;
