@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Resources2;
 using UPS.Tests;
 using UserInterface;
 using Xunit;
@@ -61,6 +62,29 @@ namespace UI.Tests
             Assert.Equal(new[] { Form1.words[125] }, Answer(Find<Button>(form, "nn_SaveBtn").PerformClick));
             Assert.Equal(shippedSettings, File.ReadAllBytes(Settings));
             Assert.False(form.IsDisposed);
+        }
+
+        [Fact]
+        public void TheOlderWindowTakesARunProgramDelayBesideAnUntickedEmptyTimer()
+        {
+            // GeneralForm, which the main window does not open, reads and writes the settings file as plain text
+            File.WriteAllLines(Settings, Saved());
+            GeneralForm form = new GeneralForm();
+            form.Form1ControlFormEnable = enabled => { };
+            form.UseNet(new NetClient());
+            form.Show();
+            Field<ComboBox>(form, "cbPortType").SelectedIndex = 1;
+            Field<CheckBox>(form, "ckTimer1").Checked = false;
+            Field<TextBox>(form, "tbTimer1").Text = "";
+            Field<CheckBox>(form, "ckRunProgram").Checked = true;
+            Field<TextBox>(form, "tbDelay").Text = "9";
+            Assert.EndsWith(LazyStringTable.bik(), Assert.Single(Answer(Field<Button>(form, "btnSave").PerformClick)));
+
+            // the refused save leaves the manual mode's warning for auto mode
+            Assert.Equal(new[] { LazyStringTable.bkd() }, Answer(() => Field<RadioButton>(form, "rbAutoMode").Checked = true));
+            Field<TextBox>(form, "tbDelay").Text = "1";
+            Assert.Empty(Answer(Field<Button>(form, "btnSave").PerformClick));
+            Assert.Equal("1", File.ReadAllLines(Settings)[43]);
         }
 
         [Fact]

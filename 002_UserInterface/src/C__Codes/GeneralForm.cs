@@ -1506,7 +1506,7 @@ namespace UserInterface
                 {
                     SystemConfig[41] = LazyStringTable.bij();
                 }
-                Form1.acpiCheck = !ckRunProgram.Checked;
+                Form1.execCheck = !ckRunProgram.Checked;
                 SystemConfig[42] = tbProgramPath.Text;
 
                 if (ckRunProgram.Checked)
@@ -1514,8 +1514,8 @@ namespace UserInterface
                     try
                     {
                         int delayValue = Convert.ToInt16(tbDelay.Text);
-                        int timer1Value = Convert.ToInt16(tbTimer1.Text);
-                        int timer2Value = Convert.ToInt16(tbTimer2.Text);
+                        int timer1Value = ckTimer1.Checked ? Convert.ToInt16(tbTimer1.Text) : 0;
+                        int timer2Value = ckTimer2.Checked ? Convert.ToInt16(tbTimer2.Text) : 0;
                         if (delayValue < 0 || delayValue > 5)
                         {
                             MessageBox.Show(Form1.words[186] + LazyStringTable.aop() + Form1.words[93] + LazyStringTable.bik());
