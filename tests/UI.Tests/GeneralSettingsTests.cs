@@ -65,6 +65,20 @@ namespace UI.Tests
         }
 
         [Fact]
+        public void ARefusedExecDelayKeepsTheAcpiWarning()
+        {
+            Open();
+            newGeneralForm form = OpenGeneralSettings();
+            Find<CheckBox>(form, "nn_UseExec").Checked = true;
+            Find<TextBox>(form, "nn_Execfile").Text = "/bin/true";
+            Find<TextBox>(form, "nn_ExecvPwr").Text = "9";
+            Assert.EndsWith(LazyStringTable.GetString515(), Assert.Single(Answer(Find<Button>(form, "nn_SaveBtn").PerformClick)));
+
+            // the window is still in OS control: choosing ACPI warns as before the refused save
+            Assert.Equal(new[] { LazyStringTable.GetString560() }, Answer(() => Find<RadioButton>(form, "nn_ACPIType").Checked = true));
+        }
+
+        [Fact]
         public void TheOlderWindowTakesARunProgramDelayBesideAnUntickedEmptyTimer()
         {
             // GeneralForm, which the main window does not open, reads and writes the settings file as plain text

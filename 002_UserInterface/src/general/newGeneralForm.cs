@@ -1058,7 +1058,7 @@ namespace UserInterface
                 {
                     ReadSetFile[41] = LazyStringTable.GetString514();
                 }
-                Form1.acpiCheck = !nn_UseExec.Checked;
+                Form1.execCheck = !nn_UseExec.Checked;
                 ReadSetFile[42] = nn_Execfile.Text;
                 if (nn_AbnormalSwitch.Checked) ReadSetFile[62] = LazyStringTable.GetString1075(); else ReadSetFile[62] = LazyStringTable.GetString1082();
                 string Temp05;
