@@ -331,7 +331,9 @@ namespace UserInterface
                 cbLanguage.SelectedIndex = Convert.ToInt16(configLine[0]);
                 LanguageInd = Convert.ToInt16(configLine[0]) + 1;
 
-                float p2 = this.CreateGraphics().DpiX;
+                Graphics graphics = this.CreateGraphics();
+                float p2 = graphics.DpiX;
+                graphics.Dispose();
                 float InputRate = Convert.ToSingle(p2 / 96d);
 
                 if (LanguageInd == 11)
@@ -1885,21 +1887,24 @@ namespace UserInterface
             int i;
 
             //访问文件
-            OleDbConnection myConnection = new OleDbConnection(sqlVariables);
-            myConnection.Open();
-
-            queryString = LazyStringTable.bjz();
-            OleDbCommand myCommand = new OleDbCommand(queryString, myConnection);
-            OleDbDataReader myReader = myCommand.ExecuteReader();
-
-            while (myReader.Read())
+            using (OleDbConnection myConnection = new OleDbConnection(sqlVariables))
             {
-                i = Convert.ToInt32(myReader[0]);
-                Form1.words[i] = (string)myReader[paraInd];
-            }
+                myConnection.Open();
 
-            myConnection.Close();
-            myCommand.Dispose();
+                queryString = LazyStringTable.bjz();
+                OleDbCommand myCommand = new OleDbCommand(queryString, myConnection);
+                OleDbDataReader myReader = myCommand.ExecuteReader();
+
+                while (myReader.Read())
+                {
+                    i = Convert.ToInt32(myReader[0]);
+                    Form1.words[i] = (string)myReader[paraInd];
+                }
+
+                myReader.Close();
+                myConnection.Close();
+                myCommand.Dispose();
+            }
 
             //对显示的语言进行更新
             DoConfigWinLangUpdate();
@@ -1984,7 +1989,9 @@ namespace UserInterface
 
         private void DoConfigWinLangUpdate()
         {
-            float p2 = this.CreateGraphics().DpiX;
+            Graphics graphics = this.CreateGraphics();
+            float p2 = graphics.DpiX;
+            graphics.Dispose();
             float InputRate = Convert.ToSingle(p2 / 96d);
 
             if (LanguageInd == 11)
@@ -2360,7 +2367,9 @@ namespace UserInterface
 
         private void DoConfigLocate()
         {
-            float p2 = this.CreateGraphics().DpiX;
+            Graphics graphics = this.CreateGraphics();
+            float p2 = graphics.DpiX;
+            graphics.Dispose();
             float InputRate = Convert.ToSingle(p2 / 96d);
 
             gbChannels.Height = cbBaudRate.Location.Y + cbBaudRate.Height + 12;

@@ -1522,7 +1522,9 @@ namespace UserInterface
 
                 LanguageInd = (int)Convert.ToInt16(Temp01[0]) + 1;
                 FirstLanInd = LanguageInd;
-                Single Dpi_X = this.CreateGraphics().DpiX;
+                Graphics graphics = this.CreateGraphics();
+                Single Dpi_X = graphics.DpiX;
+                graphics.Dispose();
                 Single Dpi_Number = Convert.ToSingle(Dpi_X / 96d);
                 newGeneralForm_SetFonts();
 
@@ -1683,19 +1685,22 @@ namespace UserInterface
         private void newGeneralForm_BuildData_Lan(Int32 i)
         {
             int intVar;
-            OleDbConnection _oleDB = new OleDbConnection(DataConnection.AccessDataConnection.ConnectionString);
-            _oleDB.Open();
-            String strSql = LazyStringTable.GetString556();
-            OleDbCommand _nnSqlStr = new OleDbCommand(strSql, _oleDB);
-            OleDbDataReader _nnDb = _nnSqlStr.ExecuteReader();
-
-            while (_nnDb.Read())
+            using (OleDbConnection _oleDB = new OleDbConnection(DataConnection.AccessDataConnection.ConnectionString))
             {
-                intVar = Convert.ToInt32(_nnDb[0]);
-                Form1.words[intVar] = (String)_nnDb[i];
+                _oleDB.Open();
+                String strSql = LazyStringTable.GetString556();
+                OleDbCommand _nnSqlStr = new OleDbCommand(strSql, _oleDB);
+                OleDbDataReader _nnDb = _nnSqlStr.ExecuteReader();
+
+                while (_nnDb.Read())
+                {
+                    intVar = Convert.ToInt32(_nnDb[0]);
+                    Form1.words[intVar] = (String)_nnDb[i];
+                }
+                _nnDb.Close();
+                _oleDB.Close();
+                _nnSqlStr.Dispose();
             }
-            _oleDB.Close();
-            _nnSqlStr.Dispose();
             newGeneralForm_RefreshLanguage();
         }
 
@@ -1798,7 +1803,9 @@ namespace UserInterface
 
         private void newGeneralForm_RefreshLanguage()
         {
-            Single Dpi_X = this.CreateGraphics().DpiX;
+            Graphics graphics = this.CreateGraphics();
+            Single Dpi_X = graphics.DpiX;
+            graphics.Dispose();
             Single Dpi_Number = Convert.ToSingle(Dpi_X / 96d);
             newGeneralForm_SetFonts();
             newGeneralForm_SetTexts();
