@@ -93,6 +93,11 @@ namespace UI.Tests
             Field<CheckBox>(form, "ckRunProgram").Checked = true;
             Field<TextBox>(form, "tbDelay").Text = "9";
             Assert.EndsWith(LazyStringTable.bik(), Assert.Single(Answer(Field<Button>(form, "btnSave").PerformClick)));
+            // a language change writes neither the refused values nor the lines as the window found them
+            form.GeneralSetting_LanChang = topMost => { };
+            File.WriteAllLines(Settings, File.ReadAllLines(Settings).Select((line, i) => i == 8 ? "From:Other" : line));
+            Field<ComboBox>(form, "cbLanguage").SelectedIndex = 6;
+            Assert.Equal(new[] { "From:Other", "False" }, File.ReadAllLines(Settings).Where((line, i) => i == 8 || i == 41));
 
             // the refused save leaves the manual mode's warning for auto mode
             Assert.Equal(new[] { LazyStringTable.bkd() }, Answer(() => Field<RadioButton>(form, "rbAutoMode").Checked = true));
@@ -130,11 +135,14 @@ namespace UI.Tests
                 AboutForm about = Application.OpenForms.OfType<AboutForm>().Single();
                 newGeneralForm form = OpenGeneralSettings();
                 Find<ComboBox>(form, "nn_OSType").SelectedIndex = 1;
+                // saved meanwhile by the e-mail window
+                WriteSetting(8, "From:Other,other@example.com,L9IvcFQsEfU=");
                 Find<ComboBox>(form, "nn_Language").SelectedIndex = 6;
 
                 Assert.Equal("Info", Menu("MenuItem14").Text);
                 Assert.Equal("Info", about.Text);
                 Assert.StartsWith("6,", Saved()[6]);
+                Assert.Equal("From:Other,other@example.com,L9IvcFQsEfU=", Saved()[8]);
                 // the window's lists, filled again in the new language, keep what was chosen
                 Assert.Empty(Answer(Find<Button>(form, "nn_SaveBtn").PerformClick));
                 Assert.Equal("1", Saved()[48]);

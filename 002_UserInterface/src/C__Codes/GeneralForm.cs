@@ -1858,6 +1858,7 @@ namespace UserInterface
                 this.LoadLanguageWords(inumber2);
 
                 #region 保存数据
+                SystemConfig = File.ReadAllLines(strPathFile);
                 string[] wstr11111 = SystemConfig[6].Split(',');
 
                 wstr11111[0] = cbLanguage.SelectedIndex.ToString();

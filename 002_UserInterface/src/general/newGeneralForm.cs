@@ -1673,6 +1673,7 @@ namespace UserInterface
                 LanguageInd = Temp03;
                 newGeneralForm_BuildData_Lan(Temp03);
 
+                ReadSetFile = Encryption.AES.DecryptStringArray(System.IO.File.ReadAllLines(Path));
                 String[] Temp01 = ReadSetFile[6].Split(',');
                 Temp01[0] = nn_Language.SelectedIndex.ToString();
                 ReadSetFile[6] = Temp01[0] + LazyStringTable.GetString94() + Temp01[1] + LazyStringTable.GetString94() + Temp01[2] + LazyStringTable.GetString94() + Temp01[3] + LazyStringTable.GetString94() + Temp01[4] + LazyStringTable.GetString94() + Temp01[5] + LazyStringTable.GetString94() + Temp01[6] + LazyStringTable.GetString94() + Temp01[7] + LazyStringTable.GetString94() + Temp01[8] + LazyStringTable.GetString94() + Temp01[9] + LazyStringTable.GetString94() + Temp01[10] + LazyStringTable.GetString94() + Temp01[11] + LazyStringTable.GetString94() + Temp01[12];
