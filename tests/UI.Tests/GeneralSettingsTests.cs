@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Resources2;
 using UPS.Tests;
 using UserInterface;
 using Xunit;
@@ -64,6 +65,48 @@ namespace UI.Tests
         }
 
         [Fact]
+        public void ARefusedExecDelayKeepsTheAcpiWarning()
+        {
+            Open();
+            newGeneralForm form = OpenGeneralSettings();
+            Find<CheckBox>(form, "nn_UseExec").Checked = true;
+            Find<TextBox>(form, "nn_Execfile").Text = "/bin/true";
+            Find<TextBox>(form, "nn_ExecvPwr").Text = "9";
+            Assert.EndsWith(LazyStringTable.GetString515(), Assert.Single(Answer(Find<Button>(form, "nn_SaveBtn").PerformClick)));
+
+            // the window is still in OS control: choosing ACPI warns as before the refused save
+            Assert.Equal(new[] { LazyStringTable.GetString560() }, Answer(() => Find<RadioButton>(form, "nn_ACPIType").Checked = true));
+        }
+
+        [Fact]
+        public void TheOlderWindowTakesARunProgramDelayBesideAnUntickedEmptyTimer()
+        {
+            // GeneralForm, which the main window does not open, reads and writes the settings file as plain text
+            File.WriteAllLines(Settings, Saved());
+            GeneralForm form = new GeneralForm();
+            form.Form1ControlFormEnable = enabled => { };
+            form.UseNet(new NetClient());
+            form.Show();
+            Field<ComboBox>(form, "cbPortType").SelectedIndex = 1;
+            Field<CheckBox>(form, "ckTimer1").Checked = false;
+            Field<TextBox>(form, "tbTimer1").Text = "";
+            Field<CheckBox>(form, "ckRunProgram").Checked = true;
+            Field<TextBox>(form, "tbDelay").Text = "9";
+            Assert.EndsWith(LazyStringTable.bik(), Assert.Single(Answer(Field<Button>(form, "btnSave").PerformClick)));
+            // a language change writes neither the refused values nor the lines as the window found them
+            form.GeneralSetting_LanChang = topMost => { };
+            File.WriteAllLines(Settings, File.ReadAllLines(Settings).Select((line, i) => i == 8 ? "From:Other" : line));
+            Field<ComboBox>(form, "cbLanguage").SelectedIndex = 6;
+            Assert.Equal(new[] { "From:Other", "False" }, File.ReadAllLines(Settings).Where((line, i) => i == 8 || i == 41));
+
+            // the refused save leaves the manual mode's warning for auto mode
+            Assert.Equal(new[] { LazyStringTable.bkd() }, Answer(() => Field<RadioButton>(form, "rbAutoMode").Checked = true));
+            Field<TextBox>(form, "tbDelay").Text = "1";
+            Assert.Empty(Answer(Field<Button>(form, "btnSave").PerformClick));
+            Assert.Equal("1", File.ReadAllLines(Settings)[43]);
+        }
+
+        [Fact]
         public void ExportedSettingsImportBack()
         {
             string export = Path.Combine(Path.GetTempPath(), "ui-tests-settings.ini");
@@ -92,11 +135,14 @@ namespace UI.Tests
                 AboutForm about = Application.OpenForms.OfType<AboutForm>().Single();
                 newGeneralForm form = OpenGeneralSettings();
                 Find<ComboBox>(form, "nn_OSType").SelectedIndex = 1;
+                // saved meanwhile by the e-mail window
+                WriteSetting(8, "From:Other,other@example.com,L9IvcFQsEfU=");
                 Find<ComboBox>(form, "nn_Language").SelectedIndex = 6;
 
                 Assert.Equal("Info", Menu("MenuItem14").Text);
                 Assert.Equal("Info", about.Text);
                 Assert.StartsWith("6,", Saved()[6]);
+                Assert.Equal("From:Other,other@example.com,L9IvcFQsEfU=", Saved()[8]);
                 // the window's lists, filled again in the new language, keep what was chosen
                 Assert.Empty(Answer(Find<Button>(form, "nn_SaveBtn").PerformClick));
                 Assert.Equal("1", Saved()[48]);

@@ -331,7 +331,9 @@ namespace UserInterface
                 cbLanguage.SelectedIndex = Convert.ToInt16(configLine[0]);
                 LanguageInd = Convert.ToInt16(configLine[0]) + 1;
 
-                float p2 = this.CreateGraphics().DpiX;
+                Graphics graphics = this.CreateGraphics();
+                float p2 = graphics.DpiX;
+                graphics.Dispose();
                 float InputRate = Convert.ToSingle(p2 / 96d);
 
                 if (LanguageInd == 11)
@@ -1506,7 +1508,7 @@ namespace UserInterface
                 {
                     SystemConfig[41] = LazyStringTable.bij();
                 }
-                Form1.acpiCheck = !ckRunProgram.Checked;
+                Form1.execCheck = !ckRunProgram.Checked;
                 SystemConfig[42] = tbProgramPath.Text;
 
                 if (ckRunProgram.Checked)
@@ -1514,8 +1516,8 @@ namespace UserInterface
                     try
                     {
                         int delayValue = Convert.ToInt16(tbDelay.Text);
-                        int timer1Value = Convert.ToInt16(tbTimer1.Text);
-                        int timer2Value = Convert.ToInt16(tbTimer2.Text);
+                        int timer1Value = ckTimer1.Checked ? Convert.ToInt16(tbTimer1.Text) : 0;
+                        int timer2Value = ckTimer2.Checked ? Convert.ToInt16(tbTimer2.Text) : 0;
                         if (delayValue < 0 || delayValue > 5)
                         {
                             MessageBox.Show(Form1.words[186] + LazyStringTable.aop() + Form1.words[93] + LazyStringTable.bik());
@@ -1856,6 +1858,7 @@ namespace UserInterface
                 this.LoadLanguageWords(inumber2);
 
                 #region 保存数据
+                SystemConfig = File.ReadAllLines(strPathFile);
                 string[] wstr11111 = SystemConfig[6].Split(',');
 
                 wstr11111[0] = cbLanguage.SelectedIndex.ToString();
@@ -1885,21 +1888,24 @@ namespace UserInterface
             int i;
 
             //访问文件
-            OleDbConnection myConnection = new OleDbConnection(sqlVariables);
-            myConnection.Open();
-
-            queryString = LazyStringTable.bjz();
-            OleDbCommand myCommand = new OleDbCommand(queryString, myConnection);
-            OleDbDataReader myReader = myCommand.ExecuteReader();
-
-            while (myReader.Read())
+            using (OleDbConnection myConnection = new OleDbConnection(sqlVariables))
             {
-                i = Convert.ToInt32(myReader[0]);
-                Form1.words[i] = (string)myReader[paraInd];
-            }
+                myConnection.Open();
 
-            myConnection.Close();
-            myCommand.Dispose();
+                queryString = LazyStringTable.bjz();
+                OleDbCommand myCommand = new OleDbCommand(queryString, myConnection);
+                OleDbDataReader myReader = myCommand.ExecuteReader();
+
+                while (myReader.Read())
+                {
+                    i = Convert.ToInt32(myReader[0]);
+                    Form1.words[i] = (string)myReader[paraInd];
+                }
+
+                myReader.Close();
+                myConnection.Close();
+                myCommand.Dispose();
+            }
 
             //对显示的语言进行更新
             DoConfigWinLangUpdate();
@@ -1984,7 +1990,9 @@ namespace UserInterface
 
         private void DoConfigWinLangUpdate()
         {
-            float p2 = this.CreateGraphics().DpiX;
+            Graphics graphics = this.CreateGraphics();
+            float p2 = graphics.DpiX;
+            graphics.Dispose();
             float InputRate = Convert.ToSingle(p2 / 96d);
 
             if (LanguageInd == 11)
@@ -2360,7 +2368,9 @@ namespace UserInterface
 
         private void DoConfigLocate()
         {
-            float p2 = this.CreateGraphics().DpiX;
+            Graphics graphics = this.CreateGraphics();
+            float p2 = graphics.DpiX;
+            graphics.Dispose();
             float InputRate = Convert.ToSingle(p2 / 96d);
 
             gbChannels.Height = cbBaudRate.Location.Y + cbBaudRate.Height + 12;

@@ -1058,7 +1058,7 @@ namespace UserInterface
                 {
                     ReadSetFile[41] = LazyStringTable.GetString514();
                 }
-                Form1.acpiCheck = !nn_UseExec.Checked;
+                Form1.execCheck = !nn_UseExec.Checked;
                 ReadSetFile[42] = nn_Execfile.Text;
                 if (nn_AbnormalSwitch.Checked) ReadSetFile[62] = LazyStringTable.GetString1075(); else ReadSetFile[62] = LazyStringTable.GetString1082();
                 string Temp05;
@@ -1522,7 +1522,9 @@ namespace UserInterface
 
                 LanguageInd = (int)Convert.ToInt16(Temp01[0]) + 1;
                 FirstLanInd = LanguageInd;
-                Single Dpi_X = this.CreateGraphics().DpiX;
+                Graphics graphics = this.CreateGraphics();
+                Single Dpi_X = graphics.DpiX;
+                graphics.Dispose();
                 Single Dpi_Number = Convert.ToSingle(Dpi_X / 96d);
                 newGeneralForm_SetFonts();
 
@@ -1671,6 +1673,7 @@ namespace UserInterface
                 LanguageInd = Temp03;
                 newGeneralForm_BuildData_Lan(Temp03);
 
+                ReadSetFile = Encryption.AES.DecryptStringArray(System.IO.File.ReadAllLines(Path));
                 String[] Temp01 = ReadSetFile[6].Split(',');
                 Temp01[0] = nn_Language.SelectedIndex.ToString();
                 ReadSetFile[6] = Temp01[0] + LazyStringTable.GetString94() + Temp01[1] + LazyStringTable.GetString94() + Temp01[2] + LazyStringTable.GetString94() + Temp01[3] + LazyStringTable.GetString94() + Temp01[4] + LazyStringTable.GetString94() + Temp01[5] + LazyStringTable.GetString94() + Temp01[6] + LazyStringTable.GetString94() + Temp01[7] + LazyStringTable.GetString94() + Temp01[8] + LazyStringTable.GetString94() + Temp01[9] + LazyStringTable.GetString94() + Temp01[10] + LazyStringTable.GetString94() + Temp01[11] + LazyStringTable.GetString94() + Temp01[12];
@@ -1683,19 +1686,22 @@ namespace UserInterface
         private void newGeneralForm_BuildData_Lan(Int32 i)
         {
             int intVar;
-            OleDbConnection _oleDB = new OleDbConnection(DataConnection.AccessDataConnection.ConnectionString);
-            _oleDB.Open();
-            String strSql = LazyStringTable.GetString556();
-            OleDbCommand _nnSqlStr = new OleDbCommand(strSql, _oleDB);
-            OleDbDataReader _nnDb = _nnSqlStr.ExecuteReader();
-
-            while (_nnDb.Read())
+            using (OleDbConnection _oleDB = new OleDbConnection(DataConnection.AccessDataConnection.ConnectionString))
             {
-                intVar = Convert.ToInt32(_nnDb[0]);
-                Form1.words[intVar] = (String)_nnDb[i];
+                _oleDB.Open();
+                String strSql = LazyStringTable.GetString556();
+                OleDbCommand _nnSqlStr = new OleDbCommand(strSql, _oleDB);
+                OleDbDataReader _nnDb = _nnSqlStr.ExecuteReader();
+
+                while (_nnDb.Read())
+                {
+                    intVar = Convert.ToInt32(_nnDb[0]);
+                    Form1.words[intVar] = (String)_nnDb[i];
+                }
+                _nnDb.Close();
+                _oleDB.Close();
+                _nnSqlStr.Dispose();
             }
-            _oleDB.Close();
-            _nnSqlStr.Dispose();
             newGeneralForm_RefreshLanguage();
         }
 
@@ -1798,7 +1804,9 @@ namespace UserInterface
 
         private void newGeneralForm_RefreshLanguage()
         {
-            Single Dpi_X = this.CreateGraphics().DpiX;
+            Graphics graphics = this.CreateGraphics();
+            Single Dpi_X = graphics.DpiX;
+            graphics.Dispose();
             Single Dpi_Number = Convert.ToSingle(Dpi_X / 96d);
             newGeneralForm_SetFonts();
             newGeneralForm_SetTexts();
