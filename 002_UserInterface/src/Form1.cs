@@ -576,11 +576,15 @@ namespace UserInterface
             }
 
 
-            float pp = this.CreateGraphics().DpiX;
+            float pp;
+            using (Graphics screen = this.CreateGraphics()) pp = screen.DpiX;
             float pp1;
             pp1 = Convert.ToSingle(pp / 96.0);
             graphics.DrawLine(pen, Convert.ToInt16(80 * pp1), Convert.ToInt16(79 * pp1), Convert.ToInt16((80 - x) * pp1), Convert.ToInt16((79 - y) * pp1));
-            BackdropBox1.Image = bitmap;
+            graphics.Dispose();
+            pen.Dispose();
+            brush.Dispose();
+            ReplaceImage(BackdropBox1, bitmap);
         }
 
         private void DrawGaugeNeedleB(string value)
@@ -619,11 +623,15 @@ namespace UserInterface
             }
 
 
-            float pp = this.CreateGraphics().DpiX;
+            float pp;
+            using (Graphics screen = this.CreateGraphics()) pp = screen.DpiX;
             float pp1;
             pp1 = Convert.ToSingle(pp / 96.0);
             graphics.DrawLine(pen, Convert.ToInt16(80 * pp1), Convert.ToInt16(79 * pp1), Convert.ToInt16((80 - x) * pp1), Convert.ToInt16((79 - y) * pp1));
-            BackdropBox2.Image = bitmap;
+            graphics.Dispose();
+            pen.Dispose();
+            brush.Dispose();
+            ReplaceImage(BackdropBox2, bitmap);
         }
 
         private void DrawGaugeNeedleC(string value)
@@ -663,11 +671,15 @@ namespace UserInterface
             }
 
 
-            float pp = this.CreateGraphics().DpiX;
+            float pp;
+            using (Graphics screen = this.CreateGraphics()) pp = screen.DpiX;
             float pp1;
             pp1 = Convert.ToSingle(pp / 96.0);
             graphics.DrawLine(pen, Convert.ToInt16(80 * pp1), Convert.ToInt16(79 * pp1), Convert.ToInt16((80 - x) * pp1), Convert.ToInt16((79 - y) * pp1));
-            BackdropBox3.Image = bitmap;
+            graphics.Dispose();
+            pen.Dispose();
+            brush.Dispose();
+            ReplaceImage(BackdropBox3, bitmap);
         }
 
         private void DrawPowerBar(string value)
@@ -698,8 +710,10 @@ namespace UserInterface
                     linearGradientBrushS2 = new LinearGradientBrush(rectangle, Color.Red, Color.LightPink, LinearGradientMode.Vertical);
                 }
                 graphics.FillRectangle(linearGradientBrushS2, rectangle);
+                linearGradientBrushS2.Dispose();
             }
-            BackdropBox5.Image = bitmap;
+            graphics.Dispose();
+            ReplaceImage(BackdropBox5, bitmap);
         }
         private void DrawLoadBar(string value)
         {
@@ -728,15 +742,17 @@ namespace UserInterface
                     linearGradientBrushS2 = new LinearGradientBrush(rectangle, Color.Red, Color.LightPink, LinearGradientMode.Vertical);
                 }
                 graphics.FillRectangle(linearGradientBrushS2, rectangle);
+                linearGradientBrushS2.Dispose();
 
             }
-            BackdropBox6.Image = bitmap;
+            graphics.Dispose();
+            ReplaceImage(BackdropBox6, bitmap);
         }
         private void DrawTemperatureBar(string value)
         {
             Graphics graphics;
             Bitmap bitmap;
-            bitmap = new Bitmap(BackdropBox6.Width, BackdropBox6.Height);
+            bitmap = new Bitmap(BackdropBox4.Width, BackdropBox4.Height);
             graphics = Graphics.FromImage(bitmap);
 
             if (value != Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780 && value != Language.bundle_s_e204b9c335284e529704a06d04b292bf159186a8cf6549c0859cdf74a2a11d5a)
@@ -747,8 +763,18 @@ namespace UserInterface
                 Rectangle rectangle = new Rectangle(15, 22, width, 7);
                 LinearGradientBrush linearGradientBrushS2 = new LinearGradientBrush(rectangle, Color.Red, Color.LightPink, LinearGradientMode.Vertical);
                 graphics.FillRectangle(linearGradientBrushS2, rectangle);
+                linearGradientBrushS2.Dispose();
             }
-            BackdropBox4.Image = bitmap;
+            graphics.Dispose();
+            ReplaceImage(BackdropBox4, bitmap);
+        }
+
+        // 新しい画像を表示してから、置き換えた画像を解放する
+        private static void ReplaceImage(PictureBox box, Image image)
+        {
+            Image shown = box.Image;
+            box.Image = image;
+            if (shown != null) shown.Dispose();
         }
 
         private double ToRadians(double degrees)

@@ -75,5 +75,17 @@ namespace UI.Tests
             }
         }
 
+        [Fact]
+        public void EachRefreshReleasesTheGaugeImageItReplaces()
+        {
+            Open();
+            PictureBox gauge = (PictureBox)window.Controls.Find("BackdropBox1", true)[0];
+            Until(() => gauge.Image != null);
+            System.Drawing.Image shown = gauge.Image;
+            Until(() => gauge.Image != shown);
+            // a disposed image has no size left
+            Assert.Throws<ArgumentException>(() => shown.Width);
+        }
+
     }
 }
