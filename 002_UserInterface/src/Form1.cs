@@ -499,6 +499,7 @@ namespace UserInterface
 
         private void UpdateTrayIcon()
         {
+            System.Drawing.Icon shownIcon = trayIcon.Icon;
             if (limitTable[currentRow, 0] == Language.bundle_s_e07269ac1db64fccb69b0fcad1b5a9ff4bb00eb6c72e45ae820ec9602fa8eefd)
             {
                 trayIcon.Icon = new System.Drawing.Icon(Application.StartupPath + Language.bundle_s_f182fccabf0f46c3a36e359b4ed130c7882399c9391b4bb892de8a5faab305b9);
@@ -537,6 +538,7 @@ namespace UserInterface
                 trayIcon.Icon = new System.Drawing.Icon(Application.StartupPath + Language.bundle_s_65660ff0c247414d8b8097c0643c1166feebf918c31c4420be88299766e10e25);
                 trayIcon.Text = Language.bundle_s_deab7f45443c4bd7865e35a175240d72b495b3a8b0af40c99fb2c8793adf8ec7 + words[69] + Language.bundle_s_981ff05252c64b2fb0830bb4c1c8f311;
             }
+            if (shownIcon != null && shownIcon != trayIcon.Icon) shownIcon.Dispose();
         }
 
         private void DrawGaugeNeedleA(string value)
