@@ -11,7 +11,8 @@ namespace UserInterface
     {
         private void LoadLanguageLayout()
         {
-            float x = this.CreateGraphics().DpiX;
+            float x;
+            using (Graphics screen = this.CreateGraphics()) x = screen.DpiX;
             float scale = Convert.ToSingle(x / 96);
             if (LanIndex == 11)
             {
@@ -224,6 +225,7 @@ namespace UserInterface
                     MenuItem8.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                     AboutMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                     ChangePasswordMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    MenuItem14.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                     SecondMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                     FirstMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                 }
@@ -380,12 +382,13 @@ namespace UserInterface
         {
             switch (m.Msg)
             {
-                case 0x000C: if ((int)m.WParam == 0 && (int)m.LParam == 0)
+                case 0x000C: if (m.WParam == IntPtr.Zero && m.LParam == IntPtr.Zero)
                     {
                         Show();
                         IsSuspended = false;
+                        return;
                     }
-                    return;
+                    break;
                 default:
                     break;
             }
