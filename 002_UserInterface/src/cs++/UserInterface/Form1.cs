@@ -15,7 +15,8 @@ namespace UserInterface
         #region Methods
         private void ApplyLanguageFonts(bool change)
         {
-            float dpiX = CreateGraphics().DpiX;
+            float dpiX;
+            using (Graphics screen = CreateGraphics()) dpiX = screen.DpiX;
             float k = Convert.ToSingle(dpiX / 96d);
             if (newGeneralForm.LanguageInd == 11)
             {
@@ -222,6 +223,7 @@ namespace UserInterface
                     MenuItem8.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
                     AboutMenuItem.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
                     ChangePasswordMenuItem.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
+                    MenuItem14.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
                     SecondMenuItem.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
                     FirstMenuItem.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
                 }
@@ -454,6 +456,7 @@ namespace UserInterface
             taskQueue.usenet(netClient);
             taskQueue.ShowDialog();
             taskQueue.TopMost = true;
+            taskQueue.Dispose();
         }
 
         private void OpenOscillograph(object sender, EventArgs e)
@@ -492,6 +495,7 @@ namespace UserInterface
                 lg.UseNet(netClient);
                 lg.ShowDialog();
                 lg.TopMost = true;
+                lg.Dispose();
             }
             else
             {
@@ -499,6 +503,7 @@ namespace UserInterface
                 u.UseNet(netClient);
                 u.ShowDialog();
                 u.TopMost = true;
+                u.Dispose();
             }
         }
 
@@ -508,6 +513,7 @@ namespace UserInterface
             u.UseNet(netClient);
             u.ShowDialog();
             u.TopMost = true;
+            u.Dispose();
         }
 
         private void OpenAccountActivity(object sender, EventArgs e)
@@ -516,6 +522,7 @@ namespace UserInterface
             accountForm.UseNet(netClient);
             accountForm.ShowDialog();
             accountForm.TopMost = true;
+            accountForm.Dispose();
         }
     }
 }
