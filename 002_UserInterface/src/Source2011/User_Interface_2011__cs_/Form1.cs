@@ -665,7 +665,8 @@ namespace UserInterface
         void OnFormResize(object sender, EventArgs e)
         {
             // 獲取計算機當前的dpi,計算與預設dpi的比值
-            float dpiRate_width = this.CreateGraphics().DpiX;
+            float dpiRate_width;
+            using (System.Drawing.Graphics screen = this.CreateGraphics()) dpiRate_width = screen.DpiX;
             float dpiRate_X = Convert.ToSingle(dpiRate_width / 96);
 
             if (this.Width < Convert.ToInt16(831 * dpiRate_X) || this.Height < Convert.ToInt16(724 * dpiRate_X))
@@ -680,11 +681,11 @@ namespace UserInterface
             {
                 if (this.Height >= Convert.ToInt16(714 * dpiRate_X))
                 {
-                    ItemListView.Width = (int)Convert.ToInt16((this.Width - 36) * dpiRate_X);
+                    ItemListView.Width = this.Width - Convert.ToInt16(36 * dpiRate_X);
                 }
                 else
                 {
-                    ItemListView.Width = (int)Convert.ToInt16((this.Width - 46) * dpiRate_X);
+                    ItemListView.Width = this.Width - Convert.ToInt16(46 * dpiRate_X);
                 }
                 mainTabControl.Width = ClientSize.Width - DetailsGroup.Width - 20;
 
