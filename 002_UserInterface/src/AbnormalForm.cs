@@ -49,6 +49,10 @@ namespace UserInterface
                     this.displayedMessages[num++] = this.messages[i];
                 }
             }
+            for (int i = num; i <= 4; i++)
+            {
+                this.displayedMessages[i] = String.Empty;
+            }
             this.Height = num * 39 + 55;
             label0.Text = this.displayedMessages[0];
             label1.Text = this.displayedMessages[1];
