@@ -76,5 +76,20 @@ namespace UPS.Tests
         {
             return service.Query("SELECT Source, EventCode FROM EventLog").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray();
         }
+
+        // a reading with a field that is no number (the first poll's Q1 answered "... 0nan ...") fails that poll alone
+        [Fact]
+        public void PollingGoesOnAfterAGarbledReading()
+        {
+            using (UpsSimulator ups = new UpsSimulator("temp=nan"))
+            using (new RunningService(RunningService.UpsRow(1, ups)))
+            using (ServiceClient client = new ServiceClient())
+            {
+                for (int wait = 0; wait < 200 && ups.Commands().Count(c => c == "Q1") < 2; wait++)
+                    System.Threading.Thread.Sleep(100);
+                ups.Set("temp=31.5");
+                Assert.EndsWith(" 315 00000000\r", client.Receive(m => m.StartsWith("UA,APDATA,")));
+            }
+        }
     }
 }
