@@ -2472,6 +2472,9 @@ namespace App.Remoting
             process.StandardInput.WriteLine(commandLine);
             process.StandardInput.WriteLine(StringTable.CachedText104());
             process.StandardOutput.ReadToEnd();
+            process.StandardInput.Close();
+            process.StandardOutput.Close();
+            process.Close();
         }
 
         /* Prefixes command interpreter metacharacters with a caret so they are passed on literally */
@@ -2529,6 +2532,10 @@ namespace App.Remoting
             process.StandardInput.WriteLine(changeDirectory);
             process.StandardInput.WriteLine(arguments);
             process.StandardInput.WriteLine(StringTable.CachedText104());
+            process.StandardOutput.ReadToEnd();
+            process.StandardInput.Close();
+            process.StandardOutput.Close();
+            process.Close();
         }
 
         private void OnPowerFailTimer(object sender, EventArgs e)

@@ -58,6 +58,10 @@ namespace WindowsService1
                     proc.Start();
                     proc.StandardInput.WriteLine(App.StringTable.CachedText157());
                     proc.StandardInput.WriteLine(App.StringTable.CachedText104());
+                    proc.StandardOutput.ReadToEnd();
+                    proc.StandardInput.Close();
+                    proc.StandardOutput.Close();
+                    proc.Close();
                 }
             }
             catch (Exception exc)
