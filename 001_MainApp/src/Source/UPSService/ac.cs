@@ -2727,14 +2727,17 @@ namespace App.Remoting
 
         private void EnqueueCommand(string request)
         {
-            pendingCommands.Enqueue(request);
+            lock (pendingCommands)
+                pendingCommands.Enqueue(request);
         }
 
         private void SendQueuedCommand()
         {
             if (pendingCommands.Count != 0)
             {
-                string next = pendingCommands.Dequeue();
+                string next;
+                lock (pendingCommands)
+                    next = pendingCommands.Dequeue();
                 BuildCommand(upsSettings[currentUps - 1, 1], next);
                 Device.SetCommand(command, true);
             }
