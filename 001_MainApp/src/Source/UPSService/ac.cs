@@ -2844,7 +2844,7 @@ namespace App.Remoting
 
         private void CheckSchedules()
         {
-            int count = 0;
+            int count = 100;
             for (int row = 0; row < 100; row++)
             {
                 if ((object)schedules[row, 0] == null)
