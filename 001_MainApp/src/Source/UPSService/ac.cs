@@ -2986,6 +2986,7 @@ namespace App.Remoting
                 if (remoteHost != config[0])
                 {
                     remoteHost = config[0];
+                    remoteClient.DisConnect();
                     remoteClient = new Net.RemoteClient();
                     remoteClient.RemoteClientReceiveDataEvent += new Net.RemoteClientReceiveDataDelagte(OnRemoteClientReceive);
                     remoteClient.Connect();
