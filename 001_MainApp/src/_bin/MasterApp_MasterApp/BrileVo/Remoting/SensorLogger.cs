@@ -219,6 +219,7 @@ namespace App.Remoting
             {
 
             }
+            Data_OleDbCommand.Dispose();
         }
 
         public override void AddEventToBank(string MachineName, int Index)
