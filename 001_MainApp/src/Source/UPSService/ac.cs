@@ -315,7 +315,8 @@ namespace App.Remoting
             }
 
             pollTimer.Interval = 600d;
-            pollTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnPoll);
+            // OnPoll re-arms the timer at its last line: a poll that throws (a garbled reading) re-arms it here
+            pollTimer.Elapsed += delegate (object source, System.Timers.ElapsedEventArgs args) { try { OnPoll(source, args); } finally { pollTimer.Enabled = true; } };
             pollTimer.Enabled = true;
             pollTimer.AutoReset = false;
         }
@@ -543,1111 +544,958 @@ namespace App.Remoting
         {
             pollTimer.Enabled = false;
 
-            try
+            SendQueuedCommand();
+
+            if (Net.SocketServerOneTcpUser.Getsb == StringTable.CachedText35())
             {
-                SendQueuedCommand();
+                Net.SocketServerOneTcpUser.Getsb = null;
+                Restart();
+                stage = StageName.TestCon;
+            }
 
-                if (Net.SocketServerOneTcpUser.Getsb == StringTable.CachedText35())
+            if (Net.SocketServerOneTcpUser.Getsb == StringTable.CachedText36() || Net.SocketServerOneTcpUser.Getsb == StringTable.CachedText37())
+            {
+                ReloadConfig();
+                Net.SocketServerOneTcpUser.Getsb = null;
+            }
+
+            if ((object)Net.SocketServerOneTcpUser.Getsb != null && (Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText182()) || Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183())))
+            {
+                PowerControl power = new PowerControl();
+                power.Shutdown(Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183()) ? 2 : 1);
+                Net.SocketServerOneTcpUser.Getsb = null;
+            }
+
+            if (Net.RemoteServerOneTcpUser.RemoteServerRestart)
+            {
+                if (remoteServer != null)
+                    remoteServer.RemoteStopListening();
+
+                remoteServer = new RemoteTcpServer();
+                remoteServer.AddRemoteReceiveDataHandler(new Net.RemoteReceiveDataDelagte(OnRemoteServerReceive));
+                remoteServer.RemoteStartListening();
+                Net.RemoteServerOneTcpUser.RemoteServerRestart = false;
+            }
+
+            /* Daily clean-up of old records */
+            if (config[40] != StringTable.CachedText38())
+            {
+                DateTime today = DateTime.Now.Date;
+                TimeSpan elapsed = today.Subtract(LastResetDate.Date);
+                if (Convert.ToUInt32(elapsed.Days) != 0u)
                 {
-                    Net.SocketServerOneTcpUser.Getsb = null;
-                    Restart();
-                    stage = StageName.TestCon;
+                    DeleteOldData(config[40], config[1]);
+                    LastResetDate = DateTime.Now.Date;
+                    DeleteOldEvents(config[40]);
                 }
+            }
 
-                if (Net.SocketServerOneTcpUser.Getsb == StringTable.CachedText36() || Net.SocketServerOneTcpUser.Getsb == StringTable.CachedText37())
+            if (DateTime.Now.Minute != lastMinute)
+            {
+                lastMinute = DateTime.Now.Minute;
+                LoadSchedules();
+                CheckSchedules();
+            }
+
+            bool singleUps = config[1] == StringTable.CachedText39();
+
+            if (config[0] == StringTable.CachedText0())
+            {
+                switch (stage)
                 {
-                    ReloadConfig();
-                    Net.SocketServerOneTcpUser.Getsb = null;
-                }
-
-                if ((object)Net.SocketServerOneTcpUser.Getsb != null && (Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText182()) || Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183())))
-                {
-                    PowerControl power = new PowerControl();
-                    power.Shutdown(Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183()) ? 2 : 1);
-                    Net.SocketServerOneTcpUser.Getsb = null;
-                }
-
-                if (Net.RemoteServerOneTcpUser.RemoteServerRestart)
-                {
-                    if (remoteServer != null)
-                        remoteServer.RemoteStopListening();
-
-                    remoteServer = new RemoteTcpServer();
-                    remoteServer.AddRemoteReceiveDataHandler(new Net.RemoteReceiveDataDelagte(OnRemoteServerReceive));
-                    remoteServer.RemoteStartListening();
-                    Net.RemoteServerOneTcpUser.RemoteServerRestart = false;
-                }
-
-                /* Daily clean-up of old records */
-                if (config[40] != StringTable.CachedText38())
-                {
-                    DateTime today = DateTime.Now.Date;
-                    TimeSpan elapsed = today.Subtract(LastResetDate.Date);
-                    if (Convert.ToUInt32(elapsed.Days) != 0u)
-                    {
-                        DeleteOldData(config[40], config[1]);
-                        LastResetDate = DateTime.Now.Date;
-                        DeleteOldEvents(config[40]);
-                    }
-                }
-
-                if (DateTime.Now.Minute != lastMinute)
-                {
-                    lastMinute = DateTime.Now.Minute;
-                    LoadSchedules();
-                    CheckSchedules();
-                }
-
-                bool singleUps = config[1] == StringTable.CachedText39();
-
-                if (config[0] == StringTable.CachedText0())
-                {
-                    switch (stage)
-                    {
-                        case StageName.TestCon:
-                            if (Device.TestConnect(upsSettings[currentUps - 1, 1] + StringTable.CachedText40() + upsSettings[currentUps - 1, 3], singleUps))
+                    case StageName.TestCon:
+                        if (Device.TestConnect(upsSettings[currentUps - 1, 1] + StringTable.CachedText40() + upsSettings[currentUps - 1, 3], singleUps))
+                        {
+                            connectFailCount = 0;
+                            stage = StageName.SendByte;
+                        }
+                        else
+                        {
+                            connectFailCount++;
+                            Thread.Sleep(1000);
+                            if (connectFailCount > 2)
                             {
                                 connectFailCount = 0;
-                                stage = StageName.SendByte;
+                                NotifyPortStatus();
+                                NextUps();
+                            }
+                        }
+                        break;
+
+                    case StageName.SendByte:
+                        if (upsSettings[currentUps - 1, 1] == StringTable.CachedText41())
+                        {
+                            string content = StringTable.CachedText5();
+                            if ((object)Net.SocketServerOneTcpUser.Getsb != null && Net.SocketServerOneTcpUser.Getsb != StringTable.CachedText5())
+                            {
+                                if (Net.SocketServerOneTcpUser.Getsb.Length > 9)
+                                {
+                                    if (Net.SocketServerOneTcpUser.Getsb.Substring(0, 8) == StringTable.CachedText42())
+                                    {
+                                        content = Net.SocketServerOneTcpUser.Getsb.Substring(9, Net.SocketServerOneTcpUser.Getsb.Length - 9);
+                                        if (Net.SocketServerOneTcpUser.Getsb.Substring(9, 1) == StringTable.CachedText43())
+                                        {
+                                            if (Net.SocketServerOneTcpUser.Getsb.Length == 11)
+                                            {
+                                                if (Channel1.GetAnalogInput3() > 0f)
+                                                {
+                                                    if (testInProgress)
+                                                    {
+                                                        Channel1.AddEventToBank(upsEventSource, 15);
+                                                        deepTestRequested = false;
+                                                        testInProgress = false;
+                                                    }
+                                                    else
+                                                        content = StringTable.CachedText5();
+                                                }
+                                            }
+                                        }
+
+                                        if (Net.SocketServerOneTcpUser.Getsb.Substring(9, 1) == StringTable.CachedText21())
+                                            deepTestRequested = Net.SocketServerOneTcpUser.Getsb.Length == 11;
+
+                                        BuildCommand(upsSettings[currentUps - 1, 1], content);
+                                        Device.SetCommand(command, true);
+                                        Net.SocketServerOneTcpUser.Getsb = null;
+                                    }
+                                    else
+                                        content = StringTable.CachedText5();
+                                }
+                                Net.SocketServerOneTcpUser.Getsb = null;
                             }
                             else
                             {
-                                connectFailCount++;
-                                Thread.Sleep(1000);
-                                if (connectFailCount > 2)
+                                if (scheduledCommandPending)
                                 {
-                                    connectFailCount = 0;
-                                    NotifyPortStatus();
-                                    NextUps();
-                                }
-                            }
-                            break;
+                                    BuildCommand(upsSettings[currentUps - 1, 1], scheduledCommand);
+                                    Device.SetCommand(command, true);
+                                    if (batteryTestScheduled)
+                                        batteryTestTimer.Enabled = true;
+                                    batteryTestScheduled = false;
 
-                        case StageName.SendByte:
-                            if (upsSettings[currentUps - 1, 1] == StringTable.CachedText41())
-                            {
-                                string content = StringTable.CachedText5();
-                                if ((object)Net.SocketServerOneTcpUser.Getsb != null && Net.SocketServerOneTcpUser.Getsb != StringTable.CachedText5())
-                                {
-                                    if (Net.SocketServerOneTcpUser.Getsb.Length > 9)
-                                    {
-                                        if (Net.SocketServerOneTcpUser.Getsb.Substring(0, 8) == StringTable.CachedText42())
-                                        {
-                                            content = Net.SocketServerOneTcpUser.Getsb.Substring(9, Net.SocketServerOneTcpUser.Getsb.Length - 9);
-                                            if (Net.SocketServerOneTcpUser.Getsb.Substring(9, 1) == StringTable.CachedText43())
-                                            {
-                                                if (Net.SocketServerOneTcpUser.Getsb.Length == 11)
-                                                {
-                                                    if (Channel1.GetAnalogInput3() > 0f)
-                                                    {
-                                                        if (testInProgress)
-                                                        {
-                                                            Channel1.AddEventToBank(upsEventSource, 15);
-                                                            deepTestRequested = false;
-                                                            testInProgress = false;
-                                                        }
-                                                        else
-                                                            content = StringTable.CachedText5();
-                                                    }
-                                                }
-                                            }
-
-                                            if (Net.SocketServerOneTcpUser.Getsb.Substring(9, 1) == StringTable.CachedText21())
-                                                deepTestRequested = Net.SocketServerOneTcpUser.Getsb.Length == 11;
-
-                                            BuildCommand(upsSettings[currentUps - 1, 1], content);
-                                            Device.SetCommand(command, true);
-                                            Net.SocketServerOneTcpUser.Getsb = null;
-                                        }
-                                        else
-                                            content = StringTable.CachedText5();
-                                    }
-                                    Net.SocketServerOneTcpUser.Getsb = null;
+                                    scheduledCommandPending = false;
+                                    scheduledCommand = StringTable.CachedText5();
                                 }
                                 else
                                 {
-                                    if (scheduledCommandPending)
-                                    {
-                                        BuildCommand(upsSettings[currentUps - 1, 1], scheduledCommand);
-                                        Device.SetCommand(command, true);
-                                        if (batteryTestScheduled)
-                                            batteryTestTimer.Enabled = true;
-                                        batteryTestScheduled = false;
+                                    BuildCommand(upsSettings[currentUps - 1, 1], content);
+                                    Device.SetCommand(command, true);
+                                    stage = StageName.ReceiveByte;
+                                }
+                            }
+                        }
+                        else if (upsSettings[currentUps - 1, 1] == StringTable.CachedText44())
+                        {
+                            BuildCommand(upsSettings[currentUps - 1, 1], Net.SocketServerOneTcpUser.Getsb);
+                            Device.SetCommand(packetProcessor.PayloadBytes(), true);
+                            stage = StageName.ReceiveByte;
+                        }
+                        break;
 
-                                        scheduledCommandPending = false;
-                                        scheduledCommand = StringTable.CachedText5();
+                    case StageName.ReceiveByte:
+                    {
+                        byte[] frame47 = new byte[47];
+                        byte[] frame39 = new byte[39];
+                        byte[] frame22 = new byte[22];
+                        byte[] registerFrame = new byte[22];
+                        byte[] received = Device.GetReceive();
+                        byte[] status = new byte[8];
+
+                        if (upsSettings[currentUps - 1, 1] == StringTable.CachedText41() && received != null)
+                        {
+                            if (singleUps)
+                            {
+                                if (received.Length == 47 && received[0] == 40 && received[6] == 32 && received[46] == 13)
+                                {
+                                    for (int i = 0; i < received.Length; i++)
+                                        frame47[i] = received[i];
+                                    for (int i = 0; i < 8; i++)
+                                        status[i] = frame47[38 + i];
+
+                                    string rawText = Encoding.ASCII.GetString(frame47);
+                                    string reading = FormatReading(rawText);
+                                    batteryMonitor.SetStatusReport(reading);
+                                    string scaledReading = FormatScaledReading(rawText);
+
+                                    SensorLogger channel = ChannelFor(currentUps);
+                                    if (channel != null)
+                                    {
+                                        channel.ReceiveToData(reading, upsSettings[currentUps - 1, 1]);
+                                        outgoingMessage = Pick(currentUps, StringTable.CachedText45(), StringTable.CachedText46(), StringTable.CachedText47(), StringTable.CachedText48()) + scaledReading;
+                                    }
+
+                                    int load = Convert.ToInt16(reading.Substring(19, 3));
+                                    if (load > 105)
+                                    {
+                                        if (!overloadReported)
+                                        {
+                                            overloadReported = true;
+                                            SelectEventSource(currentUps);
+                                            Channel1.AddEventToBank(upsEventSource, 8);
+                                            MarkEventForFlush();
+                                            SendConfiguredNotifications(20, 36, null);
+                                        }
+                                    }
+                                    else if (overloadReported)
+                                        overloadReported = false;
+
+                                    if (mainStatus[0] == 0)
+                                    {
+                                        status.CopyTo(mainStatus, 0);
+                                        for (int bit = 0; bit < 7; bit++)
+                                        {
+                                            if (mainStatus[bit] == 49)
+                                            {
+                                                SelectEventSource(currentUps);
+                                                if (bit != 4 && bit != 2)
+                                                    Channel1.AddEventToBank(upsEventSource, bit + 1);
+                                                MarkEventForFlush();
+                                            }
+                                        }
+
+                                        if (mainStatus[0] == 49)
+                                        {
+                                            StartPowerFailCountdown(false);
+                                            ScheduleUpsOff(1);
+                                            SendConfiguredNotifications(16, 32, null);
+                                        }
+
+                                        if (mainStatus[1] == 49)
+                                        {
+                                            StartBatteryLowCountdown(false);
+                                            ScheduleUpsOff(3);
+                                            SendConfiguredNotifications(17, 33, null);
+                                        }
+
+                                        CheckLowCapacity(false, true, false);
+
+                                        if (mainStatus[3] == 49)
+                                            SendConfiguredNotifications(21, 37, null);
+
+                                        if (mainStatus[5] == 49)
+                                        {
+                                            testInProgress = true;
+                                            SendConfiguredNotifications(22, 38, null);
+                                        }
+
+                                        if (mainStatus[5] == 48)
+                                        {
+                                            deepTestRequested = false;
+                                            testInProgress = false;
+                                        }
                                     }
                                     else
                                     {
-                                        BuildCommand(upsSettings[currentUps - 1, 1], content);
-                                        Device.SetCommand(command, true);
-                                        stage = StageName.ReceiveByte;
-                                    }
-                                }
-                            }
-                            else if (upsSettings[currentUps - 1, 1] == StringTable.CachedText44())
-                            {
-                                BuildCommand(upsSettings[currentUps - 1, 1], Net.SocketServerOneTcpUser.Getsb);
-                                Device.SetCommand(packetProcessor.PayloadBytes(), true);
-                                stage = StageName.ReceiveByte;
-                            }
-                            break;
+                                        status.CopyTo(mainStatusNew, 0);
+                                        SelectEventSource(currentUps);
 
-                        case StageName.ReceiveByte:
-                        {
-                            byte[] frame47 = new byte[47];
-                            byte[] frame39 = new byte[39];
-                            byte[] frame22 = new byte[22];
-                            byte[] registerFrame = new byte[22];
-                            byte[] received = Device.GetReceive();
-                            byte[] status = new byte[8];
-
-                            if (upsSettings[currentUps - 1, 1] == StringTable.CachedText41() && received != null)
-                            {
-                                if (singleUps)
-                                {
-                                    if (received.Length == 47 && received[0] == 40 && received[6] == 32 && received[46] == 13)
-                                    {
-                                        for (int i = 0; i < received.Length; i++)
-                                            frame47[i] = received[i];
-                                        for (int i = 0; i < 8; i++)
-                                            status[i] = frame47[38 + i];
-
-                                        string rawText = Encoding.ASCII.GetString(frame47);
-                                        string reading = FormatReading(rawText);
-                                        batteryMonitor.SetStatusReport(reading);
-                                        string scaledReading = FormatScaledReading(rawText);
-
-                                        SensorLogger channel = ChannelFor(currentUps);
-                                        if (channel != null)
+                                        /* Power restored */
+                                        if (mainStatus[0] == 49 && mainStatusNew[0] == 48)
                                         {
-                                            channel.ReceiveToData(reading, upsSettings[currentUps - 1, 1]);
-                                            outgoingMessage = Pick(currentUps, StringTable.CachedText45(), StringTable.CachedText46(), StringTable.CachedText47(), StringTable.CachedText48()) + scaledReading;
-                                        }
-
-                                        int load = Convert.ToInt16(reading.Substring(19, 3));
-                                        if (load > 105)
-                                        {
-                                            if (!overloadReported)
+                                            if (config[44] == StringTable.CachedText2() && (powerFailCountdownActive || config[61] == StringTable.CachedText21()))
                                             {
-                                                overloadReported = true;
-                                                SelectEventSource(currentUps);
-                                                Channel1.AddEventToBank(upsEventSource, 8);
-                                                MarkEventForFlush();
-                                                SendConfiguredNotifications(20, 36, null);
-                                            }
-                                        }
-                                        else if (overloadReported)
-                                            overloadReported = false;
-
-                                        if (mainStatus[0] == 0)
-                                        {
-                                            status.CopyTo(mainStatus, 0);
-                                            for (int bit = 0; bit < 7; bit++)
-                                            {
-                                                if (mainStatus[bit] == 49)
-                                                {
-                                                    SelectEventSource(currentUps);
-                                                    if (bit != 4 && bit != 2)
-                                                        Channel1.AddEventToBank(upsEventSource, bit + 1);
-                                                    MarkEventForFlush();
-                                                }
-                                            }
-
-                                            if (mainStatus[0] == 49)
-                                            {
-                                                StartPowerFailCountdown(false);
-                                                ScheduleUpsOff(1);
-                                                SendConfiguredNotifications(16, 32, null);
-                                            }
-
-                                            if (mainStatus[1] == 49)
-                                            {
-                                                StartBatteryLowCountdown(false);
-                                                ScheduleUpsOff(3);
-                                                SendConfiguredNotifications(17, 33, null);
-                                            }
-
-                                            CheckLowCapacity(false, true, false);
-
-                                            if (mainStatus[3] == 49)
-                                                SendConfiguredNotifications(21, 37, null);
-
-                                            if (mainStatus[5] == 49)
-                                            {
-                                                testInProgress = true;
-                                                SendConfiguredNotifications(22, 38, null);
-                                            }
-
-                                            if (mainStatus[5] == 48)
-                                            {
-                                                deepTestRequested = false;
-                                                testInProgress = false;
-                                            }
-                                        }
-                                        else
-                                        {
-                                            status.CopyTo(mainStatusNew, 0);
-                                            SelectEventSource(currentUps);
-
-                                            /* Power restored */
-                                            if (mainStatus[0] == 49 && mainStatusNew[0] == 48)
-                                            {
-                                                if (config[44] == StringTable.CachedText2() && (powerFailCountdownActive || config[61] == StringTable.CachedText21()))
-                                                {
-                                                    powerFailCountdownActive = false;
-                                                    powerFailTimer.Enabled = false;
-                                                    upsOffTimer.Enabled = false;
-                                                    string[] timing = config[6].Split(new char[] { ',' });
-                                                    string[] upsOff = config[56].Split(new char[] { ',' });
-                                                    if (upsOff[0] == StringTable.CachedText21() && !shutdownActionsDisabled && upsOffEnabled && upsOffSent)
-                                                        QueueCancelShutdown(StringTable.CachedText39(), true);
-
-                                                    if (timing[1] == StringTable.CachedText21() || upsOff[0] == StringTable.CachedText21())
-                                                    {
-                                                        tcpServer.SendToAll(StringTable.CachedText54());
-                                                        Thread.Sleep(1000);
-                                                        Channel1.AddEventToBank(upsEventSource, 14);
-                                                    }
-                                                }
-
-                                                SendConfiguredNotifications(18, 34, null);
-                                                Channel1.AddEventToBank(upsEventSource, 9);
-                                                MarkEventForFlush();
-                                            }
-
-                                            /* Battery recovered */
-                                            if (mainStatus[1] == 49 && mainStatusNew[1] == 48)
-                                            {
-                                                if (config[44] == StringTable.CachedText2() && batteryLowCountdownActive)
-                                                {
-                                                    batteryLowCountdownActive = false;
-                                                    batteryLowTimer.Enabled = false;
-                                                    upsOffTimer.Enabled = false;
-                                                    string[] timing = config[6].Split(new char[] { ',' });
-                                                    string[] upsOff = config[56].Split(new char[] { ',' });
-                                                    if (upsOff[0] == StringTable.CachedText21() && !shutdownActionsDisabled && upsOffEnabled && upsOffSent)
-                                                        QueueCancelShutdown(StringTable.CachedText39(), true);
-
-                                                    if (timing[3] == StringTable.CachedText21() || upsOff[0] == StringTable.CachedText21())
-                                                    {
-                                                        tcpServer.SendToAll(StringTable.CachedText55());
-                                                        Thread.Sleep(1000);
-                                                        Channel1.AddEventToBank(upsEventSource, 14);
-                                                    }
-                                                }
-                                            }
-
-                                            if (config[44] == StringTable.CachedText2() && capacityCountdownActive && !IsCapacityLow())
-                                            {
-                                                capacityCountdownActive = false;
-                                                capacityCheckTimer.Enabled = false;
-                                                capacityShutdownTimer.Enabled = false;
+                                                powerFailCountdownActive = false;
+                                                powerFailTimer.Enabled = false;
                                                 upsOffTimer.Enabled = false;
-                                                string[] capacity = config[59].Split(new char[] { ',' });
+                                                string[] timing = config[6].Split(new char[] { ',' });
                                                 string[] upsOff = config[56].Split(new char[] { ',' });
                                                 if (upsOff[0] == StringTable.CachedText21() && !shutdownActionsDisabled && upsOffEnabled && upsOffSent)
                                                     QueueCancelShutdown(StringTable.CachedText39(), true);
 
-                                                if (capacity[1] == StringTable.CachedText21() || upsOff[0] == StringTable.CachedText21())
+                                                if (timing[1] == StringTable.CachedText21() || upsOff[0] == StringTable.CachedText21())
                                                 {
-                                                    tcpServer.SendToAll(StringTable.CachedText56());
+                                                    tcpServer.SendToAll(StringTable.CachedText54());
                                                     Thread.Sleep(1000);
                                                     Channel1.AddEventToBank(upsEventSource, 14);
                                                 }
                                             }
 
-                                            /* Power fail */
-                                            if (mainStatus[0] == 48 && mainStatusNew[0] == 49)
-                                            {
-                                                SendConfiguredNotifications(16, 32, null);
-                                                Channel1.AddEventToBank(upsEventSource, 1);
-                                                MarkEventForFlush();
-                                                StartPowerFailCountdown(true);
-                                                ScheduleUpsOff(1);
-                                            }
-
-                                            /* Battery low */
-                                            if (mainStatus[1] == 48 && mainStatusNew[1] == 49)
-                                            {
-                                                SendConfiguredNotifications(17, 33, null);
-                                                Channel1.AddEventToBank(upsEventSource, 2);
-                                                MarkEventForFlush();
-                                                StartBatteryLowCountdown(true);
-                                                ScheduleUpsOff(3);
-                                            }
-
-                                            CheckLowCapacity(false, true, false);
-
-                                            if (mainStatus[3] == 48 && mainStatusNew[3] == 49)
-                                            {
-                                                SendConfiguredNotifications(21, 37, null);
-                                                Channel1.AddEventToBank(upsEventSource, 4);
-                                                MarkEventForFlush();
-                                            }
-
-                                            if (mainStatus[5] == 48 && mainStatusNew[5] == 49)
-                                            {
-                                                testInProgress = true;
-                                                SendConfiguredNotifications(22, 38, null);
-                                                if (!deepTestRequested)
-                                                    Channel1.AddEventToBank(upsEventSource, 6);
-                                                else
-                                                    Channel1.AddEventToBank(upsEventSource, 13);
-                                                MarkEventForFlush();
-                                            }
-
-                                            mainStatusNew.CopyTo(mainStatus, 0);
-                                        }
-
-                                        upsResponded[currentUps - 1] = true;
-                                        stage = StageName.SendByte;
-                                    }
-                                    else if ((received.Length == 39 || received.Length == 47) && (received[0] == 35 && received[27] == 32) && received[38] == 13)
-                                    {
-                                        for (int i = 0; i < 39; i++)
-                                        {
-                                            if (received[i] == 0)
-                                                received[i] = 32;
-                                            frame39[i] = received[i];
-                                        }
-
-                                        string ratingText = Encoding.ASCII.GetString(frame39);
-                                        batteryMonitor.SetExtraReport(ratingText);
-
-                                        SensorLogger channel = ChannelFor(currentUps);
-                                        if (channel != null)
-                                        {
-                                            channel.ParseLabels(ratingText, upsSettings[currentUps - 1, 1]);
-                                            outgoingMessage = Pick(currentUps, StringTable.CachedText57(), StringTable.CachedText58(), StringTable.CachedText59(), StringTable.CachedText60()) + ratingText;
-                                        }
-
-                                        stage = StageName.SendByte;
-                                    }
-                                    else if ((received.Length == 22 || received.Length == 47) && (received[0] == 35 && received[6] == 32) && received[21] == 13)
-                                    {
-                                        for (int i = 0; i < 22; i++)
-                                            frame22[i] = received[i];
-
-                                        string capacityText = FormatCapacity(Encoding.ASCII.GetString(frame22));
-                                        batteryMonitor.SetCapacityReport(capacityText);
-                                        string scaledCapacity = FormatScaledCapacity(Encoding.ASCII.GetString(frame22));
-
-                                        SensorLogger channel = ChannelFor(currentUps);
-                                        if (channel != null)
-                                        {
-                                            channel.ParseReadings(capacityText, upsSettings[currentUps - 1, 1]);
-                                            outgoingMessage = Pick(currentUps, StringTable.CachedText61(), StringTable.CachedText62(), StringTable.CachedText63(), StringTable.CachedText64()) + scaledCapacity;
-                                        }
-
-                                        stage = StageName.SendByte;
-                                    }
-                                    else if ((received.Length == 22 || received.Length == 47) && received[0] == 40 && received[21] == 13)
-                                    {
-                                        for (int i = 0; i < 22; i++)
-                                            registerFrame[i] = received[i];
-
-                                        string[] registers = ParseRegisters(registerFrame);
-                                        outgoingMessage = StringTable.CachedText65() + FormatRegistersHex(registerFrame);
-
-                                        if (currentUps == 1)
-                                            upsEventSource = StringTable.CachedText29();
-
-                                        if (!lastFaultCode.Equals(registers[6]) && !registers[6].Equals(StringTable.CachedText38()))
-                                        {
-                                            if (registers[6].Length > 1)
-                                                Channel1.AddEventToBank(upsEventSource, 13, StringTable.CachedText66() + registers[6]);
-                                            else if (registers[6].Length == 1)
-                                                Channel1.AddEventToBank(upsEventSource, 13, StringTable.CachedText67() + registers[6]);
-
+                                            SendConfiguredNotifications(18, 34, null);
+                                            Channel1.AddEventToBank(upsEventSource, 9);
                                             MarkEventForFlush();
-                                            lastFaultCode = registers[6];
                                         }
 
-                                        stage = StageName.SendByte;
-                                    }
-                                    else
-                                    {
-                                        retryCount++;
-                                        if (upsResponded[currentUps - 1])
+                                        /* Battery recovered */
+                                        if (mainStatus[1] == 49 && mainStatusNew[1] == 48)
                                         {
-                                            if (retryCount > 2)
+                                            if (config[44] == StringTable.CachedText2() && batteryLowCountdownActive)
                                             {
-                                                retryCount = 0;
-                                                upsResponded[currentUps - 1] = false;
-                                                stage = StageName.TestCon;
-                                                break;
-                                            }
-                                        }
-                                        else
-                                        {
-                                            if (retryCount > 2)
-                                            {
-                                                retryCount = 0;
-                                                outgoingMessage = StringTable.CachedText68();
-                                                upsResponded[currentUps - 1] = false;
-                                                Device.DisConnect();
-                                                stage = StageName.TestCon;
-                                                break;
-                                            }
-                                        }
-
-                                        commandStep--;
-                                        if (commandStep < 1)
-                                            commandStep = 1;
-                                        stage = StageName.SendByte;
-                                    }
-                                }
-                                else
-                                {
-                                    string expectedFrame = StringTable.CachedText5();
-                                    if (commandStep == 1)
-                                        expectedFrame = StringTable.CachedText41();
-                                    else if (commandStep == 2)
-                                        expectedFrame = StringTable.CachedText69();
-                                    else if (commandStep == 3)
-                                        expectedFrame = StringTable.CachedText70();
-                                    else if (commandStep == 4)
-                                        expectedFrame = StringTable.CachedText20();
-
-                                    if (received.Length == 47 && received[0] == 40 && received[6] == 32 && received[46] == 13)
-                                    {
-                                        upsResponded[currentUps - 1] = true;
-                                        byte[] lastStatus = new byte[8];
-                                        byte[] newStatus = new byte[8];
-                                        string upsName = StringTable.CachedText5();
-
-                                        for (int i = 0; i < received.Length - 1; i++)
-                                            frame47[i] = received[i];
-                                        for (int i = 0; i < 8; i++)
-                                            status[i] = frame47[38 + i];
-
-                                        int ups = currentUps;
-                                        SelectEventSource(currentUps);
-
-                                        string rawText = Encoding.ASCII.GetString(frame47);
-                                        string reading = FormatReadingFor(rawText, ups);
-                                        batteryMonitor.SetStatusReport(reading);
-                                        string scaledReading = FormatScaledReadingFor(rawText, ups);
-
-                                        SensorLogger channel = ChannelFor(ups);
-                                        if (channel != null)
-                                        {
-                                            channel.ReceiveToData(reading, upsSettings[currentUps - 1, 1]);
-                                            outgoingMessage = Pick(ups, StringTable.CachedText45(), StringTable.CachedText46(), StringTable.CachedText47(), StringTable.CachedText48()) + scaledReading;
-                                            upsName = upsSettings[ups - 1, 0];
-                                        }
-
-                                        int load = Convert.ToInt16(reading.Substring(19, 3));
-                                        if (load > 105)
-                                        {
-                                            if (!overloadReported)
-                                            {
-                                                overloadReported = true;
-                                                SendConfiguredNotifications(20, 36, upsName);
-                                                Channel1.AddEventToBank(upsEventSource, 8);
-                                                MarkEventForFlush();
-                                            }
-                                        }
-                                        else if (overloadReported)
-                                            overloadReported = false;
-
-                                        byte[] stored = StoredStatus(ups);
-                                        bool firstReading = stored != null && stored[0] == 0;
-
-                                        if (firstReading)
-                                        {
-                                            status.CopyTo(stored, 0);
-                                            stored.CopyTo(lastStatus, 0);
-
-                                            for (int bit = 0; bit < 7; bit++)
-                                            {
-                                                if (lastStatus[bit] == 49 && bit != 4 && bit != 2)
-                                                {
-                                                    Channel1.AddEventToBank(upsEventSource, bit + 1);
-                                                    MarkEventForFlush();
-                                                }
-                                            }
-
-                                            if (lastStatus[0] == 49)
-                                            {
-                                                StartPowerFailCountdown(false);
-                                                ScheduleUpsOffMulti(1, ups);
-                                                SendConfiguredNotifications(16, 32, upsName);
-                                            }
-
-                                            if (lastStatus[1] == 49)
-                                            {
-                                                StartBatteryLowCountdown(true);
-                                                ScheduleUpsOffMulti(3, ups);
-                                                SendConfiguredNotifications(17, 33, upsName);
-                                            }
-
-                                            CheckLowCapacity(true, true, false);
-
-                                            if (lastStatus[3] == 49)
-                                                SendConfiguredNotifications(21, 37, upsName);
-
-                                            if (lastStatus[5] == 49)
-                                                SendConfiguredNotifications(22, 38, upsName);
-                                        }
-                                        else
-                                        {
-                                            if (stored != null)
-                                            {
-                                                stored.CopyTo(lastStatus, 0);
-                                                status.CopyTo(newStatus, 0);
-                                            }
-
-                                            if (lastStatus[0] == 49 && newStatus[0] == 48)
-                                            {
-                                                if (config[44] == StringTable.CachedText2() && (powerFailCountdownActive || config[61] == StringTable.CachedText21()))
-                                                {
-                                                    powerFailCountdownActive = false;
-                                                    powerFailTimer.Enabled = false;
-                                                    upsOffTimerMulti.Enabled = false;
-                                                    string[] timing = config[6].Split(new char[] { ',' });
-                                                    string[] upsOff = config[56].Split(new char[] { ',' });
-                                                    if (upsOff[0] == StringTable.CachedText21() && !shutdownActionsDisabled && upsOffEnabled && upsOffSentMulti)
-                                                        QueueCancelShutdown(ups.ToString(), false);
-
-                                                    if (timing[1] == StringTable.CachedText21() || upsOff[0] == StringTable.CachedText21())
-                                                    {
-                                                        tcpServer.SendToAll(StringTable.CachedText54());
-                                                        Thread.Sleep(1000);
-                                                    }
-                                                }
-
-                                                SendConfiguredNotifications(18, 34, upsName);
-                                                Channel1.AddEventToBank(upsEventSource, 9);
-                                                MarkEventForFlush();
-                                            }
-
-                                            if (lastStatus[1] == 49 && newStatus[1] == 48)
-                                            {
-                                                if (config[44] == StringTable.CachedText2() && batteryLowCountdownActive)
-                                                {
-                                                    batteryLowCountdownActive = false;
-                                                    batteryLowTimer.Enabled = false;
-                                                    upsOffTimerMulti.Enabled = false;
-                                                    string[] timing = config[6].Split(new char[] { ',' });
-                                                    string[] upsOff = config[56].Split(new char[] { ',' });
-                                                    if (upsOff[0] == StringTable.CachedText21() && !shutdownActionsDisabled && upsOffEnabled && upsOffSentMulti)
-                                                        QueueCancelShutdown(ups.ToString(), false);
-
-                                                    if (timing[3] == StringTable.CachedText21() || upsOff[0] == StringTable.CachedText21())
-                                                    {
-                                                        tcpServer.SendToAll(StringTable.CachedText55());
-                                                        Thread.Sleep(1000);
-                                                        Channel1.AddEventToBank(upsEventSource, 14);
-                                                    }
-                                                }
-                                            }
-
-                                            if (config[44] == StringTable.CachedText2() && capacityCountdownActiveMulti && !IsCapacityLow())
-                                            {
-                                                capacityCountdownActiveMulti = false;
-                                                capacityCheckTimerMulti.Enabled = false;
-                                                capacityShutdownTimer.Enabled = false;
-                                                upsOffTimerMulti.Enabled = false;
-                                                string[] capacity = config[59].Split(new char[] { ',' });
+                                                batteryLowCountdownActive = false;
+                                                batteryLowTimer.Enabled = false;
+                                                upsOffTimer.Enabled = false;
+                                                string[] timing = config[6].Split(new char[] { ',' });
                                                 string[] upsOff = config[56].Split(new char[] { ',' });
-                                                if (upsOff[0] == StringTable.CachedText21() && !shutdownActionsDisabled && upsOffEnabled && upsOffSentMulti)
-                                                    QueueCancelShutdown(ups.ToString(), false);
+                                                if (upsOff[0] == StringTable.CachedText21() && !shutdownActionsDisabled && upsOffEnabled && upsOffSent)
+                                                    QueueCancelShutdown(StringTable.CachedText39(), true);
 
-                                                if (capacity[1] == StringTable.CachedText21() || upsOff[0] == StringTable.CachedText21())
+                                                if (timing[3] == StringTable.CachedText21() || upsOff[0] == StringTable.CachedText21())
                                                 {
-                                                    tcpServer.SendToAll(StringTable.CachedText56());
+                                                    tcpServer.SendToAll(StringTable.CachedText55());
                                                     Thread.Sleep(1000);
                                                     Channel1.AddEventToBank(upsEventSource, 14);
                                                 }
                                             }
+                                        }
 
-                                            if (lastStatus[0] == 48 && newStatus[0] == 49)
+                                        if (config[44] == StringTable.CachedText2() && capacityCountdownActive && !IsCapacityLow())
+                                        {
+                                            capacityCountdownActive = false;
+                                            capacityCheckTimer.Enabled = false;
+                                            capacityShutdownTimer.Enabled = false;
+                                            upsOffTimer.Enabled = false;
+                                            string[] capacity = config[59].Split(new char[] { ',' });
+                                            string[] upsOff = config[56].Split(new char[] { ',' });
+                                            if (upsOff[0] == StringTable.CachedText21() && !shutdownActionsDisabled && upsOffEnabled && upsOffSent)
+                                                QueueCancelShutdown(StringTable.CachedText39(), true);
+
+                                            if (capacity[1] == StringTable.CachedText21() || upsOff[0] == StringTable.CachedText21())
                                             {
-                                                SendConfiguredNotifications(16, 32, upsName);
-                                                Channel1.AddEventToBank(upsEventSource, 1);
-                                                MarkEventForFlush();
-                                                StartPowerFailCountdown(true);
-                                                ScheduleUpsOffMulti(1, ups);
+                                                tcpServer.SendToAll(StringTable.CachedText56());
+                                                Thread.Sleep(1000);
+                                                Channel1.AddEventToBank(upsEventSource, 14);
                                             }
+                                        }
 
-                                            if (lastStatus[1] == 48 && newStatus[1] == 49)
-                                            {
-                                                SendConfiguredNotifications(17, 33, upsName);
-                                                Channel1.AddEventToBank(upsEventSource, 2);
-                                                MarkEventForFlush();
-                                                StartBatteryLowCountdown(true);
-                                                ScheduleUpsOffMulti(3, ups);
-                                            }
+                                        /* Power fail */
+                                        if (mainStatus[0] == 48 && mainStatusNew[0] == 49)
+                                        {
+                                            SendConfiguredNotifications(16, 32, null);
+                                            Channel1.AddEventToBank(upsEventSource, 1);
+                                            MarkEventForFlush();
+                                            StartPowerFailCountdown(true);
+                                            ScheduleUpsOff(1);
+                                        }
 
-                                            CheckLowCapacity(true, true, false);
+                                        /* Battery low */
+                                        if (mainStatus[1] == 48 && mainStatusNew[1] == 49)
+                                        {
+                                            SendConfiguredNotifications(17, 33, null);
+                                            Channel1.AddEventToBank(upsEventSource, 2);
+                                            MarkEventForFlush();
+                                            StartBatteryLowCountdown(true);
+                                            ScheduleUpsOff(3);
+                                        }
 
-                                            if (lastStatus[3] == 48 && newStatus[3] == 49)
-                                            {
-                                                SendConfiguredNotifications(21, 37, upsName);
-                                                Channel1.AddEventToBank(upsEventSource, 4);
-                                                MarkEventForFlush();
-                                            }
+                                        CheckLowCapacity(false, true, false);
 
-                                            if (lastStatus[5] == 48 && newStatus[5] == 49)
-                                            {
-                                                testInProgress = true;
-                                                SendConfiguredNotifications(22, 38, upsName);
+                                        if (mainStatus[3] == 48 && mainStatusNew[3] == 49)
+                                        {
+                                            SendConfiguredNotifications(21, 37, null);
+                                            Channel1.AddEventToBank(upsEventSource, 4);
+                                            MarkEventForFlush();
+                                        }
+
+                                        if (mainStatus[5] == 48 && mainStatusNew[5] == 49)
+                                        {
+                                            testInProgress = true;
+                                            SendConfiguredNotifications(22, 38, null);
+                                            if (!deepTestRequested)
                                                 Channel1.AddEventToBank(upsEventSource, 6);
-                                                MarkEventForFlush();
-                                            }
-
-                                            if (stored != null)
-                                                newStatus.CopyTo(stored, 0);
+                                            else
+                                                Channel1.AddEventToBank(upsEventSource, 13);
+                                            MarkEventForFlush();
                                         }
 
-                                        if (statusRepeatCount == 3)
-                                        {
-                                            statusRepeatCount = 1;
-                                            commandStep = 2;
-                                        }
-
-                                        statusRepeatCount++;
-                                        stage = StageName.SendByte;
+                                        mainStatusNew.CopyTo(mainStatus, 0);
                                     }
-                                    else if (expectedFrame == StringTable.CachedText69())
-                                    {
-                                        int ups = currentUps;
-                                        string prefix = StringTable.CachedText5();
-                                        string ratingValue;
-                                        byte[] ratingFrame = new byte[10];
-                                        if (ups == 1)
-                                            prefix = StringTable.CachedText71();
-                                        else if (ups == 2)
-                                            prefix = StringTable.CachedText72();
-                                        else if (ups == 3)
-                                            prefix = StringTable.CachedText73();
-                                        else if (ups == 4)
-                                            prefix = StringTable.CachedText74();
 
-                                        if (received.Length == 10 && received[0] == 40 && received[9] == 13)
-                                        {
-                                            for (int i = 0; i < received.Length - 1; i++)
-                                                ratingFrame[i] = received[i];
-                                            ratingValue = Encoding.ASCII.GetString(ratingFrame);
-                                        }
-                                        else
-                                            ratingValue = StringTable.CachedText75();
-
-                                        outgoingMessage = prefix + ratingValue;
-                                        commandStep = 3;
-                                        stage = StageName.SendByte;
-                                    }
-                                    else if (received.Length == 39 && received[0] == 35 && received[27] == 32 && received[38] == 13)
-                                    {
-                                        for (int i = 0; i < received.Length - 1; i++)
-                                        {
-                                            if (received[i] == 0)
-                                                received[i] = 32;
-                                            frame39[i] = received[i];
-                                        }
-
-                                        string ratingText = Encoding.ASCII.GetString(frame39);
-                                        int ups = currentUps;
-                                        SensorLogger channel = ChannelFor(ups);
-                                        if (channel != null)
-                                        {
-                                            channel.ParseLabels(ratingText, upsSettings[currentUps - 1, 1]);
-                                            outgoingMessage = Pick(ups, StringTable.CachedText57(), StringTable.CachedText58(), StringTable.CachedText59(), StringTable.CachedText60()) + ratingText;
-                                        }
-
-                                        commandStep = 4;
-                                        stage = StageName.SendByte;
-                                    }
-                                    else if (received.Length == 22 && received[0] == 35 && received[6] == 32 && received[21] == 13)
-                                    {
-                                        for (int i = 0; i < received.Length - 1; i++)
-                                            frame22[i] = received[i];
-
-                                        string capacityText = FormatCapacity(Encoding.ASCII.GetString(frame22));
-                                        batteryMonitor.SetCapacityReport(capacityText);
-                                        string scaledCapacity = FormatScaledCapacity(Encoding.ASCII.GetString(frame22));
-
-                                        int ups = currentUps;
-                                        SensorLogger channel = ChannelFor(ups);
-                                        if (channel != null)
-                                        {
-                                            channel.ParseReadings(capacityText, upsSettings[currentUps - 1, 1]);
-                                            outgoingMessage = Pick(ups, StringTable.CachedText61(), StringTable.CachedText62(), StringTable.CachedText63(), StringTable.CachedText64()) + scaledCapacity;
-                                        }
-
-                                        commandStep = 1;
-                                        advanceAfterSave = true;
-                                    }
-                                    else
-                                    {
-                                        retryCount++;
-                                        if (upsResponded[currentUps - 1])
-                                        {
-                                            if (retryCount > 2)
-                                            {
-                                                retryCount = 0;
-                                                upsResponded[currentUps - 1] = false;
-                                                NextUps();
-                                                break;
-                                            }
-                                        }
-                                        else
-                                        {
-                                            if (retryCount > 2)
-                                            {
-                                                retryCount = 0;
-                                                if (currentUps == 1)
-                                                    outgoingMessage = StringTable.CachedText68();
-                                                else if (currentUps == 2)
-                                                    outgoingMessage = StringTable.CachedText76();
-                                                else if (currentUps == 3)
-                                                    outgoingMessage = StringTable.CachedText77();
-                                                else
-                                                    outgoingMessage = StringTable.CachedText78();
-
-                                                upsResponded[currentUps - 1] = false;
-                                                Device.DisConnect();
-                                                NextUps();
-                                                break;
-                                            }
-                                        }
-
-                                        commandStep--;
-                                        if (commandStep < 1)
-                                            commandStep = 1;
-                                        stage = StageName.SendByte;
-                                    }
+                                    upsResponded[currentUps - 1] = true;
+                                    stage = StageName.SendByte;
                                 }
-
-                                if (Net.SocketServerOneTcpUser.ConnectCorrect)
+                                else if ((received.Length == 39 || received.Length == 47) && (received[0] == 35 && received[27] == 32) && received[38] == 13)
                                 {
-                                    if (outgoingMessage != StringTable.CachedText5())
-                                        tcpServer.SendToAll(outgoingMessage);
-                                }
-
-                                if (Net.RemoteServerOneTcpUser.NetClientCon)
-                                {
-                                    if (outgoingMessage != StringTable.CachedText5())
-                                        remoteServer.SendToAllRemote(outgoingMessage);
-                                }
-                            }
-                            else if (upsSettings[currentUps - 1, 1] == StringTable.CachedText44() && packetProcessor.ValidateFrame(received))
-                            {
-                                packetProcessor.ParseFrame(received, expectedResponseLength);
-                                stage = StageName.SendByte;
-                            }
-                            else if (received == null)
-                            {
-                                retryCount++;
-                                if (upsResponded[currentUps - 1])
-                                {
-                                    if (retryCount > 2)
+                                    for (int i = 0; i < 39; i++)
                                     {
-                                        upsResponded[currentUps - 1] = false;
-                                        retryCount = 0;
-                                        NextUps();
-                                        break;
+                                        if (received[i] == 0)
+                                            received[i] = 32;
+                                        frame39[i] = received[i];
                                     }
+
+                                    string ratingText = Encoding.ASCII.GetString(frame39);
+                                    batteryMonitor.SetExtraReport(ratingText);
+
+                                    SensorLogger channel = ChannelFor(currentUps);
+                                    if (channel != null)
+                                    {
+                                        channel.ParseLabels(ratingText, upsSettings[currentUps - 1, 1]);
+                                        outgoingMessage = Pick(currentUps, StringTable.CachedText57(), StringTable.CachedText58(), StringTable.CachedText59(), StringTable.CachedText60()) + ratingText;
+                                    }
+
+                                    stage = StageName.SendByte;
+                                }
+                                else if ((received.Length == 22 || received.Length == 47) && (received[0] == 35 && received[6] == 32) && received[21] == 13)
+                                {
+                                    for (int i = 0; i < 22; i++)
+                                        frame22[i] = received[i];
+
+                                    string capacityText = FormatCapacity(Encoding.ASCII.GetString(frame22));
+                                    batteryMonitor.SetCapacityReport(capacityText);
+                                    string scaledCapacity = FormatScaledCapacity(Encoding.ASCII.GetString(frame22));
+
+                                    SensorLogger channel = ChannelFor(currentUps);
+                                    if (channel != null)
+                                    {
+                                        channel.ParseReadings(capacityText, upsSettings[currentUps - 1, 1]);
+                                        outgoingMessage = Pick(currentUps, StringTable.CachedText61(), StringTable.CachedText62(), StringTable.CachedText63(), StringTable.CachedText64()) + scaledCapacity;
+                                    }
+
+                                    stage = StageName.SendByte;
+                                }
+                                else if ((received.Length == 22 || received.Length == 47) && received[0] == 40 && received[21] == 13)
+                                {
+                                    for (int i = 0; i < 22; i++)
+                                        registerFrame[i] = received[i];
+
+                                    string[] registers = ParseRegisters(registerFrame);
+                                    outgoingMessage = StringTable.CachedText65() + FormatRegistersHex(registerFrame);
+
+                                    if (currentUps == 1)
+                                        upsEventSource = StringTable.CachedText29();
+
+                                    if (!lastFaultCode.Equals(registers[6]) && !registers[6].Equals(StringTable.CachedText38()))
+                                    {
+                                        if (registers[6].Length > 1)
+                                            Channel1.AddEventToBank(upsEventSource, 13, StringTable.CachedText66() + registers[6]);
+                                        else if (registers[6].Length == 1)
+                                            Channel1.AddEventToBank(upsEventSource, 13, StringTable.CachedText67() + registers[6]);
+
+                                        MarkEventForFlush();
+                                        lastFaultCode = registers[6];
+                                    }
+
+                                    stage = StageName.SendByte;
                                 }
                                 else
                                 {
-                                    if (retryCount > 2)
+                                    retryCount++;
+                                    if (upsResponded[currentUps - 1])
                                     {
-                                        upsResponded[currentUps - 1] = false;
-                                        retryCount = 0;
-                                        NextUps();
-                                        break;
-                                    }
-                                }
-                            }
-
-                            bool save;
-                            if (eventFlushCount > 0 && DateTime.Now.Ticks - LastActivityTicks > 10000000L)
-                                save = dataLoggingEnabled;
-                            else if (DateTime.Now.Ticks - LastActivityTicks > 10000000 * PollIntervalSeconds && Device.IsConnect)
-                                save = dataLoggingEnabled;
-                            else
-                                save = false;
-
-                            if (save)
-                            {
-                                if (eventFlushCount > 0)
-                                    eventFlushCount--;
-
-                                Channel1.AddToBank();
-                                Channel2.AddToBank();
-                                Channel3.AddToBank();
-                                Channel4.AddToBank();
-                                TrimRecords();
-
-                                if (advanceAfterSave)
-                                {
-                                    advanceAfterSave = false;
-                                    NextUps();
-                                }
-
-                                LastActivityTicks = DateTime.Now.Ticks;
-                            }
-                            break;
-                        }
-
-                        case StageName.ControlCommand:
-                            stage = StageName.CheckCommand;
-                            break;
-
-                        case StageName.CheckCommand:
-                            stage = StageName.SendByte;
-                            break;
-                    }
-                }
-                else
-                {
-                    /* Data relayed by a remote host */
-                    string remoteData;
-                    byte[] remoteStatus;
-                    if (!remoteClient.ConState)
-                        remoteClient.Connect();
-
-                    remoteData = Interlocked.Exchange(ref Net.RemoteClient.remoteClientData, StringTable.CachedText5());
-
-                    if (Net.SocketServerOneTcpUser.ConnectCorrect)
-                    {
-                        if (remoteData != StringTable.CachedText5())
-                            tcpServer.SendToAll(remoteData);
-                    }
-
-                    if (remoteData.Length != 0 && remoteData.IndexOf(StringTable.CachedText79()) == -1)
-                        remoteData = ConvertRemoteData(remoteData);
-
-                    if (remoteData != StringTable.CachedText5() && remoteData.Length == 57 && remoteData.Substring(10, 1) == StringTable.CachedText80())
-                    {
-                        string statusText = remoteData.Substring(10, 46) + StringTable.CachedText81();
-                        string flag = remoteData.Substring(3, 2);
-                        string origin = remoteData.Substring(0, 2);
-                        batteryMonitor.SetStatusReport(statusText);
-
-                        if (singleUps)
-                        {
-                            if (origin == StringTable.CachedText82())
-                            {
-                                remoteStatus = Encoding.ASCII.GetBytes(statusText.Substring(38, 8));
-
-                                int load = Convert.ToInt16(statusText.Substring(19, 3));
-                                if (load > 105)
-                                {
-                                    if (!overloadReported)
-                                    {
-                                        overloadReported = true;
-                                        upsEventSource = StringTable.CachedText29();
-                                        Channel1.AddEventToBank(upsEventSource, 8);
-                                        MarkEventForFlush();
-                                        SendConfiguredNotifications(20, 36, null);
-                                    }
-                                }
-                                else if (overloadReported)
-                                    overloadReported = false;
-
-                                if (mainStatus[0] == 0)
-                                {
-                                    remoteStatus.CopyTo(mainStatus, 0);
-                                    for (int bit = 0; bit < 7; bit++)
-                                    {
-                                        if (mainStatus[bit] == 49)
+                                        if (retryCount > 2)
                                         {
-                                            upsEventSource = StringTable.CachedText29();
-                                            if (bit != 4 && bit != 2)
+                                            retryCount = 0;
+                                            upsResponded[currentUps - 1] = false;
+                                            stage = StageName.TestCon;
+                                            break;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (retryCount > 2)
+                                        {
+                                            retryCount = 0;
+                                            outgoingMessage = StringTable.CachedText68();
+                                            upsResponded[currentUps - 1] = false;
+                                            Device.DisConnect();
+                                            stage = StageName.TestCon;
+                                            break;
+                                        }
+                                    }
+
+                                    commandStep--;
+                                    if (commandStep < 1)
+                                        commandStep = 1;
+                                    stage = StageName.SendByte;
+                                }
+                            }
+                            else
+                            {
+                                string expectedFrame = StringTable.CachedText5();
+                                if (commandStep == 1)
+                                    expectedFrame = StringTable.CachedText41();
+                                else if (commandStep == 2)
+                                    expectedFrame = StringTable.CachedText69();
+                                else if (commandStep == 3)
+                                    expectedFrame = StringTable.CachedText70();
+                                else if (commandStep == 4)
+                                    expectedFrame = StringTable.CachedText20();
+
+                                if (received.Length == 47 && received[0] == 40 && received[6] == 32 && received[46] == 13)
+                                {
+                                    upsResponded[currentUps - 1] = true;
+                                    byte[] lastStatus = new byte[8];
+                                    byte[] newStatus = new byte[8];
+                                    string upsName = StringTable.CachedText5();
+
+                                    for (int i = 0; i < received.Length - 1; i++)
+                                        frame47[i] = received[i];
+                                    for (int i = 0; i < 8; i++)
+                                        status[i] = frame47[38 + i];
+
+                                    int ups = currentUps;
+                                    SelectEventSource(currentUps);
+
+                                    string rawText = Encoding.ASCII.GetString(frame47);
+                                    string reading = FormatReadingFor(rawText, ups);
+                                    batteryMonitor.SetStatusReport(reading);
+                                    string scaledReading = FormatScaledReadingFor(rawText, ups);
+
+                                    SensorLogger channel = ChannelFor(ups);
+                                    if (channel != null)
+                                    {
+                                        channel.ReceiveToData(reading, upsSettings[currentUps - 1, 1]);
+                                        outgoingMessage = Pick(ups, StringTable.CachedText45(), StringTable.CachedText46(), StringTable.CachedText47(), StringTable.CachedText48()) + scaledReading;
+                                        upsName = upsSettings[ups - 1, 0];
+                                    }
+
+                                    int load = Convert.ToInt16(reading.Substring(19, 3));
+                                    if (load > 105)
+                                    {
+                                        if (!overloadReported)
+                                        {
+                                            overloadReported = true;
+                                            SendConfiguredNotifications(20, 36, upsName);
+                                            Channel1.AddEventToBank(upsEventSource, 8);
+                                            MarkEventForFlush();
+                                        }
+                                    }
+                                    else if (overloadReported)
+                                        overloadReported = false;
+
+                                    byte[] stored = StoredStatus(ups);
+                                    bool firstReading = stored != null && stored[0] == 0;
+
+                                    if (firstReading)
+                                    {
+                                        status.CopyTo(stored, 0);
+                                        stored.CopyTo(lastStatus, 0);
+
+                                        for (int bit = 0; bit < 7; bit++)
+                                        {
+                                            if (lastStatus[bit] == 49 && bit != 4 && bit != 2)
                                             {
                                                 Channel1.AddEventToBank(upsEventSource, bit + 1);
                                                 MarkEventForFlush();
                                             }
                                         }
-                                    }
 
-                                    if (mainStatus[0] == 49)
+                                        if (lastStatus[0] == 49)
+                                        {
+                                            StartPowerFailCountdown(false);
+                                            ScheduleUpsOffMulti(1, ups);
+                                            SendConfiguredNotifications(16, 32, upsName);
+                                        }
+
+                                        if (lastStatus[1] == 49)
+                                        {
+                                            StartBatteryLowCountdown(true);
+                                            ScheduleUpsOffMulti(3, ups);
+                                            SendConfiguredNotifications(17, 33, upsName);
+                                        }
+
+                                        CheckLowCapacity(true, true, false);
+
+                                        if (lastStatus[3] == 49)
+                                            SendConfiguredNotifications(21, 37, upsName);
+
+                                        if (lastStatus[5] == 49)
+                                            SendConfiguredNotifications(22, 38, upsName);
+                                    }
+                                    else
                                     {
-                                        StartPowerFailCountdown(false);
-                                        SendConfiguredNotifications(16, 32, null);
+                                        if (stored != null)
+                                        {
+                                            stored.CopyTo(lastStatus, 0);
+                                            status.CopyTo(newStatus, 0);
+                                        }
+
+                                        if (lastStatus[0] == 49 && newStatus[0] == 48)
+                                        {
+                                            if (config[44] == StringTable.CachedText2() && (powerFailCountdownActive || config[61] == StringTable.CachedText21()))
+                                            {
+                                                powerFailCountdownActive = false;
+                                                powerFailTimer.Enabled = false;
+                                                upsOffTimerMulti.Enabled = false;
+                                                string[] timing = config[6].Split(new char[] { ',' });
+                                                string[] upsOff = config[56].Split(new char[] { ',' });
+                                                if (upsOff[0] == StringTable.CachedText21() && !shutdownActionsDisabled && upsOffEnabled && upsOffSentMulti)
+                                                    QueueCancelShutdown(ups.ToString(), false);
+
+                                                if (timing[1] == StringTable.CachedText21() || upsOff[0] == StringTable.CachedText21())
+                                                {
+                                                    tcpServer.SendToAll(StringTable.CachedText54());
+                                                    Thread.Sleep(1000);
+                                                }
+                                            }
+
+                                            SendConfiguredNotifications(18, 34, upsName);
+                                            Channel1.AddEventToBank(upsEventSource, 9);
+                                            MarkEventForFlush();
+                                        }
+
+                                        if (lastStatus[1] == 49 && newStatus[1] == 48)
+                                        {
+                                            if (config[44] == StringTable.CachedText2() && batteryLowCountdownActive)
+                                            {
+                                                batteryLowCountdownActive = false;
+                                                batteryLowTimer.Enabled = false;
+                                                upsOffTimerMulti.Enabled = false;
+                                                string[] timing = config[6].Split(new char[] { ',' });
+                                                string[] upsOff = config[56].Split(new char[] { ',' });
+                                                if (upsOff[0] == StringTable.CachedText21() && !shutdownActionsDisabled && upsOffEnabled && upsOffSentMulti)
+                                                    QueueCancelShutdown(ups.ToString(), false);
+
+                                                if (timing[3] == StringTable.CachedText21() || upsOff[0] == StringTable.CachedText21())
+                                                {
+                                                    tcpServer.SendToAll(StringTable.CachedText55());
+                                                    Thread.Sleep(1000);
+                                                    Channel1.AddEventToBank(upsEventSource, 14);
+                                                }
+                                            }
+                                        }
+
+                                        if (config[44] == StringTable.CachedText2() && capacityCountdownActiveMulti && !IsCapacityLow())
+                                        {
+                                            capacityCountdownActiveMulti = false;
+                                            capacityCheckTimerMulti.Enabled = false;
+                                            capacityShutdownTimer.Enabled = false;
+                                            upsOffTimerMulti.Enabled = false;
+                                            string[] capacity = config[59].Split(new char[] { ',' });
+                                            string[] upsOff = config[56].Split(new char[] { ',' });
+                                            if (upsOff[0] == StringTable.CachedText21() && !shutdownActionsDisabled && upsOffEnabled && upsOffSentMulti)
+                                                QueueCancelShutdown(ups.ToString(), false);
+
+                                            if (capacity[1] == StringTable.CachedText21() || upsOff[0] == StringTable.CachedText21())
+                                            {
+                                                tcpServer.SendToAll(StringTable.CachedText56());
+                                                Thread.Sleep(1000);
+                                                Channel1.AddEventToBank(upsEventSource, 14);
+                                            }
+                                        }
+
+                                        if (lastStatus[0] == 48 && newStatus[0] == 49)
+                                        {
+                                            SendConfiguredNotifications(16, 32, upsName);
+                                            Channel1.AddEventToBank(upsEventSource, 1);
+                                            MarkEventForFlush();
+                                            StartPowerFailCountdown(true);
+                                            ScheduleUpsOffMulti(1, ups);
+                                        }
+
+                                        if (lastStatus[1] == 48 && newStatus[1] == 49)
+                                        {
+                                            SendConfiguredNotifications(17, 33, upsName);
+                                            Channel1.AddEventToBank(upsEventSource, 2);
+                                            MarkEventForFlush();
+                                            StartBatteryLowCountdown(true);
+                                            ScheduleUpsOffMulti(3, ups);
+                                        }
+
+                                        CheckLowCapacity(true, true, false);
+
+                                        if (lastStatus[3] == 48 && newStatus[3] == 49)
+                                        {
+                                            SendConfiguredNotifications(21, 37, upsName);
+                                            Channel1.AddEventToBank(upsEventSource, 4);
+                                            MarkEventForFlush();
+                                        }
+
+                                        if (lastStatus[5] == 48 && newStatus[5] == 49)
+                                        {
+                                            testInProgress = true;
+                                            SendConfiguredNotifications(22, 38, upsName);
+                                            Channel1.AddEventToBank(upsEventSource, 6);
+                                            MarkEventForFlush();
+                                        }
+
+                                        if (stored != null)
+                                            newStatus.CopyTo(stored, 0);
                                     }
 
-                                    if (mainStatus[1] == 49)
+                                    if (statusRepeatCount == 3)
                                     {
-                                        StartBatteryLowCountdown(true);
-                                        SendConfiguredNotifications(17, 33, null);
+                                        statusRepeatCount = 1;
+                                        commandStep = 2;
                                     }
 
-                                    CheckLowCapacity(false, true, true);
+                                    statusRepeatCount++;
+                                    stage = StageName.SendByte;
+                                }
+                                else if (expectedFrame == StringTable.CachedText69())
+                                {
+                                    int ups = currentUps;
+                                    string prefix = StringTable.CachedText5();
+                                    string ratingValue;
+                                    byte[] ratingFrame = new byte[10];
+                                    if (ups == 1)
+                                        prefix = StringTable.CachedText71();
+                                    else if (ups == 2)
+                                        prefix = StringTable.CachedText72();
+                                    else if (ups == 3)
+                                        prefix = StringTable.CachedText73();
+                                    else if (ups == 4)
+                                        prefix = StringTable.CachedText74();
 
-                                    if (mainStatus[3] == 49)
-                                        SendConfiguredNotifications(21, 37, null);
-
-                                    if (mainStatus[5] == 49)
+                                    if (received.Length == 10 && received[0] == 40 && received[9] == 13)
                                     {
-                                        testInProgress = true;
-                                        SendConfiguredNotifications(22, 38, null);
+                                        for (int i = 0; i < received.Length - 1; i++)
+                                            ratingFrame[i] = received[i];
+                                        ratingValue = Encoding.ASCII.GetString(ratingFrame);
+                                    }
+                                    else
+                                        ratingValue = StringTable.CachedText75();
+
+                                    outgoingMessage = prefix + ratingValue;
+                                    commandStep = 3;
+                                    stage = StageName.SendByte;
+                                }
+                                else if (received.Length == 39 && received[0] == 35 && received[27] == 32 && received[38] == 13)
+                                {
+                                    for (int i = 0; i < received.Length - 1; i++)
+                                    {
+                                        if (received[i] == 0)
+                                            received[i] = 32;
+                                        frame39[i] = received[i];
                                     }
 
-                                    if (mainStatus[5] == 48)
-                                        testInProgress = false;
+                                    string ratingText = Encoding.ASCII.GetString(frame39);
+                                    int ups = currentUps;
+                                    SensorLogger channel = ChannelFor(ups);
+                                    if (channel != null)
+                                    {
+                                        channel.ParseLabels(ratingText, upsSettings[currentUps - 1, 1]);
+                                        outgoingMessage = Pick(ups, StringTable.CachedText57(), StringTable.CachedText58(), StringTable.CachedText59(), StringTable.CachedText60()) + ratingText;
+                                    }
+
+                                    commandStep = 4;
+                                    stage = StageName.SendByte;
+                                }
+                                else if (received.Length == 22 && received[0] == 35 && received[6] == 32 && received[21] == 13)
+                                {
+                                    for (int i = 0; i < received.Length - 1; i++)
+                                        frame22[i] = received[i];
+
+                                    string capacityText = FormatCapacity(Encoding.ASCII.GetString(frame22));
+                                    batteryMonitor.SetCapacityReport(capacityText);
+                                    string scaledCapacity = FormatScaledCapacity(Encoding.ASCII.GetString(frame22));
+
+                                    int ups = currentUps;
+                                    SensorLogger channel = ChannelFor(ups);
+                                    if (channel != null)
+                                    {
+                                        channel.ParseReadings(capacityText, upsSettings[currentUps - 1, 1]);
+                                        outgoingMessage = Pick(ups, StringTable.CachedText61(), StringTable.CachedText62(), StringTable.CachedText63(), StringTable.CachedText64()) + scaledCapacity;
+                                    }
+
+                                    commandStep = 1;
+                                    advanceAfterSave = true;
                                 }
                                 else
                                 {
-                                    remoteStatus.CopyTo(mainStatusNew, 0);
-                                    upsEventSource = StringTable.CachedText29();
-
-                                    if (mainStatus[0] == 49 && mainStatusNew[0] == 48)
+                                    retryCount++;
+                                    if (upsResponded[currentUps - 1])
                                     {
-                                        if (config[44] == StringTable.CachedText2() && (powerFailCountdownActive || config[61] == StringTable.CachedText21()))
+                                        if (retryCount > 2)
                                         {
-                                            powerFailCountdownActive = false;
-                                            powerFailTimer.Enabled = false;
-                                            tcpServer.SendToAll(StringTable.CachedText54());
-                                            Thread.Sleep(1000);
-                                        }
-
-                                        SendConfiguredNotifications(18, 34, null);
-                                        Channel1.AddEventToBank(upsEventSource, 9);
-                                        MarkEventForFlush();
-                                    }
-
-                                    if (mainStatus[1] == 49 && mainStatusNew[1] == 48)
-                                    {
-                                        if (config[44] == StringTable.CachedText2() && batteryLowCountdownActive)
-                                        {
-                                            batteryLowCountdownActive = false;
-                                            batteryLowTimer.Enabled = false;
-                                            tcpServer.SendToAll(StringTable.CachedText55());
-                                            Thread.Sleep(1000);
+                                            retryCount = 0;
+                                            upsResponded[currentUps - 1] = false;
+                                            NextUps();
+                                            break;
                                         }
                                     }
-
-                                    if (config[44] == StringTable.CachedText2() && capacityCountdownActive && !IsCapacityLow())
+                                    else
                                     {
-                                        capacityCountdownActive = false;
-                                        capacityCheckTimer.Enabled = false;
-                                        capacityShutdownTimer.Enabled = false;
-                                        tcpServer.SendToAll(StringTable.CachedText56());
-                                        Thread.Sleep(1000);
+                                        if (retryCount > 2)
+                                        {
+                                            retryCount = 0;
+                                            if (currentUps == 1)
+                                                outgoingMessage = StringTable.CachedText68();
+                                            else if (currentUps == 2)
+                                                outgoingMessage = StringTable.CachedText76();
+                                            else if (currentUps == 3)
+                                                outgoingMessage = StringTable.CachedText77();
+                                            else
+                                                outgoingMessage = StringTable.CachedText78();
+
+                                            upsResponded[currentUps - 1] = false;
+                                            Device.DisConnect();
+                                            NextUps();
+                                            break;
+                                        }
                                     }
 
-                                    if (mainStatus[0] == 48 && mainStatusNew[0] == 49)
-                                    {
-                                        SendConfiguredNotifications(16, 32, null);
-                                        Channel1.AddEventToBank(upsEventSource, 1);
-                                        MarkEventForFlush();
-                                        StartPowerFailCountdown(false);
-                                    }
+                                    commandStep--;
+                                    if (commandStep < 1)
+                                        commandStep = 1;
+                                    stage = StageName.SendByte;
+                                }
+                            }
 
-                                    if (mainStatus[1] == 48 && mainStatusNew[1] == 49)
-                                    {
-                                        SendConfiguredNotifications(17, 33, null);
-                                        StartBatteryLowCountdown(false);
-                                        Channel1.AddEventToBank(upsEventSource, 2);
-                                        MarkEventForFlush();
-                                    }
+                            if (Net.SocketServerOneTcpUser.ConnectCorrect)
+                            {
+                                if (outgoingMessage != StringTable.CachedText5())
+                                    tcpServer.SendToAll(outgoingMessage);
+                            }
 
-                                    CheckLowCapacity(false, true, true);
-
-                                    if (mainStatus[3] == 48 && mainStatusNew[3] == 49)
-                                    {
-                                        SendConfiguredNotifications(21, 37, null);
-                                        Channel1.AddEventToBank(upsEventSource, 4);
-                                        MarkEventForFlush();
-                                    }
-
-                                    if (mainStatus[5] == 48 && mainStatusNew[5] == 49)
-                                    {
-                                        testInProgress = true;
-                                        SendConfiguredNotifications(22, 38, null);
-                                        Channel1.AddEventToBank(upsEventSource, 6);
-                                        MarkEventForFlush();
-                                    }
-
-                                    mainStatusNew.CopyTo(mainStatus, 0);
+                            if (Net.RemoteServerOneTcpUser.NetClientCon)
+                            {
+                                if (outgoingMessage != StringTable.CachedText5())
+                                    remoteServer.SendToAllRemote(outgoingMessage);
+                            }
+                        }
+                        else if (upsSettings[currentUps - 1, 1] == StringTable.CachedText44() && packetProcessor.ValidateFrame(received))
+                        {
+                            packetProcessor.ParseFrame(received, expectedResponseLength);
+                            stage = StageName.SendByte;
+                        }
+                        else if (received == null)
+                        {
+                            retryCount++;
+                            if (upsResponded[currentUps - 1])
+                            {
+                                if (retryCount > 2)
+                                {
+                                    upsResponded[currentUps - 1] = false;
+                                    retryCount = 0;
+                                    NextUps();
+                                    break;
+                                }
+                            }
+                            else
+                            {
+                                if (retryCount > 2)
+                                {
+                                    upsResponded[currentUps - 1] = false;
+                                    retryCount = 0;
+                                    NextUps();
+                                    break;
                                 }
                             }
                         }
-                        else
-                        {
-                            byte[] lastStatus = new byte[8];
-                            byte[] newStatus = new byte[8];
-                            string upsName = StringTable.CachedText5();
-                            int remoteUps = RemoteUpsNumber(origin);
-                            byte[] stored = StoredStatus(remoteUps);
-                            bool firstReading = stored != null && stored[0] == 0;
 
-                            remoteStatus = Encoding.ASCII.GetBytes(statusText.Substring(38, 8));
-                            if (stored != null)
+                        bool save;
+                        if (eventFlushCount > 0 && DateTime.Now.Ticks - LastActivityTicks > 10000000L)
+                            save = dataLoggingEnabled;
+                        else if (DateTime.Now.Ticks - LastActivityTicks > 10000000 * PollIntervalSeconds && Device.IsConnect)
+                            save = dataLoggingEnabled;
+                        else
+                            save = false;
+
+                        if (save)
+                        {
+                            if (eventFlushCount > 0)
+                                eventFlushCount--;
+
+                            Channel1.AddToBank();
+                            Channel2.AddToBank();
+                            Channel3.AddToBank();
+                            Channel4.AddToBank();
+                            TrimRecords();
+
+                            if (advanceAfterSave)
                             {
-                                SelectEventSource(remoteUps);
-                                upsName = upsSettings[remoteUps - 1, 0];
+                                advanceAfterSave = false;
+                                NextUps();
                             }
 
-                            if (firstReading)
+                            LastActivityTicks = DateTime.Now.Ticks;
+                        }
+                        break;
+                    }
+
+                    case StageName.ControlCommand:
+                        stage = StageName.CheckCommand;
+                        break;
+
+                    case StageName.CheckCommand:
+                        stage = StageName.SendByte;
+                        break;
+                }
+            }
+            else
+            {
+                /* Data relayed by a remote host */
+                string remoteData;
+                byte[] remoteStatus;
+                if (!remoteClient.ConState)
+                    remoteClient.Connect();
+
+                remoteData = Interlocked.Exchange(ref Net.RemoteClient.remoteClientData, StringTable.CachedText5());
+
+                if (Net.SocketServerOneTcpUser.ConnectCorrect)
+                {
+                    if (remoteData != StringTable.CachedText5())
+                        tcpServer.SendToAll(remoteData);
+                }
+
+                if (remoteData.Length != 0 && remoteData.IndexOf(StringTable.CachedText79()) == -1)
+                    remoteData = ConvertRemoteData(remoteData);
+
+                if (remoteData != StringTable.CachedText5() && remoteData.Length == 57 && remoteData.Substring(10, 1) == StringTable.CachedText80())
+                {
+                    string statusText = remoteData.Substring(10, 46) + StringTable.CachedText81();
+                    string flag = remoteData.Substring(3, 2);
+                    string origin = remoteData.Substring(0, 2);
+                    batteryMonitor.SetStatusReport(statusText);
+
+                    if (singleUps)
+                    {
+                        if (origin == StringTable.CachedText82())
+                        {
+                            remoteStatus = Encoding.ASCII.GetBytes(statusText.Substring(38, 8));
+
+                            int load = Convert.ToInt16(statusText.Substring(19, 3));
+                            if (load > 105)
                             {
-                                remoteStatus.CopyTo(stored, 0);
-                                stored.CopyTo(lastStatus, 0);
-
-                                int load = Convert.ToInt16(statusText.Substring(19, 3));
-                                if (load > 105)
+                                if (!overloadReported)
                                 {
-                                    if (!overloadReported)
-                                    {
-                                        overloadReported = true;
-                                        SendConfiguredNotifications(20, 36, upsName);
-                                        Channel1.AddEventToBank(upsEventSource, 8);
-                                        MarkEventForFlush();
-                                    }
+                                    overloadReported = true;
+                                    upsEventSource = StringTable.CachedText29();
+                                    Channel1.AddEventToBank(upsEventSource, 8);
+                                    MarkEventForFlush();
+                                    SendConfiguredNotifications(20, 36, null);
                                 }
-                                else if (overloadReported)
-                                    overloadReported = false;
+                            }
+                            else if (overloadReported)
+                                overloadReported = false;
 
+                            if (mainStatus[0] == 0)
+                            {
+                                remoteStatus.CopyTo(mainStatus, 0);
                                 for (int bit = 0; bit < 7; bit++)
                                 {
-                                    if (lastStatus[bit] == 49)
+                                    if (mainStatus[bit] == 49)
                                     {
+                                        upsEventSource = StringTable.CachedText29();
                                         if (bit != 4 && bit != 2)
+                                        {
                                             Channel1.AddEventToBank(upsEventSource, bit + 1);
-                                        MarkEventForFlush();
+                                            MarkEventForFlush();
+                                        }
                                     }
                                 }
 
-                                if (lastStatus[0] == 49)
+                                if (mainStatus[0] == 49)
                                 {
                                     StartPowerFailCountdown(false);
-                                    SendConfiguredNotifications(16, 32, upsName);
+                                    SendConfiguredNotifications(16, 32, null);
                                 }
 
-                                if (lastStatus[1] == 49)
+                                if (mainStatus[1] == 49)
                                 {
-                                    StartBatteryLowCountdown(false);
-                                    SendConfiguredNotifications(17, 33, upsName);
+                                    StartBatteryLowCountdown(true);
+                                    SendConfiguredNotifications(17, 33, null);
                                 }
 
-                                CheckLowCapacity(true, false, false);
+                                CheckLowCapacity(false, true, true);
 
-                                if (lastStatus[3] == 49)
-                                    SendConfiguredNotifications(21, 37, upsName);
+                                if (mainStatus[3] == 49)
+                                    SendConfiguredNotifications(21, 37, null);
 
-                                if (lastStatus[5] == 49)
+                                if (mainStatus[5] == 49)
                                 {
                                     testInProgress = true;
-                                    SendConfiguredNotifications(22, 38, upsName);
+                                    SendConfiguredNotifications(22, 38, null);
                                 }
 
-                                if (lastStatus[5] == 48)
+                                if (mainStatus[5] == 48)
                                     testInProgress = false;
                             }
                             else
                             {
-                                if (stored != null)
-                                {
-                                    stored.CopyTo(lastStatus, 0);
-                                    remoteStatus.CopyTo(newStatus, 0);
-                                }
+                                remoteStatus.CopyTo(mainStatusNew, 0);
+                                upsEventSource = StringTable.CachedText29();
 
-                                if (lastStatus[0] == 49 && newStatus[0] == 48)
+                                if (mainStatus[0] == 49 && mainStatusNew[0] == 48)
                                 {
                                     if (config[44] == StringTable.CachedText2() && (powerFailCountdownActive || config[61] == StringTable.CachedText21()))
                                     {
@@ -1657,12 +1505,12 @@ namespace App.Remoting
                                         Thread.Sleep(1000);
                                     }
 
-                                    SendConfiguredNotifications(18, 34, upsName);
+                                    SendConfiguredNotifications(18, 34, null);
                                     Channel1.AddEventToBank(upsEventSource, 9);
                                     MarkEventForFlush();
                                 }
 
-                                if (lastStatus[1] == 49 && newStatus[1] == 48)
+                                if (mainStatus[1] == 49 && mainStatusNew[1] == 48)
                                 {
                                     if (config[44] == StringTable.CachedText2() && batteryLowCountdownActive)
                                     {
@@ -1673,89 +1521,237 @@ namespace App.Remoting
                                     }
                                 }
 
-                                if (config[44] == StringTable.CachedText2() && capacityCountdownActiveMulti && !IsCapacityLow())
+                                if (config[44] == StringTable.CachedText2() && capacityCountdownActive && !IsCapacityLow())
                                 {
-                                    capacityCountdownActiveMulti = false;
-                                    capacityCheckTimerMulti.Enabled = false;
+                                    capacityCountdownActive = false;
+                                    capacityCheckTimer.Enabled = false;
                                     capacityShutdownTimer.Enabled = false;
                                     tcpServer.SendToAll(StringTable.CachedText56());
                                     Thread.Sleep(1000);
                                 }
 
-                                if (lastStatus[0] == 48 && newStatus[0] == 49)
+                                if (mainStatus[0] == 48 && mainStatusNew[0] == 49)
                                 {
-                                    SendConfiguredNotifications(16, 32, upsName);
-                                    StartPowerFailCountdown(false);
+                                    SendConfiguredNotifications(16, 32, null);
                                     Channel1.AddEventToBank(upsEventSource, 1);
                                     MarkEventForFlush();
+                                    StartPowerFailCountdown(false);
                                 }
 
-                                if (lastStatus[1] == 48 && newStatus[1] == 49)
+                                if (mainStatus[1] == 48 && mainStatusNew[1] == 49)
                                 {
-                                    SendConfiguredNotifications(17, 33, upsName);
+                                    SendConfiguredNotifications(17, 33, null);
                                     StartBatteryLowCountdown(false);
                                     Channel1.AddEventToBank(upsEventSource, 2);
                                     MarkEventForFlush();
                                 }
 
-                                CheckLowCapacity(true, false, false);
+                                CheckLowCapacity(false, true, true);
 
-                                if (lastStatus[3] == 48 && newStatus[3] == 49)
+                                if (mainStatus[3] == 48 && mainStatusNew[3] == 49)
                                 {
-                                    SendConfiguredNotifications(21, 37, upsName);
+                                    SendConfiguredNotifications(21, 37, null);
                                     Channel1.AddEventToBank(upsEventSource, 4);
                                     MarkEventForFlush();
                                 }
 
-                                if (lastStatus[5] == 48 && newStatus[5] == 49)
+                                if (mainStatus[5] == 48 && mainStatusNew[5] == 49)
                                 {
                                     testInProgress = true;
-                                    SendConfiguredNotifications(22, 38, upsName);
+                                    SendConfiguredNotifications(22, 38, null);
                                     Channel1.AddEventToBank(upsEventSource, 6);
                                     MarkEventForFlush();
                                 }
 
-                                if (stored != null)
-                                    newStatus.CopyTo(stored, 0);
+                                mainStatusNew.CopyTo(mainStatus, 0);
                             }
                         }
-
-                        SensorLogger channel = ChannelFor(RemoteUpsNumber(origin));
-                        if (channel != null)
-                            channel.ReceiveToData(statusText, flag);
-
-                        remoteDataValid = true;
-                    }
-                    else if (remoteData != StringTable.CachedText5() && remoteData.Length == 31 && remoteData.Substring(9, 1) == StringTable.CachedText86())
-                    {
-                        string capacityFrame = remoteData.Substring(9, 21) + StringTable.CachedText81();
-                        string protocol = StringTable.CachedText41();
-
-                        SensorLogger channel = ChannelFor(RemoteUpsNumber(remoteData.Substring(0, 2)));
-                        if (channel != null)
-                            channel.ParseReadings(capacityFrame, protocol);
-
-                        remoteDataValid = true;
                     }
                     else
                     {
-                        remoteDataValid = false;
+                        byte[] lastStatus = new byte[8];
+                        byte[] newStatus = new byte[8];
+                        string upsName = StringTable.CachedText5();
+                        int remoteUps = RemoteUpsNumber(origin);
+                        byte[] stored = StoredStatus(remoteUps);
+                        bool firstReading = stored != null && stored[0] == 0;
+
+                        remoteStatus = Encoding.ASCII.GetBytes(statusText.Substring(38, 8));
+                        if (stored != null)
+                        {
+                            SelectEventSource(remoteUps);
+                            upsName = upsSettings[remoteUps - 1, 0];
+                        }
+
+                        if (firstReading)
+                        {
+                            remoteStatus.CopyTo(stored, 0);
+                            stored.CopyTo(lastStatus, 0);
+
+                            int load = Convert.ToInt16(statusText.Substring(19, 3));
+                            if (load > 105)
+                            {
+                                if (!overloadReported)
+                                {
+                                    overloadReported = true;
+                                    SendConfiguredNotifications(20, 36, upsName);
+                                    Channel1.AddEventToBank(upsEventSource, 8);
+                                    MarkEventForFlush();
+                                }
+                            }
+                            else if (overloadReported)
+                                overloadReported = false;
+
+                            for (int bit = 0; bit < 7; bit++)
+                            {
+                                if (lastStatus[bit] == 49)
+                                {
+                                    if (bit != 4 && bit != 2)
+                                        Channel1.AddEventToBank(upsEventSource, bit + 1);
+                                    MarkEventForFlush();
+                                }
+                            }
+
+                            if (lastStatus[0] == 49)
+                            {
+                                StartPowerFailCountdown(false);
+                                SendConfiguredNotifications(16, 32, upsName);
+                            }
+
+                            if (lastStatus[1] == 49)
+                            {
+                                StartBatteryLowCountdown(false);
+                                SendConfiguredNotifications(17, 33, upsName);
+                            }
+
+                            CheckLowCapacity(true, false, false);
+
+                            if (lastStatus[3] == 49)
+                                SendConfiguredNotifications(21, 37, upsName);
+
+                            if (lastStatus[5] == 49)
+                            {
+                                testInProgress = true;
+                                SendConfiguredNotifications(22, 38, upsName);
+                            }
+
+                            if (lastStatus[5] == 48)
+                                testInProgress = false;
+                        }
+                        else
+                        {
+                            if (stored != null)
+                            {
+                                stored.CopyTo(lastStatus, 0);
+                                remoteStatus.CopyTo(newStatus, 0);
+                            }
+
+                            if (lastStatus[0] == 49 && newStatus[0] == 48)
+                            {
+                                if (config[44] == StringTable.CachedText2() && (powerFailCountdownActive || config[61] == StringTable.CachedText21()))
+                                {
+                                    powerFailCountdownActive = false;
+                                    powerFailTimer.Enabled = false;
+                                    tcpServer.SendToAll(StringTable.CachedText54());
+                                    Thread.Sleep(1000);
+                                }
+
+                                SendConfiguredNotifications(18, 34, upsName);
+                                Channel1.AddEventToBank(upsEventSource, 9);
+                                MarkEventForFlush();
+                            }
+
+                            if (lastStatus[1] == 49 && newStatus[1] == 48)
+                            {
+                                if (config[44] == StringTable.CachedText2() && batteryLowCountdownActive)
+                                {
+                                    batteryLowCountdownActive = false;
+                                    batteryLowTimer.Enabled = false;
+                                    tcpServer.SendToAll(StringTable.CachedText55());
+                                    Thread.Sleep(1000);
+                                }
+                            }
+
+                            if (config[44] == StringTable.CachedText2() && capacityCountdownActiveMulti && !IsCapacityLow())
+                            {
+                                capacityCountdownActiveMulti = false;
+                                capacityCheckTimerMulti.Enabled = false;
+                                capacityShutdownTimer.Enabled = false;
+                                tcpServer.SendToAll(StringTable.CachedText56());
+                                Thread.Sleep(1000);
+                            }
+
+                            if (lastStatus[0] == 48 && newStatus[0] == 49)
+                            {
+                                SendConfiguredNotifications(16, 32, upsName);
+                                StartPowerFailCountdown(false);
+                                Channel1.AddEventToBank(upsEventSource, 1);
+                                MarkEventForFlush();
+                            }
+
+                            if (lastStatus[1] == 48 && newStatus[1] == 49)
+                            {
+                                SendConfiguredNotifications(17, 33, upsName);
+                                StartBatteryLowCountdown(false);
+                                Channel1.AddEventToBank(upsEventSource, 2);
+                                MarkEventForFlush();
+                            }
+
+                            CheckLowCapacity(true, false, false);
+
+                            if (lastStatus[3] == 48 && newStatus[3] == 49)
+                            {
+                                SendConfiguredNotifications(21, 37, upsName);
+                                Channel1.AddEventToBank(upsEventSource, 4);
+                                MarkEventForFlush();
+                            }
+
+                            if (lastStatus[5] == 48 && newStatus[5] == 49)
+                            {
+                                testInProgress = true;
+                                SendConfiguredNotifications(22, 38, upsName);
+                                Channel1.AddEventToBank(upsEventSource, 6);
+                                MarkEventForFlush();
+                            }
+
+                            if (stored != null)
+                                newStatus.CopyTo(stored, 0);
+                        }
                     }
 
-                    if (DateTime.Now.Ticks - LastActivityTicks > 10000000 * PollIntervalSeconds && remoteData != StringTable.CachedText5() && remoteDataValid)
-                    {
-                        Channel1.AddToBank();
-                        Channel2.AddToBank();
-                        Channel3.AddToBank();
-                        Channel4.AddToBank();
-                        LastActivityTicks = DateTime.Now.Ticks;
-                    }
+                    SensorLogger channel = ChannelFor(RemoteUpsNumber(origin));
+                    if (channel != null)
+                        channel.ReceiveToData(statusText, flag);
+
+                    remoteDataValid = true;
+                }
+                else if (remoteData != StringTable.CachedText5() && remoteData.Length == 31 && remoteData.Substring(9, 1) == StringTable.CachedText86())
+                {
+                    string capacityFrame = remoteData.Substring(9, 21) + StringTable.CachedText81();
+                    string protocol = StringTable.CachedText41();
+
+                    SensorLogger channel = ChannelFor(RemoteUpsNumber(remoteData.Substring(0, 2)));
+                    if (channel != null)
+                        channel.ParseReadings(capacityFrame, protocol);
+
+                    remoteDataValid = true;
+                }
+                else
+                {
+                    remoteDataValid = false;
+                }
+
+                if (DateTime.Now.Ticks - LastActivityTicks > 10000000 * PollIntervalSeconds && remoteData != StringTable.CachedText5() && remoteDataValid)
+                {
+                    Channel1.AddToBank();
+                    Channel2.AddToBank();
+                    Channel3.AddToBank();
+                    Channel4.AddToBank();
+                    LastActivityTicks = DateTime.Now.Ticks;
                 }
             }
-            finally
-            {
-                pollTimer.Enabled = true;
-            }
+
+            pollTimer.Enabled = true;
         }
 
         private void NextUps()
