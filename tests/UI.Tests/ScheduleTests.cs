@@ -116,6 +116,24 @@ namespace UI.Tests
             }
         }
 
+        // the next runs as the service takes the rows: a weekly task from its start day on, on its first listed day;
+        // a monthly one on its day of the month, next month once this month's has passed
+        [Fact]
+        public void WeeklyAndMonthlyTasksShowTheirNextRuns()
+        {
+            DateTime start = DateTime.Today.AddDays(2), yesterday = DateTime.Today.AddDays(-1);
+            string day = yesterday.ToString("yyyy'/'MM'/'dd");
+            Sql("INSERT INTO Schedule VALUES ('weekly', 'UPS1', 'Weekly', '3,Test UPS1', '" + start.ToString("yyyy'/'MM'/'dd") + " 00:00', '" + start.DayOfWeek + "', '03:30', 'TL', 30)");
+            Sql("INSERT INTO Schedule VALUES ('monthly', 'UPS1', 'Monthly', '7,Shutdown UPS1       Restore UPS', '" + day + " 23:58', '" + yesterday.DayOfWeek + "," + yesterday.DayOfWeek + "', '" + day + " 23:59', 'S23:58R0001', 0)");
+            Open();
+            Tasks(list =>
+            {
+                Assert.Equal(start.AddHours(3.5).ToString(), Field<TextBox>(list, "copyNext").Text);
+                Assert.Equal(yesterday.AddMonths(1).AddMinutes(23 * 60 + 58).ToString(), Field<TextBox>(list, "queueNext").Text);
+                Assert.Equal(yesterday.AddMonths(1).AddMinutes(23 * 60 + 59).ToString(), Field<TextBox>(list, "retort").Text);
+            });
+        }
+
         [Fact]
         public void BatteryTestDueAtTheNextMinuteIsSentToTheUps()
         {

@@ -401,7 +401,6 @@ namespace UserInterface
         {
             try
             {
-                int weekday = (int)DateTime.Now.DayOfWeek;
                 int i = taskView.RowCount;
                 if (i <= 1)
                 {
@@ -549,14 +548,14 @@ namespace UserInterface
                         {
                             today = DateTime.Parse(istarttime + LazyStringTable.aop() + igoaltime);
                         }
-                        if (weekday == getweekday(mtypes[0]))
+                        if ((int)today.DayOfWeek == getweekday(mtypes[0]))
                         {
                             TimeSpan sy = today - DateTime.Now;
                             if (sy.TotalSeconds < 0)
                                 today = today.AddDays(7);
                         }
                         else
-                            today = today.AddDays((getweekday(mtypes[0]) - weekday + 7) % 7);
+                            today = today.AddDays((getweekday(mtypes[0]) - (int)today.DayOfWeek + 7) % 7);
                         today = new DateTime(today.Year, today.Month, today.Day, (int)Convert.ToInt16(wrktime[0]), (int)Convert.ToInt16(wrktime[1]), 0);
                     }
                     else if (taskstatus[s] == LazyStringTable.beo())//monthly
@@ -584,7 +583,7 @@ namespace UserInterface
                                 period1 = ajdaynight(week.Year, week.Month);
                             }
                             //如果设定日期小于当前时间就设置成下一个月的该日
-                            week = new DateTime(week.Year, week.Month, week.Day, (int)Convert.ToInt16(closetime[0]), (int)Convert.ToInt16(closetime[1]), 0);
+                            week = new DateTime(week.Year, week.Month, period1, (int)Convert.ToInt16(closetime[0]), (int)Convert.ToInt16(closetime[1]), 0);
                             TimeSpan week1 = week - DateTime.Now;
                             if (week1.TotalSeconds < 0)
                             {
@@ -626,7 +625,7 @@ namespace UserInterface
                         {
                             day2 = ajdaynight(today.Year, today.Month);
                         }
-                        today = new DateTime(today.Year, today.Month, today.Day, (int)Convert.ToInt16(worktime[0]), (int)Convert.ToInt16(worktime[1]), 0);
+                        today = new DateTime(today.Year, today.Month, day2, (int)Convert.ToInt16(worktime[0]), (int)Convert.ToInt16(worktime[1]), 0);
                         TimeSpan today2 = today - DateTime.Now;
                         if (today2.TotalSeconds < 0)
                         {
