@@ -241,6 +241,9 @@ namespace UserInterface
                 hourAndMin.Text = dayAndHourOld;
                 System.Windows.Forms.MessageBox.Show(Form1.words[148] + Form1.MaoH + Form1.words[124] + Form1.HourMinFormat);
                 hourAndMin.Focus();
+                yearMonComboBox.Enabled = true;
+                timeUinitComboBox.Enabled = true;
+                comboBox1.Enabled = true;
                 button1.Enabled = true;
             }
             else
@@ -257,6 +260,9 @@ namespace UserInterface
                 {
                     System.Windows.Forms.MessageBox.Show(Form1.words[148] + Form1.MaoH + Form1.words[124] + Form1.HourMinFormat);
                     hourAndMin.Focus();
+                    yearMonComboBox.Enabled = true;
+                    timeUinitComboBox.Enabled = true;
+                    comboBox1.Enabled = true;
                     button1.Enabled = true;
                     return;
                 }
@@ -264,6 +270,9 @@ namespace UserInterface
                 {
                     System.Windows.Forms.MessageBox.Show(Form1.words[148] + Form1.MaoH + Form1.words[124] + Form1.HourMinFormat);
                     hourAndMin.Focus();
+                    yearMonComboBox.Enabled = true;
+                    timeUinitComboBox.Enabled = true;
+                    comboBox1.Enabled = true;
                     button1.Enabled = true;
                 }
                 else
@@ -327,9 +336,10 @@ namespace UserInterface
                 ifDayMon = false;
             }
             ////读取数据
+            OleDbConnection SQLconn1 = null;
             try
             {
-                OleDbConnection SQLconn1 = new OleDbConnection(DataConnection.AccessDataConnection.ConnectionString);
+                SQLconn1 = new OleDbConnection(DataConnection.AccessDataConnection.ConnectionString);
                 SQLconn1.Open();
                 OleDbCommand cmd = chooseCmd(machineNameString, SQLconn1);
                 cmd.Parameters.Add(new OleDbParameter(Form1.TimeCha, OleDbType.VarChar)).Value = dayAndHourString;
@@ -365,6 +375,11 @@ namespace UserInterface
                 Close();
                 System.Windows.Forms.MessageBox.Show(Form1.words[120] + Form1.ChangeInd);
                 return;
+            }
+            finally
+            {
+                if (SQLconn1 != null)
+                    SQLconn1.Close();
             }
             #endregion
             drawCurve(ifDayMon, orwData, orwTime, timeColumn);
@@ -915,7 +930,7 @@ namespace UserInterface
                 timeUinitComboBox.Enabled = false;
                 comboBox1.Enabled = false;
                 button1.Enabled = false;
-                zxcv();
+                saveBu_Click(sender, e);
             }
             else
             {
