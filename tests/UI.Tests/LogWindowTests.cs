@@ -1,8 +1,10 @@
 extern alias svc;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using UserInterface;
@@ -74,6 +76,7 @@ namespace UI.Tests
 
             Assert.Equal(Shown(grid), Export(log, "dataGridDatalogEx", grid, "excelFilePath", "ExceclButton_Click", ".csv"));
             Assert.Equal(Shown(grid).Select(Cells), Export(log, "dataGridDatalogEx", grid, "excelFilePath", "ExceclButton_Click", ".xls").Select(Cells));
+            Assert.Equal(Shown(grid), Saved(Find<Button>(log, "saveExcelButton")));
         }
 
         [Fact]
@@ -97,6 +100,7 @@ namespace UI.Tests
 
             Assert.Equal(Shown(grid), Export(log, "exportGrid", grid, "exportFileName", "ExportData", ".csv"));
             Assert.Equal(Shown(grid), Export(log, "exportGrid", grid, "exportFileName", "ExportData", ".xls"));
+            Assert.Equal(Shown(grid), Saved(Find<Button>(log, "btnSave")));
         }
 
         [Fact]
@@ -175,6 +179,19 @@ namespace UI.Tests
             XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
             return XDocument.Load(file).Descendants(ss + "Row").Where(row => (int)row.Attribute(ss + "Index") > 3)
                 .Select(row => string.Join(",", row.Elements(ss + "Cell").Select(cell => cell.Value))).ToArray();
+        }
+
+        // the Export button's own run, on a thread of its own, with a CSV file given to its save dialog: the rows of the
+        // file, once the button is enabled again; the button changes only on the window's thread
+        private string[] Saved(Button save)
+        {
+            string file = Path.Combine(folder, "saved.csv");
+            List<int> threads = new List<int>();
+            save.EnabledChanged += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); };
+            Answer(save.PerformClick, file);
+            Until(() => save.Enabled);
+            Assert.All(threads, thread => Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread));
+            return File.ReadAllLines(file).Skip(5).ToArray();
         }
     }
 }

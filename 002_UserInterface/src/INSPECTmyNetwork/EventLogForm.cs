@@ -21,6 +21,7 @@ namespace UserInterface
     	private DataGridView exportGrid = null;
     	private string[] classNames = new string[20];
         private string exportFileName = null;
+        private SynchronizationContext uiContext = null;
         private Button btnOpen;
         private ComboBox cBoxSeverity;
         private Label lblState;
@@ -259,6 +260,7 @@ namespace UserInterface
             btnLast.Text = Form1.words[101];
 
             Control.CheckForIllegalCrossThreadCalls = false;
+            uiContext = SynchronizationContext.Current;
             this.SetupControls();
             LoadClassNames();
             
@@ -713,18 +715,20 @@ namespace UserInterface
                     
                     int tmpPrgBar = exportGrid.Rows.Count / 100;
                     for (int j = 0; j < exportGrid.Rows.Count - 1; j++) {
+                        object[] values = new object[exportGrid.Columns.Count];
+                        uiContext.Send(delegate { for (int col = 0; col < values.Length; col++) values[col] = exportGrid[col, j].Value; }, null);
                         for (int k = 0; k < exportGrid.Columns.Count; k++) {
-                            xlApp.Cells[j + 4, k + 1] = exportGrid[k, j].Value;
+                            xlApp.Cells[j + 4, k + 1] = values[k];
                         }
                         if (tmpPrgBar == 0) {
-                        	prgBarSave.Value = 100;
+                        	uiContext.Send(delegate { prgBarSave.Value = 100; }, null);
                         } else {
 	                        if (j % tmpPrgBar == 0) {
 	                        	int res = (int)(j / tmpPrgBar);
 	                        	if (res < 100)
-	                                prgBarSave.Value = j / tmpPrgBar;
+	                                uiContext.Send(delegate { prgBarSave.Value = j / tmpPrgBar; }, null);
 	                            else
-	                                prgBarSave.Value = 100;
+	                                uiContext.Send(delegate { prgBarSave.Value = 100; }, null);
 	                        }
                         }
                     }
@@ -735,6 +739,7 @@ namespace UserInterface
                 	MessageBox.Show(e.ToString());
                     MessageBox.Show(LazyStringTable.bah());
                     xlApp.Quit();
+                    uiContext.Send(delegate {
 			        btnSave.Enabled = true;
 			        btnFirst.Enabled = true;
 			        btnLast.Enabled = true;
@@ -742,6 +747,7 @@ namespace UserInterface
 			        btnSelect.Enabled = true;
 			        btnFilter.Enabled = true;
 			        btnClear.Enabled = true;
+                    }, null);
                     GC.Collect();
                     Thread.CurrentThread.CurrentCulture = oldCI;
                     return;
@@ -749,6 +755,7 @@ namespace UserInterface
                 
                 MessageBox.Show(Form1.words[116] + LazyStringTable.aur() + Form1.words[117] + LazyStringTable.arv() + exportFileName);
                 xlApp.Quit();
+                uiContext.Send(delegate {
 		        btnSave.Enabled = true;
 		        btnFirst.Enabled = true;
 		        btnLast.Enabled = true;
@@ -757,6 +764,7 @@ namespace UserInterface
 		        btnFilter.Enabled = true;
 		        btnClear.Enabled = true;
                 prgBarSave.Value = 0;
+                }, null);
                 GC.Collect();
                 Thread.CurrentThread.CurrentCulture = oldCI;
             } else if (strExt.Equals(LazyStringTable.aus(), StringComparison.CurrentCultureIgnoreCase)) {
@@ -778,23 +786,25 @@ namespace UserInterface
                     of.WriteLine();
                     int tmpPrgBar = exportGrid.Rows.Count / 100;
                     for (int j = 0; j < exportGrid.Rows.Count - 1; j++) {
+                        object[] values = new object[exportGrid.Columns.Count];
+                        uiContext.Send(delegate { for (int col = 0; col < values.Length; col++) values[col] = exportGrid[col, j].Value; }, null);
                         for (int k = 0; k < exportGrid.Columns.Count; k++) {
                             if (k == exportGrid.Columns.Count - 1) {
-                                of.WriteLine(exportGrid[k, j].Value);
+                                of.WriteLine(values[k]);
                             } else {
-                                of.Write(exportGrid[k, j].Value);
+                                of.Write(values[k]);
                                 of.Write(LazyStringTable.auv());
                             }
                         }
                         if (tmpPrgBar == 0) {
-                        	prgBarSave.Value = 100;
+                        	uiContext.Send(delegate { prgBarSave.Value = 100; }, null);
                         } else {
 	                        if (j % tmpPrgBar == 0) {
 	                        	int res = (int)(j / tmpPrgBar);
 	                        	if (res < 100)
-	                                prgBarSave.Value = j / tmpPrgBar;
+	                                uiContext.Send(delegate { prgBarSave.Value = j / tmpPrgBar; }, null);
 	                            else
-	                                prgBarSave.Value = 100;
+	                                uiContext.Send(delegate { prgBarSave.Value = 100; }, null);
 	                        }
                         }
                     }
@@ -803,6 +813,7 @@ namespace UserInterface
                     MessageBox.Show(LazyStringTable.bah());
                     of.Dispose();
                     of.Close();
+                    uiContext.Send(delegate {
 			        btnSave.Enabled = true;
 			        btnFirst.Enabled = true;
 			        btnLast.Enabled = true;
@@ -810,12 +821,14 @@ namespace UserInterface
 			        btnSelect.Enabled = true;
 			        btnFilter.Enabled = true;
 			        btnClear.Enabled = true;
+                    }, null);
                     GC.Collect();
                     return;
                 }
                 MessageBox.Show(Form1.words[116] + LazyStringTable.aur() + Form1.words[117] + LazyStringTable.arv() + exportFileName);
                 of.Dispose();
                 of.Close();
+                uiContext.Send(delegate {
                 btnSave.Enabled = true;
                 btnFirst.Enabled = true;
                 btnLast.Enabled = true;
@@ -824,6 +837,7 @@ namespace UserInterface
                 btnFilter.Enabled = true;
                 btnClear.Enabled = true;
                 prgBarSave.Value = 0;
+                }, null);
                 GC.Collect();
             } // End if else
         } // End Sub

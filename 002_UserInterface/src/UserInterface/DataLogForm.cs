@@ -27,6 +27,7 @@ namespace UserInterface
         private string selectedDate;
         private DataGridView dataGridDatalogEx;
         private string excelFilePath;
+        private SynchronizationContext uiContext;
         
 
         
@@ -34,6 +35,7 @@ namespace UserInterface
         public DataLogForm()
         {
             Control.CheckForIllegalCrossThreadCalls = false;
+            uiContext = SynchronizationContext.Current;
             
             InitializeComponent();
             
@@ -480,13 +482,15 @@ namespace UserInterface
                         int AllNo = dataGridDatalogEx.Rows.Count / 100;
                         for (i = 0; i < dataGridDatalogEx.Rows.Count - 1; i++)
                         {
+                            object[] values = new object[dataGridDatalogEx.Columns.Count];
+                            uiContext.Send(delegate { for (int col = 0; col < values.Length; col++) values[col] = dataGridDatalogEx[col, i].Value; }, null);
                             for (j = 0; j < dataGridDatalogEx.Columns.Count; j++)
                             {
                                 if (j == 0)
-                                    excelapp.Cells[i + 4, j + 1] = dataGridDatalogEx[j, i].Value;
+                                    excelapp.Cells[i + 4, j + 1] = values[j];
                                 else
                                 {
-                                    double power = Convert.ToDouble(dataGridDatalogEx[j, i].Value);
+                                    double power = Convert.ToDouble(values[j]);
                                     if (power == 0)
                                         excelapp.Cells[i + 4, j + 1] = DataConnection.AccessDataConnection.DEFAULT_EXCEL_SAVE_DATA;
                                     else
@@ -494,16 +498,16 @@ namespace UserInterface
                                 }
                             }
                             if (AllNo == 0)
-                                excelProgressBar.Value = 100;
+                                uiContext.Send(delegate { excelProgressBar.Value = 100; }, null);
                             else
                             {
                                 if (i % AllNo == 0)
                                 {
                                     int temp_i = i / AllNo;
                                     if (temp_i < 100)
-                                        excelProgressBar.Value = i / AllNo;
+                                        uiContext.Send(delegate { excelProgressBar.Value = i / AllNo; }, null);
                                     else
-                                        excelProgressBar.Value = 100;
+                                        uiContext.Send(delegate { excelProgressBar.Value = 100; }, null);
                                 }
                             }
                         }
@@ -517,10 +521,12 @@ namespace UserInterface
                         MessageBox.Show(ex.ToString());
                         MessageBox.Show(Form1.words[298]);
                         excelapp.Quit();
+                        uiContext.Send(delegate {
                         getDataButton.Enabled = true;
                         saveExcelButton.Enabled = true;
                         CSVSaveButton.Enabled = true;
                         exitButton.Enabled = true;
+                        }, null);
                         
                          GC.Collect();
                         //restore time format
@@ -532,6 +538,7 @@ namespace UserInterface
                   
                     
                     excelapp.Quit();
+                    uiContext.Send(delegate {
                     getDataButton.Enabled = true;
                     saveExcelButton.Enabled = true;
                     CSVSaveButton.Enabled = true;
@@ -539,6 +546,7 @@ namespace UserInterface
 
 
                     excelProgressBar.Value = 0;
+                    }, null);
                     GC.Collect();
                     //restore time format
                     Thread.CurrentThread.CurrentCulture = CurrentCI;
@@ -573,33 +581,35 @@ namespace UserInterface
                     int AllNo = dataGridDatalogEx.Rows.Count / 100;
                     for (int i = 0; i < dataGridDatalogEx.Rows.Count - 1; i++)
                     {
+                        object[] values = new object[dataGridDatalogEx.Columns.Count];
+                        uiContext.Send(delegate { for (int col = 0; col < values.Length; col++) values[col] = dataGridDatalogEx[col, i].Value; }, null);
                         for (int j = 0; j < dataGridDatalogEx.Columns.Count; j++)
                         {
                             if (j == dataGridDatalogEx.Columns.Count - 1)
-                                sw.WriteLine(dataGridDatalogEx[j, i].Value);
+                                sw.WriteLine(values[j]);
                             else if (j == 0)
                             {
-                                sw.Write(dataGridDatalogEx[j, i].Value);
+                                sw.Write(values[j]);
                                 sw.Write(DataConnection.AccessDataConnection.CSV_FORMAT_HEAD_SEPARATE);
                             }
                             else
                             {
-                                sw.Write(dataGridDatalogEx[j, i].Value); 
+                                sw.Write(values[j]); 
                                 sw.Write(DataConnection.AccessDataConnection.CSV_FORMAT_SEPARATE);
                             }
                             
                         }
                         if (AllNo == 0)
-                            excelProgressBar.Value = 100;
+                            uiContext.Send(delegate { excelProgressBar.Value = 100; }, null);
                         else
                         {
                             if (i % AllNo == 0)
                             {
                                 int temp_i = i / AllNo;
                                 if (temp_i < 100)
-                                    excelProgressBar.Value = i / AllNo;
+                                    uiContext.Send(delegate { excelProgressBar.Value = i / AllNo; }, null);
                                 else
-                                    excelProgressBar.Value = 100;
+                                    uiContext.Send(delegate { excelProgressBar.Value = 100; }, null);
                             }
                         }
                         
@@ -612,10 +622,12 @@ namespace UserInterface
                     MessageBox.Show(Form1.words[298]);
                     sw.Dispose();
                     sw.Close();
+                    uiContext.Send(delegate {
                     getDataButton.Enabled = true;
                     saveExcelButton.Enabled = true;
                     CSVSaveButton.Enabled = true;
                     exitButton.Enabled = true;
+                    }, null);
                     
                     GC.Collect();
 
@@ -625,12 +637,14 @@ namespace UserInterface
                 MessageBox.Show(Form1.words[116] + DataConnection.AccessDataConnection.DBLogSavedStr() + Form1.words[117] + DataConnection.AccessDataConnection.DBLogHostNameStr() + excelFilePath);
                 sw.Dispose();
                 sw.Close();
+                uiContext.Send(delegate {
                 getDataButton.Enabled = true;
                 saveExcelButton.Enabled = true;
                 CSVSaveButton.Enabled = true;
                 exitButton.Enabled = true;
 
                 excelProgressBar.Value = 0;
+                }, null);
                 GC.Collect();
             }
         }
