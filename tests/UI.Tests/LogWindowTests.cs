@@ -76,6 +76,7 @@ namespace UI.Tests
 
             Assert.Equal(Shown(grid), Export(log, "dataGridDatalogEx", grid, "excelFilePath", "ExceclButton_Click", ".csv"));
             Assert.Equal(Shown(grid).Select(Cells), Export(log, "dataGridDatalogEx", grid, "excelFilePath", "ExceclButton_Click", ".xls").Select(Cells));
+            Assert.Equal(Form1.words[298], Unwritable(log, "excelFilePath", "ExceclButton_Click"));
             Assert.Equal(Shown(grid), Saved(Find<Button>(log, "saveExcelButton")));
         }
 
@@ -100,6 +101,7 @@ namespace UI.Tests
 
             Assert.Equal(Shown(grid), Export(log, "exportGrid", grid, "exportFileName", "ExportData", ".csv"));
             Assert.Equal(Shown(grid), Export(log, "exportGrid", grid, "exportFileName", "ExportData", ".xls"));
+            Assert.Equal(Resources2.LazyStringTable.bah(), Unwritable(log, "exportFileName", "ExportData"));
             Assert.Equal(Shown(grid), Saved(Find<Button>(log, "btnSave")));
         }
 
@@ -192,6 +194,14 @@ namespace UI.Tests
             Until(() => save.Enabled);
             Assert.All(threads, thread => Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread));
             return File.ReadAllLines(file).Skip(5).ToArray();
+        }
+
+        // the same with a CSV file that can't be opened for writing (its folder is missing): the last message it shows
+        private string Unwritable(Form form, string fileField, string routine)
+        {
+            form.GetType().GetField(fileField, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Path.Combine(folder, "missing", "export.csv"));
+            form.GetType().GetMethod(routine, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            return Messages.Last();
         }
     }
 }

@@ -768,8 +768,9 @@ namespace UserInterface
                 GC.Collect();
                 Thread.CurrentThread.CurrentCulture = oldCI;
             } else if (strExt.Equals(LazyStringTable.aus(), StringComparison.CurrentCultureIgnoreCase)) {
-                StreamWriter of = new StreamWriter(exportFileName);
+                StreamWriter of = null;
                 try {
+                    of = new StreamWriter(exportFileName);
                     of.WriteLine(lblState.Text + cBoxSeverity.SelectedItem?.ToString());
                     of.WriteLine(lblMonth.Text + dateTimePicker.Value.ToString(LazyStringTable.azi()));
                     of.WriteLine();
@@ -811,8 +812,8 @@ namespace UserInterface
                 } catch (Exception e) {
                 	MessageBox.Show(e.ToString());
                     MessageBox.Show(LazyStringTable.bah());
-                    of.Dispose();
-                    of.Close();
+                    of?.Dispose();
+                    of?.Close();
                     uiContext.Send(delegate {
 			        btnSave.Enabled = true;
 			        btnFirst.Enabled = true;

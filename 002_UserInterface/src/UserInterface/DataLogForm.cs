@@ -557,9 +557,10 @@ namespace UserInterface
             if (strExt.Equals(DataConnection.AccessDataConnection.CVS_FORMAT,StringComparison.CurrentCultureIgnoreCase))
             {
 
-                StreamWriter sw = new StreamWriter(excelFilePath);
+                StreamWriter sw = null;
                 try
                 {
+                    sw = new StreamWriter(excelFilePath);
                     //Header information
                     sw.WriteLine(label3.Text + comboBoxTable.Text);
                     sw.WriteLine(label1.Text + dateTimePickerFind.Value.ToString(DataConnection.AccessDataConnection.FIND_DATE_FORMAT));
@@ -620,8 +621,8 @@ namespace UserInterface
                 {
                     MessageBox.Show(ex.ToString());
                     MessageBox.Show(Form1.words[298]);
-                    sw.Dispose();
-                    sw.Close();
+                    sw?.Dispose();
+                    sw?.Close();
                     uiContext.Send(delegate {
                     getDataButton.Enabled = true;
                     saveExcelButton.Enabled = true;
