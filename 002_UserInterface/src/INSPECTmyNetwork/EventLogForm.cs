@@ -605,6 +605,7 @@ namespace UserInterface
             	excelInstalled = false;
             } else {
             	excelInstalled = true;
+            	excelKey.Close();
             }
             if (excelInstalled) {
             	if (dataView.RowCount > 1) {

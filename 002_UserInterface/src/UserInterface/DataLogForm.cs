@@ -54,7 +54,9 @@ namespace UserInterface
 
         public void ChangeLanguage(bool changLan)
         {
-            float xRatio = this.CreateGraphics().DpiX;
+            Graphics graphics = this.CreateGraphics();
+            float xRatio = graphics.DpiX;
+            graphics.Dispose();
             float yRatio = Convert.ToSingle(xRatio / 96.0f);
             if (newGeneralForm.LanguageInd == 11)
             {
@@ -122,7 +124,9 @@ namespace UserInterface
         private void ChangeLanguage()
         {  
            
-            float xRatio = this.CreateGraphics().DpiX;
+            Graphics graphics = this.CreateGraphics();
+            float xRatio = graphics.DpiX;
+            graphics.Dispose();
             float yRatio = Convert.ToSingle(xRatio / 96.0f);
             if (newGeneralForm.LanguageInd == 11)
             {
@@ -354,6 +358,8 @@ namespace UserInterface
                 OfficeWorkbook = false;
             else
                 OfficeWorkbook = true;
+            if (helpKey != null)
+                helpKey.Close();
             
             if (OfficeWorkbook)
             {
