@@ -1,8 +1,10 @@
 extern alias svc;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using UserInterface;
@@ -74,6 +76,8 @@ namespace UI.Tests
 
             Assert.Equal(Shown(grid), Export(log, "dataGridDatalogEx", grid, "excelFilePath", "ExceclButton_Click", ".csv"));
             Assert.Equal(Shown(grid).Select(Cells), Export(log, "dataGridDatalogEx", grid, "excelFilePath", "ExceclButton_Click", ".xls").Select(Cells));
+            Assert.Equal(Form1.words[298], Unwritable(log, "excelFilePath", "ExceclButton_Click"));
+            Assert.Equal(Shown(grid), Saved(Find<Button>(log, "saveExcelButton")));
         }
 
         [Fact]
@@ -97,6 +101,8 @@ namespace UI.Tests
 
             Assert.Equal(Shown(grid), Export(log, "exportGrid", grid, "exportFileName", "ExportData", ".csv"));
             Assert.Equal(Shown(grid), Export(log, "exportGrid", grid, "exportFileName", "ExportData", ".xls"));
+            Assert.Equal(Resources2.LazyStringTable.bah(), Unwritable(log, "exportFileName", "ExportData"));
+            Assert.Equal(Shown(grid), Saved(Find<Button>(log, "btnSave")));
         }
 
         [Fact]
@@ -124,6 +130,10 @@ namespace UI.Tests
             Messages.Clear();
             Find<Button>(chart, "button1").PerformClick();
             Assert.Equal(new[] { Form1.words[148] + ":" + Form1.words[124] + "HH:MM" }, Messages);
+            // the UPS, curve and period boxes the click disabled can be used again; a new period is refused the same way
+            Assert.True(Find<ComboBox>(chart, "yearMonComboBox").Enabled && Find<ComboBox>(chart, "timeUinitComboBox").Enabled && Find<ComboBox>(chart, "comboBox1").Enabled);
+            Find<ComboBox>(chart, "comboBox1").SelectedIndex = 1;
+            Assert.Equal(new[] { Messages[0], Messages[0] }, Messages);
         }
 
         private static void Log(int ups, string reading)
@@ -171,6 +181,27 @@ namespace UI.Tests
             XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
             return XDocument.Load(file).Descendants(ss + "Row").Where(row => (int)row.Attribute(ss + "Index") > 3)
                 .Select(row => string.Join(",", row.Elements(ss + "Cell").Select(cell => cell.Value))).ToArray();
+        }
+
+        // the Export button's own run, on a thread of its own, with a CSV file given to its save dialog: the rows of the
+        // file, once the button is enabled again; the button changes only on the window's thread
+        private string[] Saved(Button save)
+        {
+            string file = Path.Combine(folder, "saved.csv");
+            List<int> threads = new List<int>();
+            save.EnabledChanged += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); };
+            Answer(save.PerformClick, file);
+            Until(() => save.Enabled);
+            Assert.All(threads, thread => Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread));
+            return File.ReadAllLines(file).Skip(5).ToArray();
+        }
+
+        // the same with a CSV file that can't be opened for writing (its folder is missing): the last message it shows
+        private string Unwritable(Form form, string fileField, string routine)
+        {
+            form.GetType().GetField(fileField, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Path.Combine(folder, "missing", "export.csv"));
+            form.GetType().GetMethod(routine, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            return Messages.Last();
         }
     }
 }
