@@ -771,7 +771,6 @@ namespace UserInterface
             ReplaceImage(BackdropBox4, bitmap);
         }
 
-        // 新しい画像を表示してから、置き換えた画像を解放する
         private static void ReplaceImage(PictureBox box, Image image)
         {
             Image shown = box.Image;
