@@ -18,6 +18,10 @@ namespace Net
         public RemoteServerOneTcpUser(Socket InSocket)
         {
             Obj = InSocket;
+        }
+        //開始接收: once the owner has attached its handlers, so data that comes at once finds them
+        public void StartReceive()
+        {
             Obj.BeginReceive(Dt, 0, Dt.Length, SocketFlags.None, new AsyncCallback(CallbackReceiveDone), Obj);
         }
 

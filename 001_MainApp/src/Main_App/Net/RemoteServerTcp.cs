@@ -57,6 +57,7 @@ namespace App.Remoting
                 user.RemoteReceiveDataEvent += OnClientData;
                 user.RemoteRemoveMeEvent += OnClientRemoved;
                 clients.Add(user);
+                user.StartReceive();
                 listener.BeginAccept(new System.AsyncCallback(OnAccept), null);
 
                 Net.RemoteServerOneTcpUser.NetClientCon = true;
