@@ -56,7 +56,8 @@ namespace App.Remoting
 
                 user.RemoteReceiveDataEvent += OnClientData;
                 user.RemoteRemoveMeEvent += OnClientRemoved;
-                clients.Add(user);
+                lock (clients)
+                    clients.Add(user);
                 user.StartReceive();
                 listener.BeginAccept(new System.AsyncCallback(OnAccept), null);
 
@@ -71,11 +72,14 @@ namespace App.Remoting
 
         private void OnClientRemoved(Net.RemoteServerOneTcpUser U)
         {
-            clients.Remove(U);
-
-            if (clients.Count == 0)
+            lock (clients)
             {
-                Net.RemoteServerOneTcpUser.NetClientCon = false;
+                clients.Remove(U);
+
+                if (clients.Count == 0)
+                {
+                    Net.RemoteServerOneTcpUser.NetClientCon = false;
+                }
             }
         }
 
@@ -90,9 +94,12 @@ namespace App.Remoting
 
         public void SendToAllRemote(string BackMsg)
         {
-            foreach (Net.RemoteServerOneTcpUser U in clients)
+            lock (clients)
             {
-                U.Sned(BackMsg);
+                foreach (Net.RemoteServerOneTcpUser U in clients)
+                {
+                    U.Sned(BackMsg);
+                }
             }
         }
 
