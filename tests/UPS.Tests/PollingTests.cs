@@ -2,6 +2,9 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace UPS.Tests
@@ -69,6 +72,42 @@ namespace UPS.Tests
                 Assert.Equal("UA,APDATA,(2300 2300 2300 025 500 225 250 00000000\r", client.Receive(m => m.StartsWith("UA,APDATA,")));
                 Assert.Equal("UB,APDATA,(2300 2300 2300 060 500 225 250 00000000\r", client.Receive(m => m.StartsWith("UB,APDATA,")));
                 Assert.Equal(new[] { "gongM1:10", "gongM2:10" }, Events(service));
+            }
+        }
+
+        // other monitoring PCs on 8002: fifty that stay, and four that speak at once and leave, again and again while
+        // the readings go out, one of them as soon as the first PC gets a reading; then one more gets the readings
+        [Fact]
+        public void MonitoringPcsComingAndGoingOn8002LeaveTheReadingsGoingOut()
+        {
+            using (UpsSimulator ups = new UpsSimulator())
+            using (new RunningService(RunningService.UpsRow(1, ups)))
+            using (ServiceClient client = new ServiceClient())
+            {
+                client.Receive(m => m.StartsWith("UA,APDATA,"));
+                TcpClient[] staying = Enumerable.Range(0, 50).Select(pc => new TcpClient("127.0.0.1", 8002)).ToArray();
+                staying[0].ReceiveTimeout = 10000;
+                byte[] word = Encoding.ASCII.GetBytes("hello\r");
+                byte[] buffer = new byte[1024];
+                DateTime end = DateTime.Now.AddSeconds(8);
+                Parallel.For(0, 4, pc =>
+                {
+                    while (DateTime.Now < end)
+                        using (TcpClient remote = new TcpClient("127.0.0.1", 8002))
+                        {
+                            remote.GetStream().Write(word, 0, word.Length);
+                            if (pc == 0)
+                                staying[0].GetStream().Read(buffer, 0, buffer.Length);
+                        }
+                });
+
+                using (TcpClient remote = new TcpClient("127.0.0.1", 8002))
+                {
+                    remote.ReceiveTimeout = 10000;
+                    Assert.StartsWith("UA,", Encoding.ASCII.GetString(buffer, 0, remote.GetStream().Read(buffer, 0, buffer.Length)));
+                }
+                foreach (TcpClient remote in staying)
+                    remote.Close();
             }
         }
 

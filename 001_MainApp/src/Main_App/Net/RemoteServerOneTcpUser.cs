@@ -33,8 +33,8 @@ namespace Net
 
                 if (DataLen == 0)
                 {
-                    Obj.Close();
                     RemoteRemoveMeEvent(this);
+                    Obj.Close();
                     return;
                 }
 
