@@ -64,6 +64,11 @@ namespace App.Remoting
                 Net.RemoteServerOneTcpUser.NetClientCon = true;
                 System.Console.Write(StringTable.CachedText1());
             }
+            catch (System.Net.Sockets.SocketException ex)
+            {
+                ReportError(ex.Message);
+                listener.BeginAccept(new System.AsyncCallback(OnAccept), null);
+            }
             catch (System.Exception ex)
             {
                 ReportError(ex.Message);

@@ -65,6 +65,11 @@ namespace App.Remoting
                System.Console.Write(StringTable.CachedText1());
 
             }
+            catch (System.Net.Sockets.SocketException ex)
+            {
+                ReportError(ex.Message);
+                listener.BeginAccept(new System.AsyncCallback(OnAccept), null);
+            }
             catch (System.Exception ex)
             {
                 ReportError(ex.Message);
