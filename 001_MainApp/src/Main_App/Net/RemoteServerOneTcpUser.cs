@@ -48,6 +48,7 @@ namespace Net
             {
                 Console.WriteLine(ex.Message);
                 RemoteRemoveMeEvent(this);
+                Obj.Close();
             }
         }
 

@@ -61,6 +61,7 @@ namespace Net
             {
                 Console.WriteLine(ex.Message);
                 RemoveMeEvent(this);
+                Obj.Close();
             }
 
         }
