@@ -34,12 +34,12 @@ namespace Net
         {
             ClientConnectFileName = GetInstallPathName() + App.StringTable.CachedText3();//取得檔案路徑與檔名
 
-            ConnectLine = File.ReadAllLines(ClientConnectFileName);//save archive options
-
-            ConnectLine = Encryption.AES.DecryptStringArray(ConnectLine);
-
             try
             {
+                ConnectLine = File.ReadAllLines(ClientConnectFileName);//save archive options
+
+                ConnectLine = Encryption.AES.DecryptStringArray(ConnectLine);
+
                 DisConnect();//TCP/IP Disconnect
 
                 //NetClient 連線設置

@@ -36,6 +36,7 @@ namespace App.Remoting
             }
             catch (System.Net.Sockets.SocketException)
             {
+                RemoteStopListening();
                 return false;
             }
             return true;
@@ -117,7 +118,7 @@ namespace App.Remoting
         {
             System.Net.IPAddress[] ips = null;
             ips = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()).AddressList;
-            return (ips[0].ToString());
+            return (System.Array.Find(ips, ip => ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString());
         }
     }
 }

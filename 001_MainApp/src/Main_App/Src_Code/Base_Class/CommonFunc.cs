@@ -37,6 +37,7 @@ namespace App.Remoting
             }
             catch (System.Net.Sockets.SocketException)
             {
+                StopListening();
                 return false;
             }
             return true;
@@ -79,11 +80,13 @@ namespace App.Remoting
         private void OnClientRemoved(Net.SocketServerOneTcpUser U)
         {
             lock (clients)
+            {
                 clients.Remove(U);
 
-            if (clients.Count == 0)
-            {
-                Net.SocketServerOneTcpUser.ConnectCorrect = false;
+                if (clients.Count == 0)
+                {
+                    Net.SocketServerOneTcpUser.ConnectCorrect = false;
+                }
             }
         }
 
@@ -117,7 +120,7 @@ namespace App.Remoting
         {
             System.Net.IPAddress[] ips = null;
             ips = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()).AddressList;
-            return (ips[0].ToString());
+            return (System.Array.Find(ips, ip => ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString());
         }
     }
 }
