@@ -18,6 +18,10 @@ namespace Net
         public RemoteServerOneTcpUser(Socket InSocket)
         {
             Obj = InSocket;
+        }
+        //開始接收: once the owner has attached its handlers, so data that comes at once finds them
+        public void StartReceive()
+        {
             Obj.BeginReceive(Dt, 0, Dt.Length, SocketFlags.None, new AsyncCallback(CallbackReceiveDone), Obj);
         }
 
@@ -29,8 +33,8 @@ namespace Net
 
                 if (DataLen == 0)
                 {
-                    Obj.Close();
                     RemoteRemoveMeEvent(this);
+                    Obj.Close();
                     return;
                 }
 
@@ -44,6 +48,7 @@ namespace Net
             {
                 Console.WriteLine(ex.Message);
                 RemoteRemoveMeEvent(this);
+                Obj.Close();
             }
         }
 

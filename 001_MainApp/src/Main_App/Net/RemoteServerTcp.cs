@@ -36,6 +36,7 @@ namespace App.Remoting
             }
             catch (System.Net.Sockets.SocketException)
             {
+                RemoteStopListening();
                 return false;
             }
             return true;
@@ -56,11 +57,18 @@ namespace App.Remoting
 
                 user.RemoteReceiveDataEvent += OnClientData;
                 user.RemoteRemoveMeEvent += OnClientRemoved;
-                clients.Add(user);
+                lock (clients)
+                    clients.Add(user);
+                user.StartReceive();
                 listener.BeginAccept(new System.AsyncCallback(OnAccept), null);
 
                 Net.RemoteServerOneTcpUser.NetClientCon = true;
                 System.Console.Write(StringTable.CachedText1());
+            }
+            catch (System.Net.Sockets.SocketException ex)
+            {
+                ReportError(ex.Message);
+                listener.BeginAccept(new System.AsyncCallback(OnAccept), null);
             }
             catch (System.Exception ex)
             {
@@ -70,11 +78,14 @@ namespace App.Remoting
 
         private void OnClientRemoved(Net.RemoteServerOneTcpUser U)
         {
-            clients.Remove(U);
-
-            if (clients.Count == 0)
+            lock (clients)
             {
-                Net.RemoteServerOneTcpUser.NetClientCon = false;
+                clients.Remove(U);
+
+                if (clients.Count == 0)
+                {
+                    Net.RemoteServerOneTcpUser.NetClientCon = false;
+                }
             }
         }
 
@@ -89,9 +100,12 @@ namespace App.Remoting
 
         public void SendToAllRemote(string BackMsg)
         {
-            foreach (Net.RemoteServerOneTcpUser U in clients)
+            lock (clients)
             {
-                U.Sned(BackMsg);
+                foreach (Net.RemoteServerOneTcpUser U in clients)
+                {
+                    U.Sned(BackMsg);
+                }
             }
         }
 
@@ -104,7 +118,7 @@ namespace App.Remoting
         {
             System.Net.IPAddress[] ips = null;
             ips = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()).AddressList;
-            return (ips[0].ToString());
+            return (System.Array.Find(ips, ip => ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString());
         }
     }
 }

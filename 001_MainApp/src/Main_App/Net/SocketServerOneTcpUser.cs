@@ -33,8 +33,8 @@ namespace Net
 
                 if (DataLen == 0)
                 {
-                    Obj.Close();
                     RemoveMeEvent(this);
+                    Obj.Close();
                     return;
                 }
 
@@ -61,6 +61,7 @@ namespace Net
             {
                 Console.WriteLine(ex.Message);
                 RemoveMeEvent(this);
+                Obj.Close();
             }
 
         }
