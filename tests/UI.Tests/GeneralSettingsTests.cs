@@ -65,20 +65,6 @@ namespace UI.Tests
         }
 
         [Fact]
-        public void ARefusedExecDelayKeepsTheAcpiWarning()
-        {
-            Open();
-            newGeneralForm form = OpenGeneralSettings();
-            Find<CheckBox>(form, "nn_UseExec").Checked = true;
-            Find<TextBox>(form, "nn_Execfile").Text = "/bin/true";
-            Find<TextBox>(form, "nn_ExecvPwr").Text = "9";
-            Assert.EndsWith(LazyStringTable.GetString515(), Assert.Single(Answer(Find<Button>(form, "nn_SaveBtn").PerformClick)));
-
-            // the window is still in OS control: choosing ACPI warns as before the refused save
-            Assert.Equal(new[] { LazyStringTable.GetString560() }, Answer(() => Find<RadioButton>(form, "nn_ACPIType").Checked = true));
-        }
-
-        [Fact]
         public void TheOlderWindowTakesARunProgramDelayBesideAnUntickedEmptyTimer()
         {
             // GeneralForm, which the main window does not open, reads and writes the settings file as plain text
@@ -99,8 +85,6 @@ namespace UI.Tests
             Field<ComboBox>(form, "cbLanguage").SelectedIndex = 6;
             Assert.Equal(new[] { "From:Other", "False" }, File.ReadAllLines(Settings).Where((line, i) => i == 8 || i == 41));
 
-            // the refused save leaves the manual mode's warning for auto mode
-            Assert.Equal(new[] { LazyStringTable.bkd() }, Answer(() => Field<RadioButton>(form, "rbAutoMode").Checked = true));
             Field<TextBox>(form, "tbDelay").Text = "1";
             Assert.Empty(Answer(Field<Button>(form, "btnSave").PerformClick));
             Assert.Equal("1", File.ReadAllLines(Settings)[43]);

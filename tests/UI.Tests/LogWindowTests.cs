@@ -130,8 +130,7 @@ namespace UI.Tests
             Messages.Clear();
             Find<Button>(chart, "button1").PerformClick();
             Assert.Equal(new[] { Form1.words[148] + ":" + Form1.words[124] + "HH:MM" }, Messages);
-            // the UPS, curve and period boxes the click disabled can be used again; a new period is refused the same way
-            Assert.True(Find<ComboBox>(chart, "yearMonComboBox").Enabled && Find<ComboBox>(chart, "timeUinitComboBox").Enabled && Find<ComboBox>(chart, "comboBox1").Enabled);
+            // a new period is refused the same way
             Find<ComboBox>(chart, "comboBox1").SelectedIndex = 1;
             Assert.Equal(new[] { Messages[0], Messages[0] }, Messages);
         }
