@@ -331,9 +331,8 @@ namespace UserInterface
                 cbLanguage.SelectedIndex = Convert.ToInt16(configLine[0]);
                 LanguageInd = Convert.ToInt16(configLine[0]) + 1;
 
-                Graphics graphics = this.CreateGraphics();
-                float p2 = graphics.DpiX;
-                graphics.Dispose();
+                float p2;
+                using (Graphics screen = this.CreateGraphics()) p2 = screen.DpiX;
                 float InputRate = Convert.ToSingle(p2 / 96d);
 
                 if (LanguageInd == 11)
@@ -1990,9 +1989,8 @@ namespace UserInterface
 
         private void DoConfigWinLangUpdate()
         {
-            Graphics graphics = this.CreateGraphics();
-            float p2 = graphics.DpiX;
-            graphics.Dispose();
+            float p2;
+            using (Graphics screen = this.CreateGraphics()) p2 = screen.DpiX;
             float InputRate = Convert.ToSingle(p2 / 96d);
 
             if (LanguageInd == 11)
@@ -2368,9 +2366,8 @@ namespace UserInterface
 
         private void DoConfigLocate()
         {
-            Graphics graphics = this.CreateGraphics();
-            float p2 = graphics.DpiX;
-            graphics.Dispose();
+            float p2;
+            using (Graphics screen = this.CreateGraphics()) p2 = screen.DpiX;
             float InputRate = Convert.ToSingle(p2 / 96d);
 
             gbChannels.Height = cbBaudRate.Location.Y + cbBaudRate.Height + 12;

@@ -54,9 +54,8 @@ namespace UserInterface
 
         public void ChangeLanguage(bool changLan)
         {
-            Graphics graphics = this.CreateGraphics();
-            float xRatio = graphics.DpiX;
-            graphics.Dispose();
+            float xRatio;
+            using (Graphics screen = this.CreateGraphics()) xRatio = screen.DpiX;
             float yRatio = Convert.ToSingle(xRatio / 96.0f);
             if (newGeneralForm.LanguageInd == 11)
             {
@@ -124,9 +123,8 @@ namespace UserInterface
         private void ChangeLanguage()
         {  
            
-            Graphics graphics = this.CreateGraphics();
-            float xRatio = graphics.DpiX;
-            graphics.Dispose();
+            float xRatio;
+            using (Graphics screen = this.CreateGraphics()) xRatio = screen.DpiX;
             float yRatio = Convert.ToSingle(xRatio / 96.0f);
             if (newGeneralForm.LanguageInd == 11)
             {

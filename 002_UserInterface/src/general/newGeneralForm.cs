@@ -1522,9 +1522,8 @@ namespace UserInterface
 
                 LanguageInd = (int)Convert.ToInt16(Temp01[0]) + 1;
                 FirstLanInd = LanguageInd;
-                Graphics graphics = this.CreateGraphics();
-                Single Dpi_X = graphics.DpiX;
-                graphics.Dispose();
+                Single Dpi_X;
+                using (Graphics screen = this.CreateGraphics()) Dpi_X = screen.DpiX;
                 Single Dpi_Number = Convert.ToSingle(Dpi_X / 96d);
                 newGeneralForm_SetFonts();
 
@@ -1804,9 +1803,8 @@ namespace UserInterface
 
         private void newGeneralForm_RefreshLanguage()
         {
-            Graphics graphics = this.CreateGraphics();
-            Single Dpi_X = graphics.DpiX;
-            graphics.Dispose();
+            Single Dpi_X;
+            using (Graphics screen = this.CreateGraphics()) Dpi_X = screen.DpiX;
             Single Dpi_Number = Convert.ToSingle(Dpi_X / 96d);
             newGeneralForm_SetFonts();
             newGeneralForm_SetTexts();
