@@ -52,7 +52,7 @@ namespace Net
             }
         }
 
-        public void Sned(string ComData)
+        public void Send(string ComData)
         {
     
             byte[] ScriptText = new byte[ComData.Length];

@@ -66,7 +66,7 @@ namespace Net
 
         }
 
-        public void Sned(string ComData)
+        public void Send(string ComData)
         {
             byte[] pzComData = new byte[ComData.Length];
             byte[] lrc = new byte[1];

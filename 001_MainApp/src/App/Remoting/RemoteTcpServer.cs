@@ -104,7 +104,7 @@ namespace App.Remoting
             {
                 foreach (Net.RemoteServerOneTcpUser U in clients)
                 {
-                    U.Sned(BackMsg);
+                    U.Send(BackMsg);
                 }
             }
         }

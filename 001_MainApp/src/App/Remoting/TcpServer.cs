@@ -106,7 +106,7 @@ namespace App.Remoting
             {
                 foreach (Net.SocketServerOneTcpUser U in clients)
                 {
-                    U.Sned(BackMsg);
+                    U.Send(BackMsg);
                 }
             }
         }
