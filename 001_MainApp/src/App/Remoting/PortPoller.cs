@@ -2429,33 +2429,33 @@ namespace App.Remoting
             }
         }
 
-        private void SendMail(string[] server, string[] sender, string[] recipient, string body)
+        private void SendMail(string[] sender, string[] server, string[] recipient, string body)
         {
-            string serverHost = server[0].Substring(5, server[0].Length - 5);
+            string senderName = sender[0].Substring(5, sender[0].Length - 5);
+            string senderAddress = sender[1];
+            string senderPassword = sender[2];
+            string serverHost = server[0].Substring(12, server[0].Length - 12);
             string serverPort = server[1];
-            string serverOption = server[2];
-            string senderAddress = sender[0].Substring(12, sender[0].Length - 12);
-            string senderName = sender[1];
-            string senderKey = sender[2];
-            string recipientAddress = recipient[0].Substring(3, recipient[0].Length - 3);
-            string recipientName = recipient[1];
-            string recipientExtra = recipient[2];
+            string serverSsl = server[2];
+            string recipientName = recipient[0].Substring(3, recipient[0].Length - 3);
+            string recipientAddress = recipient[1];
+            string subject = recipient[2];
 
+            if (!(senderName.Length > 0)) return;
+            if (!(senderAddress.Length > 0)) return;
+            if (!(senderPassword.Length > 0)) return;
             if (!(serverHost.Length > 0)) return;
             if (!(serverPort.Length > 0)) return;
-            if (!(serverOption.Length > 0)) return;
-            if (!(senderAddress.Length > 0)) return;
-            if (!(senderName.Length > 0)) return;
-            if (!(recipientAddress.Length > 0)) return;
             if (!(recipientName.Length > 0)) return;
+            if (!(recipientAddress.Length > 0)) return;
 
-            recipientExtra = recipientExtra.Replace(StringTable.CachedText22(), StringTable.CachedText49());
+            subject = subject.Replace(StringTable.CachedText22(), StringTable.CachedText49());
 
             Process process = new Process();
             string changeDirectory = StringTable.CachedText101() + basePath;
-            string commandLine = StringTable.CachedText102() + EscapeShellText(serverHost) + StringTable.CachedText22() + EscapeShellText(serverPort) + StringTable.CachedText22() + EscapeShellText(serverOption)
-                + StringTable.CachedText22() + EscapeShellText(senderAddress) + StringTable.CachedText22() + EscapeShellText(senderName) + StringTable.CachedText22() + EscapeShellText(senderKey)
-                + StringTable.CachedText22() + EscapeShellText(recipientAddress) + StringTable.CachedText22() + EscapeShellText(recipientName) + StringTable.CachedText22() + EscapeShellText(recipientExtra)
+            string commandLine = StringTable.CachedText102() + EscapeShellText(senderName) + StringTable.CachedText22() + EscapeShellText(senderAddress) + StringTable.CachedText22() + EscapeShellText(senderPassword)
+                + StringTable.CachedText22() + EscapeShellText(serverHost) + StringTable.CachedText22() + EscapeShellText(serverPort) + StringTable.CachedText22() + EscapeShellText(serverSsl)
+                + StringTable.CachedText22() + EscapeShellText(recipientName) + StringTable.CachedText22() + EscapeShellText(recipientAddress) + StringTable.CachedText22() + EscapeShellText(subject)
                 + StringTable.CachedText22() + EscapeShellText(body);
 
             process.StartInfo.FileName = StringTable.CachedText103();
