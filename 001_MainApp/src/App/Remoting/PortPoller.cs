@@ -562,7 +562,7 @@ namespace App.Remoting
             if ((object)Net.SocketServerOneTcpUser.Getsb != null && (Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText182()) || Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183())))
             {
                 PowerControl power = new PowerControl();
-                power.Shutdown(Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183()) ? 2 : 1);
+                power.Shutdown(Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183()) ? PowerControl.RebootFlag : PowerControl.ShutdownFlag);
                 Net.SocketServerOneTcpUser.Getsb = null;
             }
 
@@ -2768,7 +2768,7 @@ namespace App.Remoting
             else if (Convert.ToInt32(config[48]) != 1)
             {
                 PowerControl power = new PowerControl();
-                power.Shutdown(1);
+                power.Shutdown(PowerControl.ShutdownFlag);
             }
             else
                 shutdownStarted = false;

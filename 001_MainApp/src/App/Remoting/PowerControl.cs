@@ -28,16 +28,16 @@ namespace App.Remoting
         internal static extern IntPtr GetCurrentProcess();
 
         [DllImport("advapi32.dll", ExactSpelling = true, SetLastError = true)]
-        internal static extern bool OpenProcessToken(IntPtr p0, Int32 p1, ref IntPtr p2);
+        internal static extern bool OpenProcessToken(IntPtr processHandle, Int32 desiredAccess, ref IntPtr tokenHandle);
 
         [DllImport("advapi32.dll", SetLastError = true)]
-        internal static extern bool LookupPrivilegeValue(string p0, string p1, ref long p2);
+        internal static extern bool LookupPrivilegeValue(string systemName, string privilegeName, ref long luid);
 
         [DllImport("advapi32.dll", ExactSpelling = true, SetLastError = true)]
-        internal static extern bool AdjustTokenPrivileges(IntPtr p0, bool p1, ref TokenPrivileges p2, Int32 p3, IntPtr p4, IntPtr p5);
+        internal static extern bool AdjustTokenPrivileges(IntPtr tokenHandle, bool disableAllPrivileges, ref TokenPrivileges newState, Int32 bufferLength, IntPtr previousState, IntPtr returnLength);
 
         [DllImport("user32.dll", ExactSpelling = true, SetLastError = true)]
-        internal static extern bool ExitWindowsEx(Int32 p0, Int32 p1);
+        internal static extern bool ExitWindowsEx(Int32 flags, Int32 reason);
 
         public void Shutdown(Int32 flags)
         {
@@ -46,10 +46,10 @@ namespace App.Remoting
             IntPtr processHandle = GetCurrentProcess();
             IntPtr tokenHandle = IntPtr.Zero;
 
-            result = OpenProcessToken(processHandle, /*TOKEN_ADJUST_PRIVILEGES | TOKEN_QUERY*/0x28, ref tokenHandle);
+            result = OpenProcessToken(processHandle, TokenAdjustPrivileges | TokenQuery, ref tokenHandle);
             tokenPrivileges.PrivilegeCount = 0x1;
             tokenPrivileges.Luid = 0L;
-            tokenPrivileges.Attributes = /*SE_PRIVILEGE_ENABLED*/0x2;
+            tokenPrivileges.Attributes = PrivilegeEnabled;
             result = LookupPrivilegeValue(null, StringTable.CachedText145(), ref tokenPrivileges.Luid);
             result = AdjustTokenPrivileges(tokenHandle, false, ref tokenPrivileges, 0, IntPtr.Zero, IntPtr.Zero);
             result = ExitWindowsEx(flags, 0);
