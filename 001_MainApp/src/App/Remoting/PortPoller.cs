@@ -559,7 +559,7 @@ namespace App.Remoting
                 Net.SocketServerOneTcpUser.Getsb = null;
             }
 
-            if ((object)Net.SocketServerOneTcpUser.Getsb != null && (Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText182()) || Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183())))
+            if (Net.SocketServerOneTcpUser.Getsb != null && (Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText182()) || Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183())))
             {
                 PowerControl power = new PowerControl();
                 power.Shutdown(Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183()) ? PowerControl.RebootFlag : PowerControl.ShutdownFlag);
@@ -626,7 +626,7 @@ namespace App.Remoting
                         if (upsSettings[currentUps - 1, 1] == StringTable.CachedText41())
                         {
                             string content = StringTable.CachedText5();
-                            if ((object)Net.SocketServerOneTcpUser.Getsb != null && Net.SocketServerOneTcpUser.Getsb != StringTable.CachedText5())
+                            if (Net.SocketServerOneTcpUser.Getsb != null && Net.SocketServerOneTcpUser.Getsb != StringTable.CachedText5())
                             {
                                 if (Net.SocketServerOneTcpUser.Getsb.Length > 9)
                                 {
@@ -1782,7 +1782,7 @@ namespace App.Remoting
 
                     string[] logging = config[53].Split(new char[] { ',' });
                     dataLoggingEnabled = logging[0] == StringTable.CachedText21();
-                    PollIntervalSeconds = intervalOptions[(int)Convert.ToInt16(logging[1])];
+                    PollIntervalSeconds = intervalOptions[Convert.ToInt16(logging[1])];
 
                     shutdownActionsDisabled = config[45] == StringTable.CachedText2();
                     hibernateOnShutdown = config[48] == StringTable.CachedText87();
@@ -1790,11 +1790,11 @@ namespace App.Remoting
                     string[] upsOff = config[56].Split(new char[] { ',' });
                     upsOffEnabled = upsOff[0] == StringTable.CachedText21();
 
-                    maxRecords = recordLimitOptions[(int)Convert.ToInt16(config[60].ToString())];
+                    maxRecords = recordLimitOptions[Convert.ToInt16(config[60])];
                     recordTrimEnabled = maxRecords > 0;
 
                     upsCountText = config[1];
-                    upsSettings = new string[(int)Convert.ToInt16(upsCountText), 5];
+                    upsSettings = new string[Convert.ToInt16(upsCountText), 5];
                     for (int row = 3; row < 3 + Convert.ToInt16(upsCountText); row++)
                     {
                         line = config[row - 1];
@@ -1803,7 +1803,7 @@ namespace App.Remoting
                             upsSettings[row - 3, column] = parts[column];
                     }
 
-                    upsResponded = new bool[(int)Convert.ToInt16(upsCountText)];
+                    upsResponded = new bool[Convert.ToInt16(upsCountText)];
                 }
             }
         }
@@ -1896,7 +1896,7 @@ namespace App.Remoting
         {
             if (config[1] == StringTable.CachedText39())
             {
-                if ((object)content == null || content == StringTable.CachedText5())
+                if (content == null || content == StringTable.CachedText5())
                 {
                     switch (commandStep)
                     {
@@ -1967,7 +1967,7 @@ namespace App.Remoting
                             else
                                 delayMinutes = Convert.ToDouble(delay);
 
-                            double restoreMinutes = Convert.ToDouble(span.TotalMinutes - delayMinutes);
+                            double restoreMinutes = span.TotalMinutes - delayMinutes;
                             string restoreText = restoreMinutes.ToString().PadLeft(4, '0');
                             command = new byte[9];
                             command[0] = 83;
@@ -2024,7 +2024,7 @@ namespace App.Remoting
 
             /* Several UPS on one line: every command carries the UPS address */
             byte address = 1;
-            if ((object)content == null || content == StringTable.CachedText5())
+            if (content == null || content == StringTable.CachedText5())
             {
                 string configured = upsSettings[currentUps - 1, 3];
                 if (configured == StringTable.CachedText39())
@@ -2115,7 +2115,7 @@ namespace App.Remoting
                         else
                             delayMinutes = Convert.ToDouble(delay);
 
-                        double restoreMinutes = Convert.ToDouble(span.TotalMinutes - delayMinutes);
+                        double restoreMinutes = span.TotalMinutes - delayMinutes;
                         string restoreText = restoreMinutes.ToString().PadLeft(4, '0');
                         command = new byte[10];
                         command[0] = 83;
@@ -2843,7 +2843,7 @@ namespace App.Remoting
             int count = 100;
             for (int row = 0; row < 100; row++)
             {
-                if ((object)schedules[row, 0] == null)
+                if (schedules[row, 0] == null)
                 {
                     count = row;
                     break;
