@@ -14,7 +14,7 @@ namespace App.Remoting
 {
     internal class PortPoller
     {
-        private long expectedResponseLength;
+        private long responseAddress;
         protected long LastActivityTicks;
         protected DateTime LastResetDate;
         protected ConnectOBJ.DeviceClass Device;
@@ -1334,7 +1334,7 @@ namespace App.Remoting
                         }
                         else if (upsSettings[currentUps - 1, 1] == StringTable.CachedText44() && packetProcessor.ValidateFrame(received))
                         {
-                            packetProcessor.ParseFrame(received, expectedResponseLength);
+                            packetProcessor.ParseFrame(received, responseAddress);
                             stage = StageName.SendByte;
                         }
                         else if (received == null)
@@ -1825,11 +1825,11 @@ namespace App.Remoting
             }
         }
 
-        public string GetHardwareSerial()
+        public string GetAddressWidth()
         {
             try
             {
-                string serial = string.Empty;
+                string width = string.Empty;
                 System.Management.ConnectionOptions options = new System.Management.ConnectionOptions();
                 System.Management.ManagementScope scope = new System.Management.ManagementScope(StringTable.CachedText16(), options);
                 System.Management.ObjectQuery query = new System.Management.ObjectQuery(StringTable.CachedText17());
@@ -1837,9 +1837,9 @@ namespace App.Remoting
                 System.Management.ManagementObjectCollection results = searcher.Get();
 
                 foreach (System.Management.ManagementObject item in results)
-                    serial = item[StringTable.CachedText18()].ToString();
+                    width = item[StringTable.CachedText18()].ToString();
 
-                return serial;
+                return width;
             }
             catch (Exception)
             {
@@ -2225,7 +2225,7 @@ namespace App.Remoting
 
             packetProcessor.AppendChecksum(ref frame);
             packetProcessor.LoadRawBytes(frame);
-            expectedResponseLength = 4096 + packetProcessor.PayloadBytes()[3] * 2;
+            responseAddress = 4096 + packetProcessor.PayloadBytes()[3] * 2;
         }
 
         private void BuildExtendedCommand(string content)
