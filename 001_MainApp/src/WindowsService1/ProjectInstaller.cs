@@ -39,7 +39,7 @@ namespace WindowsService1
                 Type typeProgram = Type.GetTypeFromProgID(App.StringTable.CachedText155(), false);
                 INetFwAuthorizedApplication netFwProg = (INetFwAuthorizedApplication)Activator.CreateInstance(typeProgram);
 
-                netFwProg.Name = this.serviceInstylleair.ServiceName;
+                netFwProg.Name = this.serviceInstaller.ServiceName;
                 netFwProg.Enabled = true;
                 netFwProg.ProcessImageFileName = System.Reflection.Assembly.GetExecutingAssembly().Location;
                 netFwProg.Scope = NET_FW_SCOPE_.NET_FW_SCOPE_ALL;
@@ -70,7 +70,7 @@ namespace WindowsService1
             }
         }
 
-        void serviceInstylleair_AfterInstall(object sender, InstallEventArgs e)
+        void serviceInstaller_AfterInstall(object sender, InstallEventArgs e)
         {
             
         }
@@ -96,7 +96,7 @@ namespace WindowsService1
         private void InitializeComponent()
         {
             this.PowerMasterServiceProcessInstaller = new System.ServiceProcess.ServiceProcessInstaller();
-            this.serviceInstylleair = new System.ServiceProcess.ServiceInstaller();
+            this.serviceInstaller = new System.ServiceProcess.ServiceInstaller();
             // 
             // PowerMasterServiceProcessInstaller
             // 
@@ -104,26 +104,26 @@ namespace WindowsService1
             this.PowerMasterServiceProcessInstaller.Password = null;
             this.PowerMasterServiceProcessInstaller.Username = null;
             // 
-            // serviceInstylleair
+            // serviceInstaller
             // 
-            this.serviceInstylleair.Description = App.StringTable.CachedText159();
-            this.serviceInstylleair.DisplayName = App.StringTable.CachedText160();
-            this.serviceInstylleair.ServiceName = App.StringTable.CachedText160();
-            this.serviceInstylleair.StartType = System.ServiceProcess.ServiceStartMode.Automatic;
-            this.serviceInstylleair.AfterInstall += new System.Configuration.Install.InstallEventHandler(this.serviceInstylleair_AfterInstall);
+            this.serviceInstaller.Description = App.StringTable.CachedText159();
+            this.serviceInstaller.DisplayName = App.StringTable.CachedText160();
+            this.serviceInstaller.ServiceName = App.StringTable.CachedText160();
+            this.serviceInstaller.StartType = System.ServiceProcess.ServiceStartMode.Automatic;
+            this.serviceInstaller.AfterInstall += new System.Configuration.Install.InstallEventHandler(this.serviceInstaller_AfterInstall);
             // 
             // ProjectInstaller
             // 
             this.Installers.AddRange(new System.Configuration.Install.Installer[] {
             this.PowerMasterServiceProcessInstaller,
-            this.serviceInstylleair});
+            this.serviceInstaller});
 
         }
 
         #endregion
 
         private System.ServiceProcess.ServiceProcessInstaller PowerMasterServiceProcessInstaller;
-        private System.ServiceProcess.ServiceInstaller serviceInstylleair;
+        private System.ServiceProcess.ServiceInstaller serviceInstaller;
         private System.ComponentModel.IContainer components = null;
     }
 }
