@@ -98,9 +98,7 @@ namespace Net
         {
             if (SocketObj.Connected)
             {
-                byte[] bytes = new byte[ComData.Length];
-
-                bytes = Encoding.ASCII.GetBytes(ComData);
+                byte[] bytes = Encoding.ASCII.GetBytes(ComData);
 
                 SocketObj.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(this.Callback), null);                
             }
@@ -133,16 +131,16 @@ namespace Net
 
                 if (RemoteClientReceiveDataEvent != null) RemoteClientReceiveDataEvent(this, Dt); //資料到達了,要通知去處理 
 
-                int ReadLenght = 1024;
+                int ReadLength = 1024;
                 for (int i = 0; i < 1024; i++)
                 {
                     if (Dt[i] == '\0')
                     {
-                        ReadLenght = i;
+                        ReadLength = i;
                         break;
                     }
                 }
-                  remoteClientData = Encoding.ASCII.GetString(Dt, 0, ReadLenght);    //轉化為字串
+                  remoteClientData = Encoding.ASCII.GetString(Dt, 0, ReadLength);    //轉化為字串
                
                 Dt = new byte[1024];//先定義好陣列最大值
                                
@@ -185,10 +183,10 @@ namespace Net
                     regkey = Registry.LocalMachine.OpenSubKey(App.StringTable.CachedText12());
                 }
 
-                string Setuppatch = (string)regkey.GetValue(App.StringTable.CachedText13());
-                int DirectoryTemp = Setuppatch.LastIndexOf(App.StringTable.CachedText14());
+                string setupPath = (string)regkey.GetValue(App.StringTable.CachedText13());
+                int separatorIndex = setupPath.LastIndexOf(App.StringTable.CachedText14());
 
-                InstallPath = Setuppatch.Substring(0, DirectoryTemp);
+                InstallPath = setupPath.Substring(0, separatorIndex);
                 return InstallPath;  //原本安裝的路徑
             }
             catch 

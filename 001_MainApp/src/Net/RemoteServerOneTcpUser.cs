@@ -10,56 +10,54 @@ namespace Net
         public static bool RemoteServerRestart = false;
         public static bool NetClientCon=false;
 
-        Socket Obj;
+        Socket SocketObj;
         byte[] Dt = new byte[1024];
 
         public event RemoteReceiveDataDelagte RemoteReceiveDataEvent;
         public event RemoteRemoveMeDelagte RemoteRemoveMeEvent;
         public RemoteServerOneTcpUser(Socket InSocket)
         {
-            Obj = InSocket;
+            SocketObj = InSocket;
         }
         //開始接收: once the owner has attached its handlers, so data that comes at once finds them
         public void StartReceive()
         {
-            Obj.BeginReceive(Dt, 0, Dt.Length, SocketFlags.None, new AsyncCallback(CallbackReceiveDone), Obj);
+            SocketObj.BeginReceive(Dt, 0, Dt.Length, SocketFlags.None, new AsyncCallback(CallbackReceiveDone), SocketObj);
         }
 
         private void CallbackReceiveDone(IAsyncResult AR)
         {
             try
             {
-                int DataLen = Obj.EndReceive(AR);//Get the data
+                int DataLen = SocketObj.EndReceive(AR);//Get the data
 
                 if (DataLen == 0)
                 {
                     RemoteRemoveMeEvent(this);
-                    Obj.Close();
+                    SocketObj.Close();
                     return;
                 }
 
                 RemoteReceiveDataEvent(this, Dt);//Notify Users that the data arrived
 
                 Dt = new byte[1024];
-                Obj.BeginReceive(Dt, 0, Dt.Length, SocketFlags.None, new AsyncCallback(CallbackReceiveDone), Obj);
+                SocketObj.BeginReceive(Dt, 0, Dt.Length, SocketFlags.None, new AsyncCallback(CallbackReceiveDone), SocketObj);
 
             }
             catch (System.Exception ex)
             {
                 Console.WriteLine(ex.Message);
                 RemoteRemoveMeEvent(this);
-                Obj.Close();
+                SocketObj.Close();
             }
         }
 
         public void Send(string ComData)
         {
     
-            byte[] ScriptText = new byte[ComData.Length];
-      
-            ScriptText = System.Text.Encoding.ASCII.GetBytes(ComData);
+            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(ComData);
 
-            Obj.BeginSend(ScriptText, 0, ScriptText.Length, SocketFlags.None, new AsyncCallback(this.Callback), Obj);
+            SocketObj.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(this.Callback), SocketObj);
 
         }
     

@@ -11,67 +11,66 @@ namespace Net
         public static bool ConnectCorrect;
         public static bool UIRestart = false;
 
-        Socket Obj;
+        Socket SocketObj;
         byte[] Dt = new byte[1024];
 
         public event ReceiveDataDelagte ReceiveDataEvent;
         public event RemoveMeDelagte RemoveMeEvent;
         public SocketServerOneTcpUser(Socket InSocket)
         {
-            Obj = InSocket;
+            SocketObj = InSocket;
         }
         //開始接收: once the owner has attached its handlers, so data that comes at once finds them
         public void StartReceive()
         {
-            Obj.BeginReceive(Dt, 0, Dt.Length, SocketFlags.None, new AsyncCallback(CallbackReceiveDone), Obj);
+            SocketObj.BeginReceive(Dt, 0, Dt.Length, SocketFlags.None, new AsyncCallback(CallbackReceiveDone), SocketObj);
         }
         private void CallbackReceiveDone(IAsyncResult AR)
         {
             try
             {
-                int DataLen = Obj.EndReceive(AR);//Get the data
+                int DataLen = SocketObj.EndReceive(AR);//Get the data
 
                 if (DataLen == 0)
                 {
                     RemoveMeEvent(this);
-                    Obj.Close();
+                    SocketObj.Close();
                     return;
                 }
 
                 ReceiveDataEvent(this, Dt);//Notify Users that the data arrived
 
-                int ReadLenght = 1024;
+                int ReadLength = 1024;
                 for (int i = 0; i < 1024; i++)
                 {
                     if (Dt[i] == '\0')
                     {
-                        ReadLenght = i;
+                        ReadLength = i;
                         break;
                     }
                 }
 
-          Getsb= Encoding.ASCII.GetString(Dt, 0, ReadLenght);
+          Getsb= Encoding.ASCII.GetString(Dt, 0, ReadLength);
          
 
                 Dt = new byte[1024];
-                Obj.BeginReceive(Dt, 0, Dt.Length, SocketFlags.None, new AsyncCallback(CallbackReceiveDone), Obj);//繼續讀下一筆資料
+                SocketObj.BeginReceive(Dt, 0, Dt.Length, SocketFlags.None, new AsyncCallback(CallbackReceiveDone), SocketObj);//繼續讀下一筆資料
             
             }
             catch (System.Exception ex)
             {
                 Console.WriteLine(ex.Message);
                 RemoveMeEvent(this);
-                Obj.Close();
+                SocketObj.Close();
             }
 
         }
 
         public void Send(string ComData)
         {
-            byte[] pzComData = new byte[ComData.Length];
+            byte[] pzComData = System.Text.Encoding.ASCII.GetBytes(ComData);
             byte[] lrc = new byte[1];
 
-            pzComData = System.Text.Encoding.ASCII.GetBytes(ComData);
             lrc[0] = 0x0D;
 
             byte[] data = new byte[ComData.Length + 1];
@@ -84,9 +83,8 @@ namespace Net
 
             try
             {
-                byte[] bytes = new byte[ComData.Length];
-                bytes = System.Text.Encoding.ASCII.GetBytes(ComData);
-                Obj.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(this.Callback), Obj);
+                byte[] bytes = System.Text.Encoding.ASCII.GetBytes(ComData);
+                SocketObj.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(this.Callback), SocketObj);
             }
             catch
             {

@@ -118,8 +118,7 @@ namespace App.Remoting
 
         public string GetLocalIpAddress()
         {
-            System.Net.IPAddress[] ips = null;
-            ips = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()).AddressList;
+            System.Net.IPAddress[] ips = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()).AddressList;
             return (System.Array.Find(ips, ip => ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString());
         }
     }
