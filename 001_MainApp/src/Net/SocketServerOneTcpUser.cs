@@ -7,7 +7,7 @@ namespace Net
 {
     public class SocketServerOneTcpUser
     {
-        public static string Getsb ;
+        public static string ReceivedText ;
         public static bool ConnectCorrect;
         public static bool UIRestart = false;
 
@@ -50,7 +50,7 @@ namespace Net
                     }
                 }
 
-          Getsb= Encoding.ASCII.GetString(Dt, 0, ReadLength);
+          ReceivedText= Encoding.ASCII.GetString(Dt, 0, ReadLength);
          
 
                 Dt = new byte[1024];

@@ -546,24 +546,24 @@ namespace App.Remoting
 
             SendQueuedCommand();
 
-            if (Net.SocketServerOneTcpUser.Getsb == StringTable.CachedText35())
+            if (Net.SocketServerOneTcpUser.ReceivedText == StringTable.CachedText35())
             {
-                Net.SocketServerOneTcpUser.Getsb = null;
+                Net.SocketServerOneTcpUser.ReceivedText = null;
                 Restart();
                 stage = StageName.TestCon;
             }
 
-            if (Net.SocketServerOneTcpUser.Getsb == StringTable.CachedText36() || Net.SocketServerOneTcpUser.Getsb == StringTable.CachedText37())
+            if (Net.SocketServerOneTcpUser.ReceivedText == StringTable.CachedText36() || Net.SocketServerOneTcpUser.ReceivedText == StringTable.CachedText37())
             {
                 ReloadConfig();
-                Net.SocketServerOneTcpUser.Getsb = null;
+                Net.SocketServerOneTcpUser.ReceivedText = null;
             }
 
-            if (Net.SocketServerOneTcpUser.Getsb != null && (Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText182()) || Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183())))
+            if (Net.SocketServerOneTcpUser.ReceivedText != null && (Net.SocketServerOneTcpUser.ReceivedText.Contains(StringTable.CachedText182()) || Net.SocketServerOneTcpUser.ReceivedText.Contains(StringTable.CachedText183())))
             {
                 PowerControl power = new PowerControl();
-                power.Shutdown(Net.SocketServerOneTcpUser.Getsb.Contains(StringTable.CachedText183()) ? PowerControl.RebootFlag : PowerControl.ShutdownFlag);
-                Net.SocketServerOneTcpUser.Getsb = null;
+                power.Shutdown(Net.SocketServerOneTcpUser.ReceivedText.Contains(StringTable.CachedText183()) ? PowerControl.RebootFlag : PowerControl.ShutdownFlag);
+                Net.SocketServerOneTcpUser.ReceivedText = null;
             }
 
             if (Net.RemoteServerOneTcpUser.RemoteServerRestart)
@@ -626,16 +626,16 @@ namespace App.Remoting
                         if (upsSettings[currentUps - 1, 1] == StringTable.CachedText41())
                         {
                             string content = StringTable.CachedText5();
-                            if (Net.SocketServerOneTcpUser.Getsb != null && Net.SocketServerOneTcpUser.Getsb != StringTable.CachedText5())
+                            if (Net.SocketServerOneTcpUser.ReceivedText != null && Net.SocketServerOneTcpUser.ReceivedText != StringTable.CachedText5())
                             {
-                                if (Net.SocketServerOneTcpUser.Getsb.Length > 9)
+                                if (Net.SocketServerOneTcpUser.ReceivedText.Length > 9)
                                 {
-                                    if (Net.SocketServerOneTcpUser.Getsb.Substring(0, 8) == StringTable.CachedText42())
+                                    if (Net.SocketServerOneTcpUser.ReceivedText.Substring(0, 8) == StringTable.CachedText42())
                                     {
-                                        content = Net.SocketServerOneTcpUser.Getsb.Substring(9, Net.SocketServerOneTcpUser.Getsb.Length - 9);
-                                        if (Net.SocketServerOneTcpUser.Getsb.Substring(9, 1) == StringTable.CachedText43())
+                                        content = Net.SocketServerOneTcpUser.ReceivedText.Substring(9, Net.SocketServerOneTcpUser.ReceivedText.Length - 9);
+                                        if (Net.SocketServerOneTcpUser.ReceivedText.Substring(9, 1) == StringTable.CachedText43())
                                         {
-                                            if (Net.SocketServerOneTcpUser.Getsb.Length == 11)
+                                            if (Net.SocketServerOneTcpUser.ReceivedText.Length == 11)
                                             {
                                                 if (Channel1.GetAnalogInput3() > 0f)
                                                 {
@@ -651,17 +651,17 @@ namespace App.Remoting
                                             }
                                         }
 
-                                        if (Net.SocketServerOneTcpUser.Getsb.Substring(9, 1) == StringTable.CachedText21())
-                                            deepTestRequested = Net.SocketServerOneTcpUser.Getsb.Length == 11;
+                                        if (Net.SocketServerOneTcpUser.ReceivedText.Substring(9, 1) == StringTable.CachedText21())
+                                            deepTestRequested = Net.SocketServerOneTcpUser.ReceivedText.Length == 11;
 
                                         BuildCommand(upsSettings[currentUps - 1, 1], content);
                                         Device.SetCommand(command, true);
-                                        Net.SocketServerOneTcpUser.Getsb = null;
+                                        Net.SocketServerOneTcpUser.ReceivedText = null;
                                     }
                                     else
                                         content = StringTable.CachedText5();
                                 }
-                                Net.SocketServerOneTcpUser.Getsb = null;
+                                Net.SocketServerOneTcpUser.ReceivedText = null;
                             }
                             else
                             {
@@ -686,7 +686,7 @@ namespace App.Remoting
                         }
                         else if (upsSettings[currentUps - 1, 1] == StringTable.CachedText44())
                         {
-                            BuildCommand(upsSettings[currentUps - 1, 1], Net.SocketServerOneTcpUser.Getsb);
+                            BuildCommand(upsSettings[currentUps - 1, 1], Net.SocketServerOneTcpUser.ReceivedText);
                             Device.SetCommand(packetProcessor.PayloadBytes(), true);
                             stage = StageName.ReceiveByte;
                         }
@@ -2542,7 +2542,7 @@ namespace App.Remoting
 
         private void OnUpsOffTimer(object sender, EventArgs e)
         {
-            if (Net.SocketServerOneTcpUser.Getsb == StringTable.CachedText108() || shutdownStarted)
+            if (Net.SocketServerOneTcpUser.ReceivedText == StringTable.CachedText108() || shutdownStarted)
             {
                 if (!upsOffSent)
                 {
@@ -2566,7 +2566,7 @@ namespace App.Remoting
 
         private void OnUpsOffTimerMulti(object sender, EventArgs e)
         {
-            if (Net.SocketServerOneTcpUser.Getsb == StringTable.CachedText108() || shutdownStarted)
+            if (Net.SocketServerOneTcpUser.ReceivedText == StringTable.CachedText108() || shutdownStarted)
             {
                 if (!upsOffSentMulti)
                 {
@@ -3430,7 +3430,7 @@ namespace App.Remoting
                 lines[42] = StringTable.CachedText22();
                 lines = Encryption.AES.EncryptStringArray(lines);
                 File.WriteAllLines(basePath + StringTable.CachedText3(), lines);
-                Net.SocketServerOneTcpUser.Getsb = StringTable.CachedText35();
+                Net.SocketServerOneTcpUser.ReceivedText = StringTable.CachedText35();
             }
         }
     }
