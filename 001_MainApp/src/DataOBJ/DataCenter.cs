@@ -17,7 +17,7 @@ namespace DataOBJ
         {}
 
         //建構子
-        //實作IndexMun屬性初始化
+        //實作IndexNum屬性初始化
         //實作一個初始化資料庫函式，判斷是否存在存要求的資料庫，沒有的話則會自行建立一個
         public DataCenter(int Index)
         { 
@@ -34,7 +34,7 @@ namespace DataOBJ
         protected void InitDataBase(int Index)
         {
             MyTableName = App.StringTable.CachedText147() + Index.ToString();
-            bool create = false;
+            bool exists = false;
             conn.Open();
             DataTable schemaTable = conn.GetOleDbSchemaTable(
                 System.Data.OleDb.OleDbSchemaGuid.Tables,
@@ -44,10 +44,10 @@ namespace DataOBJ
             {
                 if (MyTableName == r[App.StringTable.CachedText149()].ToString())
                 {
-                    create = true; break;
+                    exists = true; break;
                 }
             }
-            if (create == false)
+            if (exists == false)
             {
                 OleDbCommand cmd = new OleDbCommand();
                 switch (Index)
@@ -67,16 +67,16 @@ namespace DataOBJ
                 }
                 cmd.ExecuteNonQuery();
             }
-            this.IndexMun = Index;
+            this.IndexNum = Index;
         }
 
         //資料索引記數用
-        protected int M_IndexMun = 0;
-        //IndexMun屬性
-        public int IndexMun 
+        protected int M_IndexNum = 0;
+        //IndexNum屬性
+        public int IndexNum 
         {
-            get { return M_IndexMun; }
-            set { M_IndexMun = value; }
+            get { return M_IndexNum; }
+            set { M_IndexNum = value; }
         }
 
         //資料表名稱
@@ -93,6 +93,6 @@ namespace DataOBJ
         public abstract void AddEventToBank(string MachineName, int Index, string ErrorCode);
 
         //抽象方法，將透過訊號線(Serial Port)接收到的資料，轉換到資料庫中
-        public abstract void ReceiveToData(string Receive, string ConnPort);
+        public abstract void ReceiveToData(string Receive, string Protocol);
     }
 }

@@ -269,11 +269,11 @@ namespace App.Remoting
         /// <summary>
         /// 本機監控方式UPS處理接收到的字串
         /// </summary>
-        public override void ReceiveToData(string Receive, string ConnPort)
+        public override void ReceiveToData(string Receive, string Protocol)
         {
             if (!conOK) return;
             if (Receive == null) return;
-            if (ConnPort == StringTable.CachedText41())
+            if (Protocol == StringTable.CachedText41())
             {
                 if (Receive.Length == 47 && Receive.Substring(0, 1) == StringTable.CachedText80() && Receive.Substring(6,1) == StringTable.CachedText22() && Receive.Substring(46, 1) == StringTable.CachedText81())
                 {
@@ -299,11 +299,11 @@ namespace App.Remoting
         }
 
         //本地端接收Log檢視
-        public void ParseReadings(string Receive, string ConnPort)
+        public void ParseReadings(string Receive, string Protocol)
         {
             if (!conOK) return;
             if (Receive == null) return;
-            if (ConnPort == StringTable.CachedText41())
+            if (Protocol == StringTable.CachedText41())
             {
                 if (Receive.IndexOf(StringTable.CachedText86()) == 0 && Receive.IndexOf(StringTable.CachedText81()) == 21)
                 {
@@ -325,11 +325,11 @@ namespace App.Remoting
         }
 
         //本地端接收型號檢查
-        public void ParseLabels(string Receive, string ConnPort)
+        public void ParseLabels(string Receive, string Protocol)
         {
             if (!conOK) return;
             if (Receive == null) return;
-            if (ConnPort == StringTable.CachedText41())
+            if (Protocol == StringTable.CachedText41())
             {
                 if (Receive.IndexOf(StringTable.CachedText86()) == 0 && (Receive.IndexOf(StringTable.CachedText81()) != -1))
                 {
