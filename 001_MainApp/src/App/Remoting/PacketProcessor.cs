@@ -49,12 +49,12 @@ namespace App.Remoting
             crcValue = k;
         }
 
-        public void AppendChecksum(ref System.Collections.ArrayList am)
+        public void AppendChecksum(ref System.Collections.ArrayList frame)
         {
-            LoadRawBytes(am);
+            LoadRawBytes(frame);
             ComputeCrc(rawBytes);
-            am.Add(crcValue % 256);
-            am.Add(crcValue / 256);
+            frame.Add(crcValue % 256);
+            frame.Add(crcValue / 256);
         }
 
         public void LoadRawBytes(System.Collections.ArrayList list)
@@ -69,9 +69,9 @@ namespace App.Remoting
             long skip = 0;
             int count = 0;
 
-            bool cc = CheckCrc(bytData);
+            bool crcOk = CheckCrc(bytData);
 
-            if (!cc) return;
+            if (!crcOk) return;
 
             if (bytData.Length < 5 || bytData[2] + 5 > bytData.Length) return;
 
@@ -104,13 +104,12 @@ namespace App.Remoting
 
         public bool ValidateFrame(byte[] bytData)
         {
-            bool crc16 = CheckCrc(bytData);
-            return crc16;
+            return CheckCrc(bytData);
         }
 
         private bool CheckCrc(byte[] bytData)
         {
-            bool crc16;
+            bool crcOk;
             if (bytData == null || bytData.Length < 2) return false;
             byte[] bytCRC = new byte[bytData.Length - 2];
 
@@ -124,11 +123,11 @@ namespace App.Remoting
             ComputeCrc(bytCRC);  //計算表示碼
 
             if (receivedCrc == crcValue)
-                crc16 = true;
+                crcOk = true;
             else
-                crc16 = false;
+                crcOk = false;
 
-            return crc16;
+            return crcOk;
         }
 
         private float ReadWord(byte[] bytes, long s)
@@ -166,23 +165,23 @@ namespace App.Remoting
             int[] values;
             values = new int[] { bytes[h], bytes[m], bytes[ml], bytes[l] };
 
-            String[] string2 = new String[4];
-            String[] string3 = new String[4];
-            String temp;
+            String[] binary = new String[4];
+            String[] reversed = new String[4];
+            String bits;
             short j;
 
             for (short i = 0; i < values.Length; i++)
             {
-                string2[i] = Convert.ToString(values[i], 2).PadLeft(8, '0'); //將十進位轉成二進位數,不足8位數在最左邊開始補0
+                binary[i] = Convert.ToString(values[i], 2).PadLeft(8, '0'); //將十進位轉成二進位數,不足8位數在最左邊開始補0
                 for (j = 7; j >= 0; j--)
-                    string3[i] += string2[i].Substring(j, 1);
+                    reversed[i] += binary[i].Substring(j, 1);
             }
 
-            temp = string3[1] + string3[0] + string3[3] + string3[2];
+            bits = reversed[1] + reversed[0] + reversed[3] + reversed[2];
 
             j = 0;
 
-            foreach (char c in temp)
+            foreach (char c in bits)
             {
                 switch (c)
                 {
