@@ -911,14 +911,14 @@ namespace App.Remoting
                                         frame39[i] = received[i];
                                     }
 
-                                    string ratingText = Encoding.ASCII.GetString(frame39);
-                                    batteryMonitor.SetExtraReport(ratingText);
+                                    string identityText = Encoding.ASCII.GetString(frame39);
+                                    batteryMonitor.SetExtraReport(identityText);
 
                                     SensorLogger channel = ChannelFor(currentUps);
                                     if (channel != null)
                                     {
-                                        channel.ParseLabels(ratingText, upsSettings[currentUps - 1, 1]);
-                                        outgoingMessage = Pick(currentUps, StringTable.CachedText57(), StringTable.CachedText58(), StringTable.CachedText59(), StringTable.CachedText60()) + ratingText;
+                                        channel.ParseLabels(identityText, upsSettings[currentUps - 1, 1]);
+                                        outgoingMessage = Pick(currentUps, StringTable.CachedText57(), StringTable.CachedText58(), StringTable.CachedText59(), StringTable.CachedText60()) + identityText;
                                     }
 
                                     stage = StageName.SendByte;
@@ -1247,13 +1247,13 @@ namespace App.Remoting
                                         frame39[i] = received[i];
                                     }
 
-                                    string ratingText = Encoding.ASCII.GetString(frame39);
+                                    string identityText = Encoding.ASCII.GetString(frame39);
                                     int ups = currentUps;
                                     SensorLogger channel = ChannelFor(ups);
                                     if (channel != null)
                                     {
-                                        channel.ParseLabels(ratingText, upsSettings[currentUps - 1, 1]);
-                                        outgoingMessage = Pick(ups, StringTable.CachedText57(), StringTable.CachedText58(), StringTable.CachedText59(), StringTable.CachedText60()) + ratingText;
+                                        channel.ParseLabels(identityText, upsSettings[currentUps - 1, 1]);
+                                        outgoingMessage = Pick(ups, StringTable.CachedText57(), StringTable.CachedText58(), StringTable.CachedText59(), StringTable.CachedText60()) + identityText;
                                     }
 
                                     commandStep = 4;
