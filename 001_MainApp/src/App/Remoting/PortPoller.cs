@@ -1363,9 +1363,9 @@ namespace App.Remoting
                         }
 
                         bool save;
-                        if (eventFlushCount > 0 && DateTime.Now.Ticks - LastActivityTicks > 10000000L)
+                        if (eventFlushCount > 0 && DateTime.Now.Ticks - LastActivityTicks > TimeSpan.TicksPerSecond)
                             save = dataLoggingEnabled;
-                        else if (DateTime.Now.Ticks - LastActivityTicks > 10000000 * PollIntervalSeconds && Device.IsConnect)
+                        else if (DateTime.Now.Ticks - LastActivityTicks > TimeSpan.TicksPerSecond * PollIntervalSeconds && Device.IsConnect)
                             save = dataLoggingEnabled;
                         else
                             save = false;
@@ -1741,7 +1741,7 @@ namespace App.Remoting
                     remoteDataValid = false;
                 }
 
-                if (DateTime.Now.Ticks - LastActivityTicks > 10000000 * PollIntervalSeconds && remoteData != StringTable.CachedText5() && remoteDataValid)
+                if (DateTime.Now.Ticks - LastActivityTicks > TimeSpan.TicksPerSecond * PollIntervalSeconds && remoteData != StringTable.CachedText5() && remoteDataValid)
                 {
                     Channel1.AddToBank();
                     Channel2.AddToBank();
