@@ -69,9 +69,9 @@ namespace Net
         public void Send(string ComData)
         {
             byte[] pzComData = System.Text.Encoding.ASCII.GetBytes(ComData);
-            byte[] lrc = new byte[1];
+            byte[] cr = new byte[1];
 
-            lrc[0] = 0x0D;
+            cr[0] = 0x0D;
 
             byte[] data = new byte[ComData.Length + 1];
             for (int i = 0; i < data.Length - 1; i++)
@@ -79,7 +79,7 @@ namespace Net
                 data[i] = pzComData[i];
             }
 
-            data[data.Length - 1] = lrc[0];
+            data[data.Length - 1] = cr[0];
 
             try
             {
