@@ -1423,7 +1423,7 @@ namespace App.Remoting
                 if (remoteData != StringTable.CachedText5() && remoteData.Length == 57 && remoteData.Substring(10, 1) == StringTable.CachedText80())
                 {
                     string statusText = remoteData.Substring(10, 46) + StringTable.CachedText81();
-                    string flag = remoteData.Substring(3, 2);
+                    string protocol = remoteData.Substring(3, 2);
                     string origin = remoteData.Substring(0, 2);
                     batteryMonitor.SetStatusReport(statusText);
 
@@ -1721,7 +1721,7 @@ namespace App.Remoting
 
                     SensorLogger channel = ChannelFor(RemoteUpsNumber(origin));
                     if (channel != null)
-                        channel.ReceiveToData(statusText, flag);
+                        channel.ReceiveToData(statusText, protocol);
 
                     remoteDataValid = true;
                 }
