@@ -8,10 +8,10 @@ namespace DataConnection
         //Access資料庫連接字串
         public static string ConnectionString
         {
-            get { return f_o_ConnectString_External; }
+            get { return connectionString; }
         }
 
-        static readonly string f_o_ConnectString_External = App.StringTable.CachedText146();
+        static readonly string connectionString = App.StringTable.CachedText146();
 
         //使用介面資料記錄視窗 (the client's data log window: reading tables gongM0..3 of UPS 1..4, one day at a time)
         public const string DEFAULT_PARTIAL_REALTIME_TABLE_NAME = "gongM0";
