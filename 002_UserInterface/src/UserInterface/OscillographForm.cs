@@ -51,7 +51,7 @@ namespace UserInterface
             dateTimePicker1.Value = DateTime.Now;
             ChangeLanguage();
             timePeriodComboBox.SelectedIndex = 5;
-            hourAndMin.Text = DateTime.Now.Hour.ToString(Form1.TwoBit) + ":" + DateTime.Now.Minute.ToString(Form1.TwoBit);
+            hourAndMin.Text = DateTime.Now.Hour.ToString(Form1.TwoDigits) + ":" + DateTime.Now.Minute.ToString(Form1.TwoDigits);
             dayAndHourOld = hourAndMin.Text;
             zxcv();
         }
@@ -59,16 +59,16 @@ namespace UserInterface
         {
             if (newGeneralForm.LanguageInd == 11)
             {
-                label1.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                label2.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                button1.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                comboBox2.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                comboBox3.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                timeUinitComboBox.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                label3.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                label6.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                label5.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                label4.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
+                label1.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                label2.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                button1.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                comboBox2.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                comboBox3.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                timeUinitComboBox.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                label3.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                label6.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                label5.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                label4.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
             }
             else if (newGeneralForm.LanguageInd == 12)
             {
@@ -99,11 +99,11 @@ namespace UserInterface
             if (changLan)
             {
                 this.Text = Form1.words[45];
-                label1.Text = Form1.words[95] + Form1.MaoH;
-                label2.Text = Form1.words[96] + Form1.MaoH;
+                label1.Text = Form1.words[95] + Form1.Colon;
+                label2.Text = Form1.words[96] + Form1.Colon;
                 button1.Text = Form1.words[121];
-                comboBox2.Text = Form1.words[122] + Form1.MaoH;
-                comboBox3.Text = Form1.words[123] + Form1.MaoH;
+                comboBox2.Text = Form1.words[122] + Form1.Colon;
+                comboBox3.Text = Form1.words[123] + Form1.Colon;
                 timeUinitComboBox.Items.Clear();
                 timeUinitComboBox.Items.Add(Form1.words[66]);
                 timeUinitComboBox.Items.Add(Form1.words[49]);
@@ -126,7 +126,7 @@ namespace UserInterface
                 label6.Text = Form1.words[50];
                 label5.Text = Form1.words[51];
                 label4.Text = Form1.words[53];
-                label7.Text = Form1.words[118] + Form1.ChangeInd;
+                label7.Text = Form1.words[118] + Form1.Period;
                 label9.Text = Form1.words[246];
             }
         }
@@ -134,16 +134,16 @@ namespace UserInterface
         {
             if (newGeneralForm.LanguageInd == 11)
             {
-                label1.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                label2.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                button1.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                comboBox2.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                comboBox3.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                timeUinitComboBox.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                label3.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                label6.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                label5.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
-                label4.Font = new Font(Form1.CoperateFont, 9, FontStyle.Regular);
+                label1.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                label2.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                button1.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                comboBox2.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                comboBox3.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                timeUinitComboBox.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                label3.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                label6.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                label5.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                label4.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
             }
             else if (newGeneralForm.LanguageInd == 12)
             {
@@ -172,11 +172,11 @@ namespace UserInterface
                 label4.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
             }
             this.Text = Form1.words[45];
-            label1.Text = Form1.words[95] + Form1.MaoH;
-            label2.Text = Form1.words[96] + Form1.MaoH;
+            label1.Text = Form1.words[95] + Form1.Colon;
+            label2.Text = Form1.words[96] + Form1.Colon;
             button1.Text = Form1.words[121];
-            comboBox2.Text = Form1.words[122] + Form1.MaoH;
-            comboBox3.Text = Form1.words[123] + Form1.MaoH;
+            comboBox2.Text = Form1.words[122] + Form1.Colon;
+            comboBox3.Text = Form1.words[123] + Form1.Colon;
             timeUinitComboBox.Items.Clear();
             timeUinitComboBox.Items.Add(Form1.words[66]);
             timeUinitComboBox.Items.Add(Form1.words[49]);
@@ -195,7 +195,7 @@ namespace UserInterface
             timePeriodComboBox.Items.Add(Form1.words[284]);
             timePeriodComboBox.Items.Add(Form1.words[285]);
             dateTimePicker1.Format = DateTimePickerFormat.Custom;
-            dateTimePicker1.CustomFormat = Form1.DataTimeForm3;
+            dateTimePicker1.CustomFormat = Form1.DateFormat;
 
             if (Form1.MachineCount == "1")
             {
@@ -226,7 +226,7 @@ namespace UserInterface
             label6.Text = Form1.words[50];
             label5.Text = Form1.words[51];
             label4.Text = Form1.words[53];
-            label7.Text = Form1.words[118] + Form1.ChangeInd;
+            label7.Text = Form1.words[118] + Form1.Period;
             label9.Text = Form1.words[246];
         }
         private void saveBu_Click(object sender, EventArgs e)
@@ -239,7 +239,7 @@ namespace UserInterface
             if (changeHour.Length < 4)
             {
                 hourAndMin.Text = dayAndHourOld;
-                System.Windows.Forms.MessageBox.Show(Form1.words[148] + Form1.MaoH + Form1.words[124] + Form1.HourMinFormat);
+                System.Windows.Forms.MessageBox.Show(Form1.words[148] + Form1.Colon + Form1.words[124] + Form1.HourMinFormat);
                 hourAndMin.Focus();
                 yearMonComboBox.Enabled = true;
                 timeUinitComboBox.Enabled = true;
@@ -258,7 +258,7 @@ namespace UserInterface
                 }
                 catch
                 {
-                    System.Windows.Forms.MessageBox.Show(Form1.words[148] + Form1.MaoH + Form1.words[124] + Form1.HourMinFormat);
+                    System.Windows.Forms.MessageBox.Show(Form1.words[148] + Form1.Colon + Form1.words[124] + Form1.HourMinFormat);
                     hourAndMin.Focus();
                     yearMonComboBox.Enabled = true;
                     timeUinitComboBox.Enabled = true;
@@ -268,7 +268,7 @@ namespace UserInterface
                 }
                 if (!(hour <= 23 && hour >= 0 && min >= 0 && min < 60))
                 {
-                    System.Windows.Forms.MessageBox.Show(Form1.words[148] + Form1.MaoH + Form1.words[124] + Form1.HourMinFormat);
+                    System.Windows.Forms.MessageBox.Show(Form1.words[148] + Form1.Colon + Form1.words[124] + Form1.HourMinFormat);
                     hourAndMin.Focus();
                     yearMonComboBox.Enabled = true;
                     timeUinitComboBox.Enabled = true;
@@ -288,7 +288,7 @@ namespace UserInterface
             string machineNameString = "gongM" + yearMonComboBox.SelectedIndex.ToString();
             int timeColumn = timeUinitComboBox.SelectedIndex;
 
-            string alldateString = this.dateTimePicker1.Value.ToString(Form1.DataTimeForm3);
+            string alldateString = this.dateTimePicker1.Value.ToString(Form1.DateFormat);
             #region 读数据
             string dayAndHourString;
             string dayAndHourNewString;
@@ -319,8 +319,8 @@ namespace UserInterface
             ////确定读取数据的时间段
             if (comboBox1.SelectedIndex == -1)
             {
-                dayAndHourString = Form1.ImporApplicationData;
-                dayAndHourNewString = Form1.OscillograpNoc;
+                dayAndHourString = Form1.EarliestTime;
+                dayAndHourNewString = Form1.LatestTime;
                 ifDayMon = true;
             }
             else
@@ -331,8 +331,8 @@ namespace UserInterface
                 hourMin2[1] = Convert.ToInt16(s[1]);
                 DateTime dateNew2 = new DateTime(dateTimePicker1.Value.Year, dateTimePicker1.Value.Month, 
                                                  dateTimePicker1.Value.Day, hourMin2[0], hourMin2[1], 0);
-                dayAndHourNewString = dateNew2.ToString(Form1.OscillograpDot);
-                dayAndHourString = getTime(dateNew2).ToString(Form1.OscillograpDot);
+                dayAndHourNewString = dateNew2.ToString(Form1.DateTimeFormat);
+                dayAndHourString = getTime(dateNew2).ToString(Form1.DateTimeFormat);
                 ifDayMon = false;
             }
             ////读取数据
@@ -342,8 +342,8 @@ namespace UserInterface
                 SQLconn1 = new OleDbConnection(DataConnection.AccessDataConnection.ConnectionString);
                 SQLconn1.Open();
                 OleDbCommand cmd = chooseCmd(machineNameString, SQLconn1);
-                cmd.Parameters.Add(new OleDbParameter(Form1.TimeCha, OleDbType.VarChar)).Value = dayAndHourString;
-                cmd.Parameters.Add(new OleDbParameter(Form1.TimePara, OleDbType.VarChar)).Value = dayAndHourNewString;
+                cmd.Parameters.Add(new OleDbParameter(Form1.StartTimeParameter, OleDbType.VarChar)).Value = dayAndHourString;
+                cmd.Parameters.Add(new OleDbParameter(Form1.EndTimeParameter, OleDbType.VarChar)).Value = dayAndHourNewString;
                 OleDbDataAdapter SQLsda1 = new OleDbDataAdapter(cmd);
                 DataSet myData = new DataSet();
                 SQLsda1.Fill(myData, machineNameString);
@@ -368,12 +368,12 @@ namespace UserInterface
                 timeUinitComboBox.Enabled = true;
                 comboBox1.Enabled = true;
                 button1.Enabled = true;
-                if (!(orwTime.Length > 1)) System.Windows.Forms.MessageBox.Show(Form1.words[290] + Form1.ChangeInd);
+                if (!(orwTime.Length > 1)) System.Windows.Forms.MessageBox.Show(Form1.words[290] + Form1.Period);
             }
             catch
             {
                 Close();
-                System.Windows.Forms.MessageBox.Show(Form1.words[120] + Form1.ChangeInd);
+                System.Windows.Forms.MessageBox.Show(Form1.words[120] + Form1.Period);
                 return;
             }
             finally
@@ -1333,16 +1333,16 @@ namespace UserInterface
                 
                 switch (machineNameString)
                 {
-                    case Form1.NameMachine1:
-                        return new System.Data.OleDb.OleDbCommand(Form1.Ormdo1, oleDbConn);
-                    case Form1.NameMachine2:
-                        return new System.Data.OleDb.OleDbCommand(Form1.Ormdo2, oleDbConn);
-                    case Form1.NameMachine3:
-                        return new System.Data.OleDb.OleDbCommand(Form1.Ormdo3, oleDbConn);
-                    case Form1.NameMachine4:
-                        return new System.Data.OleDb.OleDbCommand(Form1.Oemdo4, oleDbConn);
+                    case Form1.ReadingsTable1:
+                        return new System.Data.OleDb.OleDbCommand(Form1.TrendQuery1, oleDbConn);
+                    case Form1.ReadingsTable2:
+                        return new System.Data.OleDb.OleDbCommand(Form1.TrendQuery2, oleDbConn);
+                    case Form1.ReadingsTable3:
+                        return new System.Data.OleDb.OleDbCommand(Form1.TrendQuery3, oleDbConn);
+                    case Form1.ReadingsTable4:
+                        return new System.Data.OleDb.OleDbCommand(Form1.TrendQuery4, oleDbConn);
                     default :
-                        return new System.Data.OleDb.OleDbCommand(Form1.Ormdo1, oleDbConn);
+                        return new System.Data.OleDb.OleDbCommand(Form1.TrendQuery1, oleDbConn);
                 }
             }
         private DateTime getTime(DateTime orwTime)
