@@ -27,7 +27,7 @@ namespace UI.Tests
 
         EmailSettingForm Email(string smtpServer)
         {
-            Menu("DataLogMenuItem").PerformClick();
+            Menu("EmailSettingsMenuItem").PerformClick();
             EmailSettingForm form = Application.OpenForms.OfType<EmailSettingForm>().Single();
             Type(form, "alternateNameTextBox", "UPS Monitor");
             Type(form, "addressTextBox", "ups@example.com");
@@ -43,7 +43,7 @@ namespace UI.Tests
 
         SMSSettingForm Sms(string account)
         {
-            Menu("EmailMenuItem").PerformClick();
+            Menu("SmsSettingsMenuItem").PerformClick();
             SMSSettingForm form = Application.OpenForms.OfType<SMSSettingForm>().Single();
             Type(form, "textBox_ID", account);
             Type(form, "textBox_Pwd", "secret");

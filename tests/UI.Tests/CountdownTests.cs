@@ -38,7 +38,7 @@ namespace UI.Tests
         public void TrayExitShowsTheClosingNoticeAndEndsTheClient()
         {
             Open();
-            ((ToolStripMenuItem)typeof(Form1).GetField("SecondMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).PerformClick();
+            ((ToolStripMenuItem)typeof(Form1).GetField("TrayExitMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).PerformClick();
             Assert.Contains(Application.OpenForms.Cast<Form>(), form => form is CloseForm && form.Visible);
 
             Until(() => window.IsDisposed);

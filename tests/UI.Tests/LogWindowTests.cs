@@ -62,7 +62,7 @@ namespace UI.Tests
         [Fact]
         public void DataLogShowsTheDaysReadingsOfTheChosenUpsNewestFirstAndExportsThem()
         {
-            Menu("AboutMenuItem").PerformClick();
+            Menu("DataLogMenuItem").PerformClick();
             DataLogForm log = Application.OpenForms.OfType<DataLogForm>().Single();
             DataGridView grid = Find<DataGridView>(log, "dataGridDatalog");
             Assert.Equal(new[] { "230" }, Shown(grid).Select(row => row.Split(',')[1]));
@@ -83,7 +83,7 @@ namespace UI.Tests
         [Fact]
         public void EventLogShowsTheMonthsEventsWithUpsNamesAndTextsFilteredByKindAndExportsThem()
         {
-            Menu("ChangePasswordMenuItem").PerformClick();
+            Menu("EventLogMenuItem").PerformClick();
             EventLogForm log = Application.OpenForms.OfType<EventLogForm>().Single();
             DataGridView grid = Find<DataGridView>(log, "dataView");
             string time = logged.ToString("yyyy/MM/");
@@ -108,7 +108,7 @@ namespace UI.Tests
         [Fact]
         public void TrendChartQueriesTheChosenUpsReadingsOfThePeriodEndingAtTheChosenTime()
         {
-            Menu("ConnectionMenuItem").PerformClick();
+            Menu("TrendChartMenuItem").PerformClick();
             OscillographForm chart = Application.OpenForms.OfType<OscillographForm>().Single();
             DateTime end = logged.AddMinutes(1);
             Find<ComboBox>(chart, "yearMonComboBox").SelectedIndex = 1;
@@ -124,7 +124,7 @@ namespace UI.Tests
         [Fact]
         public void TrendChartRejectsATimeThatIsNotHoursAndMinutes()
         {
-            Menu("ConnectionMenuItem").PerformClick();
+            Menu("TrendChartMenuItem").PerformClick();
             OscillographForm chart = Application.OpenForms.OfType<OscillographForm>().Single();
             Find<TextBox>(chart, "hourAndMin").Text = "24:00";
             Messages.Clear();

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace UI.Tests
 {
-    // The schedule list (TaskQueue, menu item AccountActivityMenuItem) and its task window (TaskForm) against the
+    // The schedule list (TaskQueue, menu item ScheduleMenuItem) and its task window (TaskForm) against the
     // database the service reads its schedules from
     public sealed class ScheduleTests : ClientRun
     {
@@ -31,7 +31,7 @@ namespace UI.Tests
         private void Tasks(Action<TaskQueue> inside)
         {
             TaskQueue list = null;
-            Modal(() => Field<ToolStripMenuItem>(window, "AccountActivityMenuItem").PerformClick(), () =>
+            Modal(() => Field<ToolStripMenuItem>(window, "ScheduleMenuItem").PerformClick(), () =>
             {
                 list = Application.OpenForms.OfType<TaskQueue>().Single();
                 inside(list);

@@ -15,25 +15,25 @@ namespace UserInterface
             this.controlToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
-            this.AccountActivityMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ConnectionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ScheduleMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.TrendChartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem14 = new System.Windows.Forms.ToolStripMenuItem();
             this.accountMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.EmailMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.SmsSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.EmailSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.OutletSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
             this.DataLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.EventLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.MenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
-            this.AboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ChangePasswordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.LoginMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.HideMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.importMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.passwordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.activityMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.FirstMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.SecondMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.TrayOpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.TrayExitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.controlSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.trayMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -194,8 +194,8 @@ namespace UserInterface
             this.controlToolStripMenuItem,
             this.MenuItem1,
             this.MenuItem9,
-            this.AccountActivityMenuItem,
-            this.ConnectionMenuItem,
+            this.ScheduleMenuItem,
+            this.TrendChartMenuItem,
             this.MenuItem14,
             this.accountMenuItem});
             this.mainMenuStrip.Location = new System.Drawing.Point(0, 0);
@@ -216,44 +216,44 @@ namespace UserInterface
             // 
             this.MenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MenuItem4,
-            this.EmailMenuItem,
-            this.DataLogMenuItem,
-            this.EventLogMenuItem,
+            this.SmsSettingsMenuItem,
+            this.EmailSettingsMenuItem,
+            this.OutletSettingsMenuItem,
             this.MenuItem8});
             this.MenuItem1.ForeColor = System.Drawing.SystemColors.ControlLightLight;
             this.MenuItem1.Name = "MenuItem1";
             this.MenuItem1.Size = new System.Drawing.Size(100, 20);
-            this.MenuItem1.MouseEnter += new System.EventHandler(this.OnOperationMenuEnter);
-            this.MenuItem1.MouseLeave += new System.EventHandler(this.OnOperationMenuLeave);
+            this.MenuItem1.MouseEnter += new System.EventHandler(this.OnSettingsMenuEnter);
+            this.MenuItem1.MouseLeave += new System.EventHandler(this.OnSettingsMenuLeave);
             // 
             // MenuItem9
             // 
             this.MenuItem9.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.AboutMenuItem,
-            this.ChangePasswordMenuItem});
+            this.DataLogMenuItem,
+            this.EventLogMenuItem});
             this.MenuItem9.ForeColor = System.Drawing.SystemColors.ControlLightLight;
             this.MenuItem9.Name = "MenuItem9";
             this.MenuItem9.Size = new System.Drawing.Size(100, 20);
-            this.MenuItem9.MouseEnter += new System.EventHandler(this.OnMaintenanceMenuEnter);
-            this.MenuItem9.MouseLeave += new System.EventHandler(this.OnMaintenanceMenuLeave);
+            this.MenuItem9.MouseEnter += new System.EventHandler(this.OnLogsMenuEnter);
+            this.MenuItem9.MouseLeave += new System.EventHandler(this.OnLogsMenuLeave);
             // 
-            // AccountActivityMenuItem
+            // ScheduleMenuItem
             // 
-            this.AccountActivityMenuItem.ForeColor = System.Drawing.SystemColors.ControlLightLight;
-            this.AccountActivityMenuItem.Name = "AccountActivityMenuItem";
-            this.AccountActivityMenuItem.Size = new System.Drawing.Size(100, 20);
-            this.AccountActivityMenuItem.Click += new System.EventHandler(this.OpenTaskQueue);
-            this.AccountActivityMenuItem.MouseEnter += new System.EventHandler(this.OnReportMenuEnter);
-            this.AccountActivityMenuItem.MouseLeave += new System.EventHandler(this.OnReportMenuLeave);
+            this.ScheduleMenuItem.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+            this.ScheduleMenuItem.Name = "ScheduleMenuItem";
+            this.ScheduleMenuItem.Size = new System.Drawing.Size(100, 20);
+            this.ScheduleMenuItem.Click += new System.EventHandler(this.OpenTaskQueue);
+            this.ScheduleMenuItem.MouseEnter += new System.EventHandler(this.OnScheduleMenuEnter);
+            this.ScheduleMenuItem.MouseLeave += new System.EventHandler(this.OnScheduleMenuLeave);
             // 
-            // ConnectionMenuItem
+            // TrendChartMenuItem
             // 
-            this.ConnectionMenuItem.ForeColor = System.Drawing.SystemColors.ControlLightLight;
-            this.ConnectionMenuItem.Name = "ConnectionMenuItem";
-            this.ConnectionMenuItem.Size = new System.Drawing.Size(100, 20);
-            this.ConnectionMenuItem.Click += new System.EventHandler(this.OpenOscillograph);
-            this.ConnectionMenuItem.MouseEnter += new System.EventHandler(this.OnSettingsMenuEnter);
-            this.ConnectionMenuItem.MouseLeave += new System.EventHandler(this.OnSettingsMenuLeave);
+            this.TrendChartMenuItem.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+            this.TrendChartMenuItem.Name = "TrendChartMenuItem";
+            this.TrendChartMenuItem.Size = new System.Drawing.Size(100, 20);
+            this.TrendChartMenuItem.Click += new System.EventHandler(this.OpenOscillograph);
+            this.TrendChartMenuItem.MouseEnter += new System.EventHandler(this.OnTrendChartMenuEnter);
+            this.TrendChartMenuItem.MouseLeave += new System.EventHandler(this.OnTrendChartMenuLeave);
             // 
             // MenuItem14
             // 
@@ -289,23 +289,23 @@ namespace UserInterface
             this.MenuItem4.Size = new System.Drawing.Size(180, 22);
             this.MenuItem4.Click += new System.EventHandler(this.OnGeneralSettingClick);
             // 
-            // EmailMenuItem
+            // SmsSettingsMenuItem
             // 
-            this.EmailMenuItem.Name = "EmailMenuItem";
-            this.EmailMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.EmailMenuItem.Click += new System.EventHandler(this.OpenSmsSettings);
+            this.SmsSettingsMenuItem.Name = "SmsSettingsMenuItem";
+            this.SmsSettingsMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.SmsSettingsMenuItem.Click += new System.EventHandler(this.OpenSmsSettings);
             // 
-            // DataLogMenuItem
+            // EmailSettingsMenuItem
             // 
-            this.DataLogMenuItem.Name = "DataLogMenuItem";
-            this.DataLogMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.DataLogMenuItem.Click += new System.EventHandler(this.OpenEmailSettings);
+            this.EmailSettingsMenuItem.Name = "EmailSettingsMenuItem";
+            this.EmailSettingsMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.EmailSettingsMenuItem.Click += new System.EventHandler(this.OpenEmailSettings);
             // 
-            // EventLogMenuItem
+            // OutletSettingsMenuItem
             // 
-            this.EventLogMenuItem.Name = "EventLogMenuItem";
-            this.EventLogMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.EventLogMenuItem.Click += new System.EventHandler(this.OpenOutletSettings);
+            this.OutletSettingsMenuItem.Name = "OutletSettingsMenuItem";
+            this.OutletSettingsMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.OutletSettingsMenuItem.Click += new System.EventHandler(this.OpenOutletSettings);
             // 
             // MenuItem8
             // 
@@ -313,17 +313,17 @@ namespace UserInterface
             this.MenuItem8.Size = new System.Drawing.Size(180, 22);
             this.MenuItem8.Click += new System.EventHandler(this.OpenConnectionForm);
             // 
-            // AboutMenuItem
+            // DataLogMenuItem
             // 
-            this.AboutMenuItem.Name = "AboutMenuItem";
-            this.AboutMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.AboutMenuItem.Click += new System.EventHandler(this.OpenDataLog);
+            this.DataLogMenuItem.Name = "DataLogMenuItem";
+            this.DataLogMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.DataLogMenuItem.Click += new System.EventHandler(this.OpenDataLog);
             // 
-            // ChangePasswordMenuItem
+            // EventLogMenuItem
             // 
-            this.ChangePasswordMenuItem.Name = "ChangePasswordMenuItem";
-            this.ChangePasswordMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.ChangePasswordMenuItem.Click += new System.EventHandler(this.OpenEventLog);
+            this.EventLogMenuItem.Name = "EventLogMenuItem";
+            this.EventLogMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.EventLogMenuItem.Click += new System.EventHandler(this.OpenEventLog);
             // 
             // LoginMenuItem
             // 
@@ -363,17 +363,17 @@ namespace UserInterface
             this.activityMenuItem.Size = new System.Drawing.Size(180, 22);
             this.activityMenuItem.Click += new System.EventHandler(this.OpenAccountActivity);
             // 
-            // FirstMenuItem
+            // TrayOpenMenuItem
             // 
-            this.FirstMenuItem.Name = "FirstMenuItem";
-            this.FirstMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.FirstMenuItem.Click += new System.EventHandler(this.RestoreWindow);
+            this.TrayOpenMenuItem.Name = "TrayOpenMenuItem";
+            this.TrayOpenMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.TrayOpenMenuItem.Click += new System.EventHandler(this.RestoreWindow);
             // 
-            // SecondMenuItem
+            // TrayExitMenuItem
             // 
-            this.SecondMenuItem.Name = "SecondMenuItem";
-            this.SecondMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.SecondMenuItem.Click += new System.EventHandler(this.ShutdownSequence);
+            this.TrayExitMenuItem.Name = "TrayExitMenuItem";
+            this.TrayExitMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.TrayExitMenuItem.Click += new System.EventHandler(this.ShutdownSequence);
             // 
             // controlSeparator
             // 
@@ -388,9 +388,9 @@ namespace UserInterface
             // trayMenu
             // 
             this.trayMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.FirstMenuItem,
+            this.TrayOpenMenuItem,
             this.controlSeparator,
-            this.SecondMenuItem});
+            this.TrayExitMenuItem});
             this.trayMenu.Name = "trayMenu";
             this.trayMenu.Size = new System.Drawing.Size(181, 54);
             // 

@@ -807,14 +807,14 @@ namespace UserInterface
 
         private void OnControlMenuEnter(object sender, EventArgs e) { controlToolStripMenuItem.ForeColor = System.Drawing.Color.Black; }
         private void OnControlMenuLeave(object sender, EventArgs e) { controlToolStripMenuItem.ForeColor = System.Drawing.SystemColors.ControlLightLight; }
-        private void OnOperationMenuEnter(object sender, EventArgs e) { MenuItem1.ForeColor = System.Drawing.Color.Black; }
-        private void OnOperationMenuLeave(object sender, EventArgs e) { MenuItem1.ForeColor = System.Drawing.SystemColors.ControlLightLight; }
-        private void OnMaintenanceMenuEnter(object sender, EventArgs e) { MenuItem9.ForeColor = System.Drawing.Color.Black; }
-        private void OnMaintenanceMenuLeave(object sender, EventArgs e) { MenuItem9.ForeColor = System.Drawing.SystemColors.ControlLightLight; }
-        private void OnReportMenuEnter(object sender, EventArgs e) { AccountActivityMenuItem.ForeColor = System.Drawing.Color.Black; }
-        private void OnReportMenuLeave(object sender, EventArgs e) { AccountActivityMenuItem.ForeColor = System.Drawing.SystemColors.ControlLightLight; }
-        private void OnSettingsMenuEnter(object sender, EventArgs e) { ConnectionMenuItem.ForeColor = System.Drawing.Color.Black; }
-        private void OnSettingsMenuLeave(object sender, EventArgs e) { ConnectionMenuItem.ForeColor = System.Drawing.SystemColors.ControlLightLight; }
+        private void OnSettingsMenuEnter(object sender, EventArgs e) { MenuItem1.ForeColor = System.Drawing.Color.Black; }
+        private void OnSettingsMenuLeave(object sender, EventArgs e) { MenuItem1.ForeColor = System.Drawing.SystemColors.ControlLightLight; }
+        private void OnLogsMenuEnter(object sender, EventArgs e) { MenuItem9.ForeColor = System.Drawing.Color.Black; }
+        private void OnLogsMenuLeave(object sender, EventArgs e) { MenuItem9.ForeColor = System.Drawing.SystemColors.ControlLightLight; }
+        private void OnScheduleMenuEnter(object sender, EventArgs e) { ScheduleMenuItem.ForeColor = System.Drawing.Color.Black; }
+        private void OnScheduleMenuLeave(object sender, EventArgs e) { ScheduleMenuItem.ForeColor = System.Drawing.SystemColors.ControlLightLight; }
+        private void OnTrendChartMenuEnter(object sender, EventArgs e) { TrendChartMenuItem.ForeColor = System.Drawing.Color.Black; }
+        private void OnTrendChartMenuLeave(object sender, EventArgs e) { TrendChartMenuItem.ForeColor = System.Drawing.SystemColors.ControlLightLight; }
         private void OnHelpMenuEnter(object sender, EventArgs e) { MenuItem14.ForeColor = System.Drawing.Color.Black; }
         private void OnHelpMenuLeave(object sender, EventArgs e) { MenuItem14.ForeColor = System.Drawing.SystemColors.ControlLightLight; }
         private void OnAccountMenuEnter(object sender, EventArgs e) { if (AdministratorRights) { accountMenuItem.ForeColor = System.Drawing.Color.Black; accountMenuItem.ShowDropDown(); } }
@@ -840,8 +840,8 @@ namespace UserInterface
                 controlToolStripMenuItem.Enabled = true;
                 MenuItem1.Enabled = true;
                 MenuItem9.Enabled = true;
-                AccountActivityMenuItem.Enabled = true;
-                ConnectionMenuItem.Enabled = true;
+                ScheduleMenuItem.Enabled = true;
+                TrendChartMenuItem.Enabled = true;
                 ItemListView.Visible = true;
                 contentPanel.Visible = true;
             }
@@ -855,8 +855,8 @@ namespace UserInterface
                 controlToolStripMenuItem.Enabled = false;
                 MenuItem1.Enabled = false;
                 MenuItem9.Enabled = false;
-                AccountActivityMenuItem.Enabled = false;
-                ConnectionMenuItem.Enabled = false;
+                ScheduleMenuItem.Enabled = false;
+                TrendChartMenuItem.Enabled = false;
                 ItemListView.Visible = false;
                 contentPanel.Visible = false;
                 if (controlForm != null) controlForm.Close();

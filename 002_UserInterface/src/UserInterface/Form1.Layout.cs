@@ -88,18 +88,18 @@ namespace UserInterface
                 controlToolStripMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
                 MenuItem1.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
                 MenuItem9.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                AccountActivityMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                ConnectionMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                ScheduleMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                TrendChartMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
                 MenuItem4.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                EmailMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                SmsSettingsMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                EmailSettingsMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                OutletSettingsMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                MenuItem8.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
                 DataLogMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
                 EventLogMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                MenuItem8.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                AboutMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                ChangePasswordMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
                 MenuItem14.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                SecondMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                FirstMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                TrayExitMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                TrayOpenMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
                 ItemListView.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
             }
             else
@@ -216,18 +216,18 @@ namespace UserInterface
                     controlToolStripMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                     MenuItem1.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                     MenuItem9.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    AccountActivityMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    ConnectionMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    ScheduleMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    TrendChartMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                     MenuItem4.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    EmailMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    SmsSettingsMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    EmailSettingsMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    OutletSettingsMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    MenuItem8.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                     DataLogMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                     EventLogMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    MenuItem8.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    AboutMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    ChangePasswordMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                     MenuItem14.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    SecondMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    FirstMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    TrayExitMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    TrayOpenMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                 }
                 else
                 {
@@ -253,18 +253,18 @@ namespace UserInterface
                     controlToolStripMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
                     MenuItem1.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
                     MenuItem9.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    AccountActivityMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    ConnectionMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    ScheduleMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    TrendChartMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
                     MenuItem4.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    EmailMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    SmsSettingsMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    EmailSettingsMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    OutletSettingsMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    MenuItem8.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
                     DataLogMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
                     EventLogMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    MenuItem8.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    AboutMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    ChangePasswordMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
                     MenuItem14.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    SecondMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    FirstMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    TrayExitMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    TrayOpenMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
                 }
                 ItemListView.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
             }
@@ -299,18 +299,18 @@ namespace UserInterface
             controlToolStripMenuItem.Text = words[34];
             MenuItem1.Text = words[35];
             MenuItem9.Text = words[41];
-            AccountActivityMenuItem.Text = words[44];
-            ConnectionMenuItem.Text = words[45];
+            ScheduleMenuItem.Text = words[44];
+            TrendChartMenuItem.Text = words[45];
             MenuItem14.Text = words[46];
             MenuItem4.Text = words[36];
-            EmailMenuItem.Text = words[37];
-            DataLogMenuItem.Text = words[38];
-            EventLogMenuItem.Text = words[39];
+            SmsSettingsMenuItem.Text = words[37];
+            EmailSettingsMenuItem.Text = words[38];
+            OutletSettingsMenuItem.Text = words[39];
             MenuItem8.Text = words[40];
-            AboutMenuItem.Text = words[42];
-            ChangePasswordMenuItem.Text = words[43];
-            SecondMenuItem.Text = words[25];
-            FirstMenuItem.Text = words[24];
+            DataLogMenuItem.Text = words[42];
+            EventLogMenuItem.Text = words[43];
+            TrayExitMenuItem.Text = words[25];
+            TrayOpenMenuItem.Text = words[24];
             MachineNameLabel.Text = MachineName[0];
             NoteLabel.Text = words[68];
             NetClient.RealTimeStatus[0, 0] = LazyStringTable.InitialStatus();

@@ -89,12 +89,12 @@ namespace UserInterface
                 if (read[0] == Resources2.LazyStringTable.bie())
                 {
                     controlToolStripMenuItem.Enabled = true;
-                    AccountActivityMenuItem.Enabled = true;
+                    ScheduleMenuItem.Enabled = true;
                 }
                 else
                 {
                     controlToolStripMenuItem.Enabled = false;
-                    AccountActivityMenuItem.Enabled = false;
+                    ScheduleMenuItem.Enabled = false;
                 }
                 #endregion
 

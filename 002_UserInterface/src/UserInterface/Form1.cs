@@ -167,8 +167,8 @@ namespace UserInterface
         private System.Windows.Forms.Label OptionLabel1;
         private System.Windows.Forms.NotifyIcon trayIcon;
         private System.Windows.Forms.ContextMenuStrip trayMenu;
-        private System.Windows.Forms.ToolStripMenuItem FirstMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem SecondMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem TrayOpenMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem TrayExitMenuItem;
         public System.Windows.Forms.Label label25;
         private System.Windows.Forms.PictureBox BackdropBox5;
         private System.Windows.Forms.PictureBox BackdropBox6;
@@ -197,15 +197,15 @@ namespace UserInterface
         private System.Windows.Forms.ToolStripMenuItem HideMenuItem;
         private System.Windows.Forms.ToolStripSeparator controlSeparator;
         private System.Windows.Forms.ToolStripMenuItem MenuItem4;
-        private System.Windows.Forms.ToolStripMenuItem EmailMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem DataLogMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem EventLogMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem SmsSettingsMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem EmailSettingsMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem OutletSettingsMenuItem;
         private System.Windows.Forms.ToolStripMenuItem MenuItem8;
         private System.Windows.Forms.ToolStripMenuItem MenuItem9;
-        private System.Windows.Forms.ToolStripMenuItem AboutMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem ChangePasswordMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem AccountActivityMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem ConnectionMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem DataLogMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem EventLogMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ScheduleMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem TrendChartMenuItem;
         private System.Windows.Forms.ToolStripMenuItem MenuItem14;
         private System.Windows.Forms.MenuStrip mainMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem accountMenuItem;
@@ -304,12 +304,12 @@ namespace UserInterface
             if (enabled)
             {
                 controlToolStripMenuItem.Enabled = true;
-                AccountActivityMenuItem.Enabled = true;
+                ScheduleMenuItem.Enabled = true;
             }
             else
             {
                 controlToolStripMenuItem.Enabled = false;
-                AccountActivityMenuItem.Enabled = false;
+                ScheduleMenuItem.Enabled = false;
             }
         }
     }
