@@ -145,7 +145,7 @@ namespace UI.Tests
             {
                 StartService(ups);
                 Open();
-                Until(() => Text("VoltageBox") == "110");
+                Until(() => Text("LoadBox") == "110");
                 DateTime end = DateTime.Now.AddSeconds(3);
                 Until(() => DateTime.Now > end);
                 Assert.Empty(Application.OpenForms.OfType<AbnormalForm>());

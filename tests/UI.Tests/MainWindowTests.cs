@@ -22,10 +22,10 @@ namespace UI.Tests
                 StartService(ups);
                 Open();
                 Until(() => Row().EndsWith(".0％"));
-                Assert.Equal("UPS1 230V 230V 50.0Hz " + Text("BatteryStateBox") + "％", Row());
-                Assert.Equal(new[] { "230", "230", "50.0", "42" }, new[] { "ModelBox", "CapacityBox", "TimeBox", "VoltageBox" }.Select(Text));
+                Assert.Equal("UPS1 230V 230V 50.0Hz " + Text("CapacityBox") + "％", Row());
+                Assert.Equal(new[] { "230", "230", "50.0", "42" }, new[] { "InputVoltageBox", "OutputVoltageBox", "FrequencyBox", "LoadBox" }.Select(Text));
                 // an online UPS at 2.10 V a cell, which the simulator charges slowly: 72 % and a little more
-                Assert.InRange(double.Parse(Text("BatteryStateBox")), 72, 85);
+                Assert.InRange(double.Parse(Text("CapacityBox")), 72, 85);
 
                 ups.Set("power=fail");
                 Until(() => Text("FaultLabel") == Form1.words[70]);
@@ -42,7 +42,7 @@ namespace UI.Tests
                 StartService(ups);
                 Open();
                 Until(() => Application.OpenForms.OfType<AbnormalForm>().Any());
-                Assert.Equal("110", Text("VoltageBox"));
+                Assert.Equal("110", Text("LoadBox"));
             }
         }
 
@@ -79,7 +79,7 @@ namespace UI.Tests
         public void EachRefreshReleasesTheGaugeImageItReplaces()
         {
             Open();
-            PictureBox gauge = (PictureBox)window.Controls.Find("BackdropBox1", true)[0];
+            PictureBox gauge = (PictureBox)window.Controls.Find("InputVoltageGauge", true)[0];
             Until(() => gauge.Image != null);
             System.Drawing.Image shown = gauge.Image;
             Until(() => gauge.Image != shown);

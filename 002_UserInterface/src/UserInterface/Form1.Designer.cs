@@ -60,28 +60,28 @@ namespace UserInterface
             this.ResultsGroup = new System.Windows.Forms.GroupBox();
             this.FirstTab = new System.Windows.Forms.TabPage();
             this.SecondTab = new System.Windows.Forms.TabPage();
-            this.NameLabel = new System.Windows.Forms.Label();
-            this.BackdropBox1 = new System.Windows.Forms.PictureBox();
-            this.ModelBox = new System.Windows.Forms.TextBox();
-            this.StatusLabel = new System.Windows.Forms.Label();
-            this.BackdropBox2 = new System.Windows.Forms.PictureBox();
+            this.InputVoltageLabel = new System.Windows.Forms.Label();
+            this.InputVoltageGauge = new System.Windows.Forms.PictureBox();
+            this.InputVoltageBox = new System.Windows.Forms.TextBox();
+            this.OutputVoltageLabel = new System.Windows.Forms.Label();
+            this.OutputVoltageGauge = new System.Windows.Forms.PictureBox();
+            this.OutputVoltageBox = new System.Windows.Forms.TextBox();
+            this.FrequencyLabel = new System.Windows.Forms.Label();
+            this.FrequencyGauge = new System.Windows.Forms.PictureBox();
+            this.FrequencyBox = new System.Windows.Forms.TextBox();
+            this.CapacityLabel = new System.Windows.Forms.Label();
+            this.CapacityBar = new System.Windows.Forms.PictureBox();
             this.CapacityBox = new System.Windows.Forms.TextBox();
-            this.DateLabel = new System.Windows.Forms.Label();
-            this.BackdropBox3 = new System.Windows.Forms.PictureBox();
-            this.TimeBox = new System.Windows.Forms.TextBox();
-            this.ValueLabel = new System.Windows.Forms.Label();
-            this.BackdropBox5 = new System.Windows.Forms.PictureBox();
-            this.BatteryStateBox = new System.Windows.Forms.TextBox();
             this.HintTextLabel = new System.Windows.Forms.Label();
-            this.UnitLabel = new System.Windows.Forms.Label();
-            this.BackdropBox6 = new System.Windows.Forms.PictureBox();
-            this.VoltageBox = new System.Windows.Forms.TextBox();
+            this.LoadLabel = new System.Windows.Forms.Label();
+            this.LoadBar = new System.Windows.Forms.PictureBox();
+            this.LoadBox = new System.Windows.Forms.TextBox();
             this.FooterTextLabel = new System.Windows.Forms.Label();
-            this.CodeLabel = new System.Windows.Forms.Label();
-            this.BackdropBox4 = new System.Windows.Forms.PictureBox();
-            this.BatteryRateBox = new System.Windows.Forms.TextBox();
+            this.TemperatureLabel = new System.Windows.Forms.Label();
+            this.TemperatureBar = new System.Windows.Forms.PictureBox();
+            this.TemperatureBox = new System.Windows.Forms.TextBox();
             this.ChoiceLabel1 = new System.Windows.Forms.Label();
-            this.RateTextBox = new System.Windows.Forms.TextBox();
+            this.FahrenheitBox = new System.Windows.Forms.TextBox();
             this.ChoiceLabel2 = new System.Windows.Forms.Label();
             this.OptionsGroup = new System.Windows.Forms.GroupBox();
             this.StatusIcon = new System.Windows.Forms.PictureBox();
@@ -159,12 +159,12 @@ namespace UserInterface
             this.OptionsGroup.SuspendLayout();
             this.DetailsGroup.SuspendLayout();
             this.ResultsGroup.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox5)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox6)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.InputVoltageGauge)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.OutputVoltageGauge)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.FrequencyGauge)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CapacityBar)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.LoadBar)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.TemperatureBar)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.StatusIcon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SignalIcon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.AlarmIcon)).BeginInit();
@@ -548,28 +548,28 @@ namespace UserInterface
             // 
             this.FirstTab.Controls.Add(this.OptionsGroup);
             this.FirstTab.Controls.Add(this.ChoiceLabel2);
-            this.FirstTab.Controls.Add(this.RateTextBox);
+            this.FirstTab.Controls.Add(this.FahrenheitBox);
             this.FirstTab.Controls.Add(this.ChoiceLabel1);
-            this.FirstTab.Controls.Add(this.BatteryRateBox);
-            this.FirstTab.Controls.Add(this.BackdropBox4);
-            this.FirstTab.Controls.Add(this.CodeLabel);
+            this.FirstTab.Controls.Add(this.TemperatureBox);
+            this.FirstTab.Controls.Add(this.TemperatureBar);
+            this.FirstTab.Controls.Add(this.TemperatureLabel);
             this.FirstTab.Controls.Add(this.FooterTextLabel);
-            this.FirstTab.Controls.Add(this.VoltageBox);
-            this.FirstTab.Controls.Add(this.BackdropBox6);
-            this.FirstTab.Controls.Add(this.UnitLabel);
+            this.FirstTab.Controls.Add(this.LoadBox);
+            this.FirstTab.Controls.Add(this.LoadBar);
+            this.FirstTab.Controls.Add(this.LoadLabel);
             this.FirstTab.Controls.Add(this.HintTextLabel);
-            this.FirstTab.Controls.Add(this.BatteryStateBox);
-            this.FirstTab.Controls.Add(this.BackdropBox5);
-            this.FirstTab.Controls.Add(this.ValueLabel);
-            this.FirstTab.Controls.Add(this.TimeBox);
-            this.FirstTab.Controls.Add(this.BackdropBox3);
-            this.FirstTab.Controls.Add(this.DateLabel);
             this.FirstTab.Controls.Add(this.CapacityBox);
-            this.FirstTab.Controls.Add(this.BackdropBox2);
-            this.FirstTab.Controls.Add(this.StatusLabel);
-            this.FirstTab.Controls.Add(this.ModelBox);
-            this.FirstTab.Controls.Add(this.BackdropBox1);
-            this.FirstTab.Controls.Add(this.NameLabel);
+            this.FirstTab.Controls.Add(this.CapacityBar);
+            this.FirstTab.Controls.Add(this.CapacityLabel);
+            this.FirstTab.Controls.Add(this.FrequencyBox);
+            this.FirstTab.Controls.Add(this.FrequencyGauge);
+            this.FirstTab.Controls.Add(this.FrequencyLabel);
+            this.FirstTab.Controls.Add(this.OutputVoltageBox);
+            this.FirstTab.Controls.Add(this.OutputVoltageGauge);
+            this.FirstTab.Controls.Add(this.OutputVoltageLabel);
+            this.FirstTab.Controls.Add(this.InputVoltageBox);
+            this.FirstTab.Controls.Add(this.InputVoltageGauge);
+            this.FirstTab.Controls.Add(this.InputVoltageLabel);
             this.FirstTab.UseVisualStyleBackColor = true;
             this.FirstTab.Name = "FirstTab";
             this.FirstTab.Padding = new System.Windows.Forms.Padding(3);
@@ -622,101 +622,101 @@ namespace UserInterface
             this.SecondTab.TabIndex = 8;
             this.SecondTab.Text = "";
             // 
-            // NameLabel
+            // InputVoltageLabel
             // 
-            this.NameLabel.Location = new System.Drawing.Point(6, 8);
-            this.NameLabel.Name = "NameLabel";
-            this.NameLabel.Size = new System.Drawing.Size(170, 23);
-            this.NameLabel.TabIndex = 9;
-            this.NameLabel.Text = "";
+            this.InputVoltageLabel.Location = new System.Drawing.Point(6, 8);
+            this.InputVoltageLabel.Name = "InputVoltageLabel";
+            this.InputVoltageLabel.Size = new System.Drawing.Size(170, 23);
+            this.InputVoltageLabel.TabIndex = 9;
+            this.InputVoltageLabel.Text = "";
             // 
-            // BackdropBox1
+            // InputVoltageGauge
             // 
-            this.BackdropBox1.Location = new System.Drawing.Point(6, 34);
-            this.BackdropBox1.Name = "BackdropBox1";
-            this.BackdropBox1.Size = new System.Drawing.Size(160, 100);
-            this.BackdropBox1.TabIndex = 10;
-            this.BackdropBox1.TabStop = false;
+            this.InputVoltageGauge.Location = new System.Drawing.Point(6, 34);
+            this.InputVoltageGauge.Name = "InputVoltageGauge";
+            this.InputVoltageGauge.Size = new System.Drawing.Size(160, 100);
+            this.InputVoltageGauge.TabIndex = 10;
+            this.InputVoltageGauge.TabStop = false;
             // 
-            // ModelBox
+            // InputVoltageBox
             // 
-            this.ModelBox.ReadOnly = true;
-            this.ModelBox.Location = new System.Drawing.Point(6, 140);
-            this.ModelBox.Name = "ModelBox";
-            this.ModelBox.Size = new System.Drawing.Size(100, 22);
-            this.ModelBox.TabIndex = 11;
+            this.InputVoltageBox.ReadOnly = true;
+            this.InputVoltageBox.Location = new System.Drawing.Point(6, 140);
+            this.InputVoltageBox.Name = "InputVoltageBox";
+            this.InputVoltageBox.Size = new System.Drawing.Size(100, 22);
+            this.InputVoltageBox.TabIndex = 11;
             // 
-            // StatusLabel
+            // OutputVoltageLabel
             // 
-            this.StatusLabel.Location = new System.Drawing.Point(190, 8);
-            this.StatusLabel.Name = "StatusLabel";
-            this.StatusLabel.Size = new System.Drawing.Size(170, 23);
-            this.StatusLabel.TabIndex = 12;
-            this.StatusLabel.Text = "";
+            this.OutputVoltageLabel.Location = new System.Drawing.Point(190, 8);
+            this.OutputVoltageLabel.Name = "OutputVoltageLabel";
+            this.OutputVoltageLabel.Size = new System.Drawing.Size(170, 23);
+            this.OutputVoltageLabel.TabIndex = 12;
+            this.OutputVoltageLabel.Text = "";
             // 
-            // BackdropBox2
+            // OutputVoltageGauge
             // 
-            this.BackdropBox2.Location = new System.Drawing.Point(190, 34);
-            this.BackdropBox2.Name = "BackdropBox2";
-            this.BackdropBox2.Size = new System.Drawing.Size(160, 100);
-            this.BackdropBox2.TabIndex = 13;
-            this.BackdropBox2.TabStop = false;
+            this.OutputVoltageGauge.Location = new System.Drawing.Point(190, 34);
+            this.OutputVoltageGauge.Name = "OutputVoltageGauge";
+            this.OutputVoltageGauge.Size = new System.Drawing.Size(160, 100);
+            this.OutputVoltageGauge.TabIndex = 13;
+            this.OutputVoltageGauge.TabStop = false;
+            // 
+            // OutputVoltageBox
+            // 
+            this.OutputVoltageBox.ReadOnly = true;
+            this.OutputVoltageBox.Location = new System.Drawing.Point(190, 140);
+            this.OutputVoltageBox.Name = "OutputVoltageBox";
+            this.OutputVoltageBox.Size = new System.Drawing.Size(100, 22);
+            this.OutputVoltageBox.TabIndex = 14;
+            // 
+            // FrequencyLabel
+            // 
+            this.FrequencyLabel.Location = new System.Drawing.Point(374, 8);
+            this.FrequencyLabel.Name = "FrequencyLabel";
+            this.FrequencyLabel.Size = new System.Drawing.Size(170, 23);
+            this.FrequencyLabel.TabIndex = 15;
+            this.FrequencyLabel.Text = "";
+            // 
+            // FrequencyGauge
+            // 
+            this.FrequencyGauge.Location = new System.Drawing.Point(374, 34);
+            this.FrequencyGauge.Name = "FrequencyGauge";
+            this.FrequencyGauge.Size = new System.Drawing.Size(160, 100);
+            this.FrequencyGauge.TabIndex = 16;
+            this.FrequencyGauge.TabStop = false;
+            // 
+            // FrequencyBox
+            // 
+            this.FrequencyBox.ReadOnly = true;
+            this.FrequencyBox.Location = new System.Drawing.Point(374, 140);
+            this.FrequencyBox.Name = "FrequencyBox";
+            this.FrequencyBox.Size = new System.Drawing.Size(100, 22);
+            this.FrequencyBox.TabIndex = 17;
+            // 
+            // CapacityLabel
+            // 
+            this.CapacityLabel.Location = new System.Drawing.Point(6, 215);
+            this.CapacityLabel.Name = "CapacityLabel";
+            this.CapacityLabel.Size = new System.Drawing.Size(165, 23);
+            this.CapacityLabel.TabIndex = 18;
+            this.CapacityLabel.Text = "";
+            // 
+            // CapacityBar
+            // 
+            this.CapacityBar.Location = new System.Drawing.Point(175, 202);
+            this.CapacityBar.Name = "CapacityBar";
+            this.CapacityBar.Size = new System.Drawing.Size(280, 50);
+            this.CapacityBar.TabIndex = 19;
+            this.CapacityBar.TabStop = false;
             // 
             // CapacityBox
             // 
             this.CapacityBox.ReadOnly = true;
-            this.CapacityBox.Location = new System.Drawing.Point(190, 140);
+            this.CapacityBox.Location = new System.Drawing.Point(460, 215);
             this.CapacityBox.Name = "CapacityBox";
-            this.CapacityBox.Size = new System.Drawing.Size(100, 22);
-            this.CapacityBox.TabIndex = 14;
-            // 
-            // DateLabel
-            // 
-            this.DateLabel.Location = new System.Drawing.Point(374, 8);
-            this.DateLabel.Name = "DateLabel";
-            this.DateLabel.Size = new System.Drawing.Size(170, 23);
-            this.DateLabel.TabIndex = 15;
-            this.DateLabel.Text = "";
-            // 
-            // BackdropBox3
-            // 
-            this.BackdropBox3.Location = new System.Drawing.Point(374, 34);
-            this.BackdropBox3.Name = "BackdropBox3";
-            this.BackdropBox3.Size = new System.Drawing.Size(160, 100);
-            this.BackdropBox3.TabIndex = 16;
-            this.BackdropBox3.TabStop = false;
-            // 
-            // TimeBox
-            // 
-            this.TimeBox.ReadOnly = true;
-            this.TimeBox.Location = new System.Drawing.Point(374, 140);
-            this.TimeBox.Name = "TimeBox";
-            this.TimeBox.Size = new System.Drawing.Size(100, 22);
-            this.TimeBox.TabIndex = 17;
-            // 
-            // ValueLabel
-            // 
-            this.ValueLabel.Location = new System.Drawing.Point(6, 215);
-            this.ValueLabel.Name = "ValueLabel";
-            this.ValueLabel.Size = new System.Drawing.Size(165, 23);
-            this.ValueLabel.TabIndex = 18;
-            this.ValueLabel.Text = "";
-            // 
-            // BackdropBox5
-            // 
-            this.BackdropBox5.Location = new System.Drawing.Point(175, 202);
-            this.BackdropBox5.Name = "BackdropBox5";
-            this.BackdropBox5.Size = new System.Drawing.Size(280, 50);
-            this.BackdropBox5.TabIndex = 19;
-            this.BackdropBox5.TabStop = false;
-            // 
-            // BatteryStateBox
-            // 
-            this.BatteryStateBox.ReadOnly = true;
-            this.BatteryStateBox.Location = new System.Drawing.Point(460, 215);
-            this.BatteryStateBox.Name = "BatteryStateBox";
-            this.BatteryStateBox.Size = new System.Drawing.Size(60, 22);
-            this.BatteryStateBox.TabIndex = 20;
+            this.CapacityBox.Size = new System.Drawing.Size(60, 22);
+            this.CapacityBox.TabIndex = 20;
             // 
             // HintTextLabel
             // 
@@ -726,29 +726,29 @@ namespace UserInterface
             this.HintTextLabel.TabIndex = 21;
             this.HintTextLabel.Text = "%";
             // 
-            // UnitLabel
+            // LoadLabel
             // 
-            this.UnitLabel.Location = new System.Drawing.Point(6, 270);
-            this.UnitLabel.Name = "UnitLabel";
-            this.UnitLabel.Size = new System.Drawing.Size(165, 23);
-            this.UnitLabel.TabIndex = 22;
-            this.UnitLabel.Text = "";
+            this.LoadLabel.Location = new System.Drawing.Point(6, 270);
+            this.LoadLabel.Name = "LoadLabel";
+            this.LoadLabel.Size = new System.Drawing.Size(165, 23);
+            this.LoadLabel.TabIndex = 22;
+            this.LoadLabel.Text = "";
             // 
-            // BackdropBox6
+            // LoadBar
             // 
-            this.BackdropBox6.Location = new System.Drawing.Point(175, 257);
-            this.BackdropBox6.Name = "BackdropBox6";
-            this.BackdropBox6.Size = new System.Drawing.Size(280, 50);
-            this.BackdropBox6.TabIndex = 23;
-            this.BackdropBox6.TabStop = false;
+            this.LoadBar.Location = new System.Drawing.Point(175, 257);
+            this.LoadBar.Name = "LoadBar";
+            this.LoadBar.Size = new System.Drawing.Size(280, 50);
+            this.LoadBar.TabIndex = 23;
+            this.LoadBar.TabStop = false;
             // 
-            // VoltageBox
+            // LoadBox
             // 
-            this.VoltageBox.ReadOnly = true;
-            this.VoltageBox.Location = new System.Drawing.Point(460, 270);
-            this.VoltageBox.Name = "VoltageBox";
-            this.VoltageBox.Size = new System.Drawing.Size(60, 22);
-            this.VoltageBox.TabIndex = 24;
+            this.LoadBox.ReadOnly = true;
+            this.LoadBox.Location = new System.Drawing.Point(460, 270);
+            this.LoadBox.Name = "LoadBox";
+            this.LoadBox.Size = new System.Drawing.Size(60, 22);
+            this.LoadBox.TabIndex = 24;
             // 
             // FooterTextLabel
             // 
@@ -758,29 +758,29 @@ namespace UserInterface
             this.FooterTextLabel.TabIndex = 25;
             this.FooterTextLabel.Text = "%";
             // 
-            // CodeLabel
+            // TemperatureLabel
             // 
-            this.CodeLabel.Location = new System.Drawing.Point(6, 325);
-            this.CodeLabel.Name = "CodeLabel";
-            this.CodeLabel.Size = new System.Drawing.Size(165, 23);
-            this.CodeLabel.TabIndex = 26;
-            this.CodeLabel.Text = "";
+            this.TemperatureLabel.Location = new System.Drawing.Point(6, 325);
+            this.TemperatureLabel.Name = "TemperatureLabel";
+            this.TemperatureLabel.Size = new System.Drawing.Size(165, 23);
+            this.TemperatureLabel.TabIndex = 26;
+            this.TemperatureLabel.Text = "";
             // 
-            // BackdropBox4
+            // TemperatureBar
             // 
-            this.BackdropBox4.Location = new System.Drawing.Point(175, 312);
-            this.BackdropBox4.Name = "BackdropBox4";
-            this.BackdropBox4.Size = new System.Drawing.Size(280, 50);
-            this.BackdropBox4.TabIndex = 27;
-            this.BackdropBox4.TabStop = false;
+            this.TemperatureBar.Location = new System.Drawing.Point(175, 312);
+            this.TemperatureBar.Name = "TemperatureBar";
+            this.TemperatureBar.Size = new System.Drawing.Size(280, 50);
+            this.TemperatureBar.TabIndex = 27;
+            this.TemperatureBar.TabStop = false;
             // 
-            // BatteryRateBox
+            // TemperatureBox
             // 
-            this.BatteryRateBox.ReadOnly = true;
-            this.BatteryRateBox.Location = new System.Drawing.Point(460, 314);
-            this.BatteryRateBox.Name = "BatteryRateBox";
-            this.BatteryRateBox.Size = new System.Drawing.Size(60, 22);
-            this.BatteryRateBox.TabIndex = 28;
+            this.TemperatureBox.ReadOnly = true;
+            this.TemperatureBox.Location = new System.Drawing.Point(460, 314);
+            this.TemperatureBox.Name = "TemperatureBox";
+            this.TemperatureBox.Size = new System.Drawing.Size(60, 22);
+            this.TemperatureBox.TabIndex = 28;
             // 
             // ChoiceLabel1
             // 
@@ -790,13 +790,13 @@ namespace UserInterface
             this.ChoiceLabel1.TabIndex = 29;
             this.ChoiceLabel1.Text = "℃";
             // 
-            // RateTextBox
+            // FahrenheitBox
             // 
-            this.RateTextBox.ReadOnly = true;
-            this.RateTextBox.Location = new System.Drawing.Point(460, 340);
-            this.RateTextBox.Name = "RateTextBox";
-            this.RateTextBox.Size = new System.Drawing.Size(60, 22);
-            this.RateTextBox.TabIndex = 30;
+            this.FahrenheitBox.ReadOnly = true;
+            this.FahrenheitBox.Location = new System.Drawing.Point(460, 340);
+            this.FahrenheitBox.Name = "FahrenheitBox";
+            this.FahrenheitBox.Size = new System.Drawing.Size(60, 22);
+            this.FahrenheitBox.TabIndex = 30;
             // 
             // ChoiceLabel2
             // 
@@ -1404,12 +1404,12 @@ namespace UserInterface
             this.mainMenuStrip.ResumeLayout(false);
             this.mainMenuStrip.PerformLayout();
             this.trayMenu.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox5)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox6)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BackdropBox4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.InputVoltageGauge)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.OutputVoltageGauge)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.FrequencyGauge)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CapacityBar)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.LoadBar)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.TemperatureBar)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.StatusIcon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.SignalIcon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.AlarmIcon)).EndInit();

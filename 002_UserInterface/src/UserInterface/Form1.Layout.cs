@@ -54,15 +54,15 @@ namespace UserInterface
 
                 OptionsGroup.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
 
-                NameLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
-                StatusLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
-                DateLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
-                CodeLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
-                ValueLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
-                ValueLabel.Height = Convert.ToInt16(40 * scale);
-                ValueLabel.Location = new Point(Convert.ToInt16(6 * scale), Convert.ToInt16(210 * scale));
+                InputVoltageLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                OutputVoltageLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                FrequencyLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                TemperatureLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                CapacityLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                CapacityLabel.Height = Convert.ToInt16(40 * scale);
+                CapacityLabel.Location = new Point(Convert.ToInt16(6 * scale), Convert.ToInt16(210 * scale));
 
-                UnitLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
+                LoadLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
                 ChoiceLabel2.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
                 ChoiceLabel1.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
                 HintTextLabel.Font = new Font(LazyStringTable.WideFontName(), 12F, FontStyle.Regular);
@@ -178,15 +178,15 @@ namespace UserInterface
 
                 FirstTab.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
 
-                NameLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                StatusLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                DateLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                CodeLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                ValueLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                ValueLabel.Height = Convert.ToInt16(23 * scale);
-                ValueLabel.Location = new Point(Convert.ToInt16(6 * scale), Convert.ToInt16(215 * scale));
+                InputVoltageLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                OutputVoltageLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                FrequencyLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                TemperatureLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                CapacityLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                CapacityLabel.Height = Convert.ToInt16(23 * scale);
+                CapacityLabel.Location = new Point(Convert.ToInt16(6 * scale), Convert.ToInt16(215 * scale));
 
-                UnitLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                LoadLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                 ChoiceLabel2.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                 ChoiceLabel1.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                 HintTextLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
@@ -277,12 +277,12 @@ namespace UserInterface
             TotalLabel.Text = words[50] + LazyStringTable.LabelSuffix();
             ResultLabel.Text = words[54] + LazyStringTable.LabelSuffix();
             FirstTab.Text = words[48];
-            NameLabel.Text = words[49] + LazyStringTable.StatSuffixA();
-            StatusLabel.Text = words[50] + LazyStringTable.StatSuffixA();
-            DateLabel.Text = words[51] + LazyStringTable.StatSuffixB();
-            CodeLabel.Text = words[52];
-            ValueLabel.Text = words[53] + LazyStringTable.StatSuffixC();
-            UnitLabel.Text = words[54] + LazyStringTable.StatSuffixC();
+            InputVoltageLabel.Text = words[49] + LazyStringTable.StatSuffixA();
+            OutputVoltageLabel.Text = words[50] + LazyStringTable.StatSuffixA();
+            FrequencyLabel.Text = words[51] + LazyStringTable.StatSuffixB();
+            TemperatureLabel.Text = words[52];
+            CapacityLabel.Text = words[53] + LazyStringTable.StatSuffixC();
+            LoadLabel.Text = words[54] + LazyStringTable.StatSuffixC();
             DetailsGroup.Text = words[55];
             CommentLabel.Text = words[56] + LazyStringTable.LabelSuffix();
             FooterLabel.Text = words[57] + LazyStringTable.LabelSuffix();
@@ -354,28 +354,28 @@ namespace UserInterface
             SlotPicture13.SizeMode = PictureBoxSizeMode.StretchImage;
 
             Image m1 = Image.FromFile(Application.StartupPath + LazyStringTable.BackdropImagePath1());
-            BackdropBox1.BackgroundImage = m1;
-            BackdropBox1.BackgroundImageLayout = ImageLayout.Stretch;
+            InputVoltageGauge.BackgroundImage = m1;
+            InputVoltageGauge.BackgroundImageLayout = ImageLayout.Stretch;
 
             Image m4 = Image.FromFile(Application.StartupPath + LazyStringTable.BackdropImagePath2());
-            BackdropBox2.BackgroundImage = m4;
-            BackdropBox2.BackgroundImageLayout = ImageLayout.Stretch;
+            OutputVoltageGauge.BackgroundImage = m4;
+            OutputVoltageGauge.BackgroundImageLayout = ImageLayout.Stretch;
 
             Image m3 = Image.FromFile(Application.StartupPath + LazyStringTable.BackdropImagePath3());
-            BackdropBox3.BackgroundImage = m3;
-            BackdropBox3.BackgroundImageLayout = ImageLayout.Stretch;
+            FrequencyGauge.BackgroundImage = m3;
+            FrequencyGauge.BackgroundImageLayout = ImageLayout.Stretch;
 
             Image m2 = Image.FromFile(Application.StartupPath + LazyStringTable.BackdropImagePath4());
-            BackdropBox4.BackgroundImage = m2;
-            BackdropBox4.BackgroundImageLayout = ImageLayout.Stretch;
+            TemperatureBar.BackgroundImage = m2;
+            TemperatureBar.BackgroundImageLayout = ImageLayout.Stretch;
 
             Image m5 = Image.FromFile(Application.StartupPath + LazyStringTable.BackdropImagePath5());
-            BackdropBox5.BackgroundImage = m5;
-            BackdropBox5.BackgroundImageLayout = ImageLayout.Stretch;
+            CapacityBar.BackgroundImage = m5;
+            CapacityBar.BackgroundImageLayout = ImageLayout.Stretch;
 
             Image m6 = Image.FromFile(Application.StartupPath + LazyStringTable.BackdropImagePath6());
-            BackdropBox6.BackgroundImage = m6;
-            BackdropBox6.BackgroundImageLayout = ImageLayout.Stretch;
+            LoadBar.BackgroundImage = m6;
+            LoadBar.BackgroundImageLayout = ImageLayout.Stretch;
         }
 
         protected override void DefWndProc(ref Message m)

@@ -50,14 +50,14 @@ namespace UserInterface
 
                 FirstTab.Font = new Font(LazyStringTable.aru(), 9.75F, FontStyle.Regular);
                 OptionsGroup.Font = new Font(LazyStringTable.aru(), 9.75F, FontStyle.Regular);
-                NameLabel.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
-                StatusLabel.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
-                DateLabel.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
-                CodeLabel.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
-                ValueLabel.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
-                ValueLabel.Height = (int)Convert.ToInt16(40 * k);
-                ValueLabel.Location = new System.Drawing.Point((int)Convert.ToInt16(6 * k), (int)Convert.ToInt16(210 * k));
-                UnitLabel.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
+                InputVoltageLabel.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
+                OutputVoltageLabel.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
+                FrequencyLabel.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
+                TemperatureLabel.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
+                CapacityLabel.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
+                CapacityLabel.Height = (int)Convert.ToInt16(40 * k);
+                CapacityLabel.Location = new System.Drawing.Point((int)Convert.ToInt16(6 * k), (int)Convert.ToInt16(210 * k));
+                LoadLabel.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
 
                 ChoiceLabel2.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
                 ChoiceLabel1.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
@@ -175,14 +175,14 @@ namespace UserInterface
 
 
                 FirstTab.Font = new Font(LazyStringTable.apa(), 9.75F, FontStyle.Regular);
-                NameLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular); 
-                StatusLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
-                DateLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
-                CodeLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
-                ValueLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
-                ValueLabel.Height = (int)Convert.ToInt16(23 * k);
-                ValueLabel.Location = new System.Drawing.Point((int)Convert.ToInt16(6 * k), (int)Convert.ToInt16(215 * k));
-                UnitLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular); 
+                InputVoltageLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular); 
+                OutputVoltageLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
+                FrequencyLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
+                TemperatureLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
+                CapacityLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
+                CapacityLabel.Height = (int)Convert.ToInt16(23 * k);
+                CapacityLabel.Location = new System.Drawing.Point((int)Convert.ToInt16(6 * k), (int)Convert.ToInt16(215 * k));
+                LoadLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular); 
 
 
                 ChoiceLabel2.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
@@ -316,12 +316,12 @@ namespace UserInterface
                 FirstTab.Text = words[48];
                 OptionsGroup.Text = words[64];
 
-                NameLabel.Text = words[49] + LazyStringTable.bps();
-                StatusLabel.Text = words[50] + LazyStringTable.bps();
-                DateLabel.Text = words[51] + LazyStringTable.bpt();
-                CodeLabel.Text = words[52];
-                ValueLabel.Text = words[53] + LazyStringTable.bpu();
-                UnitLabel.Text = words[54] + LazyStringTable.bpu();                
+                InputVoltageLabel.Text = words[49] + LazyStringTable.bps();
+                OutputVoltageLabel.Text = words[50] + LazyStringTable.bps();
+                FrequencyLabel.Text = words[51] + LazyStringTable.bpt();
+                TemperatureLabel.Text = words[52];
+                CapacityLabel.Text = words[53] + LazyStringTable.bpu();
+                LoadLabel.Text = words[54] + LazyStringTable.bpu();                
 
                 if (controlForm != null)
                 {

@@ -88,24 +88,24 @@ namespace UserInterface
 
         private void RefreshRow()
         {
-            ModelBox.Text = cellTable[currentRow, 0];
-            DrawGaugeNeedleA(cellTable[currentRow, 0]);
-            DrawGaugeNeedleB(cellTable[currentRow, 1]);
-            DrawGaugeNeedleC(cellTable[currentRow, 2]);
+            InputVoltageBox.Text = cellTable[currentRow, 0];
+            DrawInputVoltageNeedle(cellTable[currentRow, 0]);
+            DrawOutputVoltageNeedle(cellTable[currentRow, 1]);
+            DrawFrequencyNeedle(cellTable[currentRow, 2]);
             if (cellTable[currentRow, 3] != null && cellTable[currentRow, 3] != Language.bundle_s_00ac8b75b5264f1ea90f3a52594e21900e709c23e413433094b11e8d437a6323 && cellTable[currentRow, 6] != null)
             {
                 if (cellTable[currentRow, 6].Substring(3, 1) == Language.bundle_s_0d575e2216ad41158ca96a1f04d93cdc)
                 {
-                    DrawPowerBar(Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780);
+                    DrawCapacityBar(Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780);
                 }
                 else
                 {
-                    DrawPowerBar(cellTable[currentRow, 3]);
+                    DrawCapacityBar(cellTable[currentRow, 3]);
                 }
             }
             else
             {
-                DrawPowerBar(Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780);
+                DrawCapacityBar(Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780);
             }
 
             if (cellTable[currentRow, 5] != null && cellTable[currentRow, 5] != Language.bundle_s_00ac8b75b5264f1ea90f3a52594e21900e709c23e413433094b11e8d437a6323)
@@ -126,11 +126,11 @@ namespace UserInterface
                 DrawTemperatureBar(Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780);
             }
 
-            CapacityBox.Text = cellTable[currentRow, 1];
-            TimeBox.Text = cellTable[currentRow, 2];
-            BatteryRateBox.Text = cellTable[currentRow, 4];
-            BatteryStateBox.Text = cellTable[currentRow, 3];
-            VoltageBox.Text = cellTable[currentRow, 5];
+            OutputVoltageBox.Text = cellTable[currentRow, 1];
+            FrequencyBox.Text = cellTable[currentRow, 2];
+            TemperatureBox.Text = cellTable[currentRow, 4];
+            CapacityBox.Text = cellTable[currentRow, 3];
+            LoadBox.Text = cellTable[currentRow, 5];
             int.TryParse(cellTable[currentRow, 5], out int load);
             if (load > 105)
             {
@@ -161,17 +161,17 @@ namespace UserInterface
             }
             if (cellTable[currentRow, 4] == null)
             {
-                RateTextBox.Text = Language.bundle_s_00ac8b75b5264f1ea90f3a52594e21900e709c23e413433094b11e8d437a6323;
+                FahrenheitBox.Text = Language.bundle_s_00ac8b75b5264f1ea90f3a52594e21900e709c23e413433094b11e8d437a6323;
             }
             else
             {
-                RateTextBox.Text = ToFahrenheit(cellTable[currentRow, 4]);
+                FahrenheitBox.Text = ToFahrenheit(cellTable[currentRow, 4]);
             }
 
             if (limitTable[currentRow, 0] == Language.bundle_s_e07269ac1db64fccb69b0fcad1b5a9ff4bb00eb6c72e45ae820ec9602fa8eefd)
             {
                 NoteLabel.Text = words[68];
-                BatteryStateBox.BackColor = System.Drawing.Color.FromKnownColor(KnownColor.Control);
+                CapacityBox.BackColor = System.Drawing.Color.FromKnownColor(KnownColor.Control);
             }
             else
             {
@@ -449,8 +449,8 @@ namespace UserInterface
                 }
                 else if (cellTable[currentRow, 6].Substring(3, 1) == Language.bundle_s_0d575e2216ad41158ca96a1f04d93cdc)
                 {
-                    BatteryStateBox.Text = Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780;
-                    BatteryStateBox.BackColor = System.Drawing.Color.Red;
+                    CapacityBox.Text = Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780;
+                    CapacityBox.BackColor = System.Drawing.Color.Red;
                     AlarmLabel.ForeColor = System.Drawing.Color.Red;
                     AlarmLabel.Text = words[82];
                     this.FlashTimerC.Enabled = true;
@@ -481,7 +481,7 @@ namespace UserInterface
                     if (this.FlashTimerC.Enabled == true)
                     {
                         this.FlashTimerC.Enabled = false;
-                        BatteryStateBox.BackColor = System.Drawing.Color.FromKnownColor(KnownColor.Control);
+                        CapacityBox.BackColor = System.Drawing.Color.FromKnownColor(KnownColor.Control);
                     }
                     abnormalFlg[1] = false;
                     abnormalFlg[2] = false;
@@ -541,7 +541,7 @@ namespace UserInterface
             if (shownIcon != null && shownIcon != trayIcon.Icon) shownIcon.Dispose();
         }
 
-        private void DrawGaugeNeedleA(string value)
+        private void DrawInputVoltageNeedle(string value)
         {
             double.TryParse(value, out double angle);
             angle = angle * 0.8;
@@ -551,7 +551,7 @@ namespace UserInterface
             Pen pen;
             SolidBrush brush = new System.Drawing.SolidBrush(Color.LightYellow);
 
-            bitmap = new Bitmap(BackdropBox1.Width, BackdropBox1.Height);
+            bitmap = new Bitmap(InputVoltageGauge.Width, InputVoltageGauge.Height);
             graphics = Graphics.FromImage(bitmap);
             pen = new Pen(Color.Red, 2);
 
@@ -586,10 +586,10 @@ namespace UserInterface
             graphics.Dispose();
             pen.Dispose();
             brush.Dispose();
-            ReplaceImage(BackdropBox1, bitmap);
+            ReplaceImage(InputVoltageGauge, bitmap);
         }
 
-        private void DrawGaugeNeedleB(string value)
+        private void DrawOutputVoltageNeedle(string value)
         {
             double.TryParse(value, out double angle);
             angle = angle * 1.0;
@@ -599,7 +599,7 @@ namespace UserInterface
             Pen pen;
             SolidBrush brush = new System.Drawing.SolidBrush(Color.LightYellow);
 
-            bitmap = new Bitmap(BackdropBox2.Width, BackdropBox2.Height);
+            bitmap = new Bitmap(OutputVoltageGauge.Width, OutputVoltageGauge.Height);
             graphics = Graphics.FromImage(bitmap);
             pen = new Pen(Color.Red, 2);
             angle = angle - 30;
@@ -633,10 +633,10 @@ namespace UserInterface
             graphics.Dispose();
             pen.Dispose();
             brush.Dispose();
-            ReplaceImage(BackdropBox2, bitmap);
+            ReplaceImage(OutputVoltageGauge, bitmap);
         }
 
-        private void DrawGaugeNeedleC(string value)
+        private void DrawFrequencyNeedle(string value)
         {
             double.TryParse(value, out double angle);
             angle = angle * 2.4;
@@ -646,7 +646,7 @@ namespace UserInterface
             Pen pen;
             SolidBrush brush = new System.Drawing.SolidBrush(Color.LightYellow);
 
-            bitmap = new Bitmap(BackdropBox3.Width, BackdropBox3.Height);
+            bitmap = new Bitmap(FrequencyGauge.Width, FrequencyGauge.Height);
             graphics = Graphics.FromImage(bitmap);
             pen = new Pen(Color.Red, 2);
 
@@ -681,14 +681,14 @@ namespace UserInterface
             graphics.Dispose();
             pen.Dispose();
             brush.Dispose();
-            ReplaceImage(BackdropBox3, bitmap);
+            ReplaceImage(FrequencyGauge, bitmap);
         }
 
-        private void DrawPowerBar(string value)
+        private void DrawCapacityBar(string value)
         {
             Graphics graphics;
             Bitmap bitmap;
-            bitmap = new Bitmap(BackdropBox5.Width, BackdropBox5.Height);
+            bitmap = new Bitmap(CapacityBar.Width, CapacityBar.Height);
             graphics = Graphics.FromImage(bitmap);
 
             if (value != Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780)
@@ -715,13 +715,13 @@ namespace UserInterface
                 linearGradientBrushS2.Dispose();
             }
             graphics.Dispose();
-            ReplaceImage(BackdropBox5, bitmap);
+            ReplaceImage(CapacityBar, bitmap);
         }
         private void DrawLoadBar(string value)
         {
             Graphics graphics;
             Bitmap bitmap;
-            bitmap = new Bitmap(BackdropBox6.Width, BackdropBox6.Height);
+            bitmap = new Bitmap(LoadBar.Width, LoadBar.Height);
             graphics = Graphics.FromImage(bitmap);
 
             if (value != Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780)
@@ -748,13 +748,13 @@ namespace UserInterface
 
             }
             graphics.Dispose();
-            ReplaceImage(BackdropBox6, bitmap);
+            ReplaceImage(LoadBar, bitmap);
         }
         private void DrawTemperatureBar(string value)
         {
             Graphics graphics;
             Bitmap bitmap;
-            bitmap = new Bitmap(BackdropBox4.Width, BackdropBox4.Height);
+            bitmap = new Bitmap(TemperatureBar.Width, TemperatureBar.Height);
             graphics = Graphics.FromImage(bitmap);
 
             if (value != Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780 && value != Language.bundle_s_e204b9c335284e529704a06d04b292bf159186a8cf6549c0859cdf74a2a11d5a)
@@ -768,7 +768,7 @@ namespace UserInterface
                 linearGradientBrushS2.Dispose();
             }
             graphics.Dispose();
-            ReplaceImage(BackdropBox4, bitmap);
+            ReplaceImage(TemperatureBar, bitmap);
         }
 
         private static void ReplaceImage(PictureBox box, Image image)
