@@ -18,7 +18,7 @@ namespace UserInterface
         /// 狀態燈設定
         /// </summary>
         #endregion
-        private void RefreshRowDisplay()
+        private void RefreshDiagramTab()
         {
             BonusLabel.Text = cellTable[currentRow, 0];
 
@@ -725,15 +725,15 @@ namespace UserInterface
         /// </summary>
         private void ImportGeneralSettings(object sender, EventArgs e)
         {
-            string imesg = GetOpenPath(LazyStringTable.bti());
-            if (!imesg.Equals(LazyStringTable.aqw()))
+            string fileName = GetOpenPath(LazyStringTable.bti());
+            if (!fileName.Equals(LazyStringTable.aqw()))
             {
                 try
                 {
-                    newGeneralForm __CNewGeneral = new newGeneralForm();
-                    __CNewGeneral.UseNet(netClient);
-                    __CNewGeneral.Form1ControlFormEnable += new Form1ControlEnabled(SetControlMenuEnabled);
-                    if (__CNewGeneral.importCheck(imesg))
+                    newGeneralForm importForm = new newGeneralForm();
+                    importForm.UseNet(netClient);
+                    importForm.Form1ControlFormEnable += new Form1ControlEnabled(SetControlMenuEnabled);
+                    if (importForm.importCheck(fileName))
                     {
                         newGeneralForm.GeneralSetChange = true;
                         MessageBox.Show(@"匯入成功, 請重新開啟使用介面。");
@@ -742,7 +742,7 @@ namespace UserInterface
                     {
                         MessageBox.Show(@"讀入" + words[119] + LazyStringTable.atr());
                     }
-                    __CNewGeneral.Dispose();
+                    importForm.Dispose();
                 }
                 catch (Exception Exception2)
                 {
@@ -771,14 +771,14 @@ namespace UserInterface
         /// </summary>
         private void BackupConfigFile(object sender, EventArgs e)
         {
-            string imesg = GetSavePath(LazyStringTable.bti());
-            if (!imesg.Equals(LazyStringTable.aqw()))
+            string fileName = GetSavePath(LazyStringTable.bti());
+            if (!fileName.Equals(LazyStringTable.aqw()))
             {
                 try
                 {
-                    if (File.Exists(imesg)) File.SetAttributes(imesg, FileAttributes.Normal);
-                    File.Copy(System.Windows.Forms.Application.StartupPath + configFileName, imesg, true);
-                    FileInfo fInfo = new FileInfo(imesg);
+                    if (File.Exists(fileName)) File.SetAttributes(fileName, FileAttributes.Normal);
+                    File.Copy(System.Windows.Forms.Application.StartupPath + configFileName, fileName, true);
+                    FileInfo fInfo = new FileInfo(fileName);
                     fInfo.Attributes = FileAttributes.ReadOnly;
                     MessageBox.Show(@"匯出成功。");
                 }

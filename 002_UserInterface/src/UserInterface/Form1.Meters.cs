@@ -86,7 +86,7 @@ namespace UserInterface
         }
         #endregion
 
-        private void RefreshRow()
+        private void RefreshMetersTab()
         {
             InputVoltageBox.Text = cellTable[currentRow, 0];
             DrawInputVoltageNeedle(cellTable[currentRow, 0]);

@@ -131,8 +131,8 @@ namespace UserInterface
                 }
                 else { abnormalFlg[2] = false; }
             }
-            int.TryParse(cellTable[currentRow, 5], out int jyousyo);
-            if (jyousyo > 105)
+            int.TryParse(cellTable[currentRow, 5], out int load);
+            if (load > 105)
             {
                 abnormalFlg[3] = true;
             }
@@ -1417,12 +1417,12 @@ namespace UserInterface
             {
                 if (mainTabControl.SelectedTab == FirstTab)
                 {
-                    RefreshRow();
+                    RefreshMetersTab();
                 }
 
                 else if (mainTabControl.SelectedTab == SecondTab)
                 {
-                    RefreshRowDisplay();
+                    RefreshDiagramTab();
                 }
             }
 
