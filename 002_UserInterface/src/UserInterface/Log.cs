@@ -22,8 +22,8 @@ namespace UserInterface
                 {
                     readLog = System.IO.File.ReadAllLines(AppPath + logFilePath);
                 }
-                foreach (string staff in readLog)
-                    listBox1.Items.Add(staff);
+                foreach (string line in readLog)
+                    listBox1.Items.Add(line);
             }
         }
 

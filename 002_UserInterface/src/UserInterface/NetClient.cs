@@ -122,12 +122,12 @@ namespace UserInterface
                         break;
                     }
                 }
-                string dd = System.Text.Encoding.ASCII.GetString(RecBufferArray, 0, intReceiveLength);
+                string received = System.Text.Encoding.ASCII.GetString(RecBufferArray, 0, intReceiveLength);
                 if (RecBufferArray[0] != 0)
                 {
-                    if (!dd.StartsWith("OK:Open!") && !dd.StartsWith("ShutdownOK") && !dd.Contains("START:") && !dd.EndsWith("END"))
-                        DisplayReceiveData(dd);
-                    else ShutdownStr = dd;
+                    if (!received.StartsWith("OK:Open!") && !received.StartsWith("ShutdownOK") && !received.Contains("START:") && !received.EndsWith("END"))
+                        ParseReceiveData(received);
+                    else ShutdownStr = received;
                 }
                 RecBufferArray = new Byte[1024];
                 SocketObj.BeginReceive(RecBufferArray, 0, RecBufferArray.Length, SocketFlags.None, new AsyncCallback(ReceiveData), null);
@@ -143,7 +143,7 @@ namespace UserInterface
 
         }
                 //過濾主機訊息並作判別
-        private void DisplayReceiveData(string operationStatus)
+        private void ParseReceiveData(string operationStatus)
         {
          
             if (operationStatus == "CFO:21-----   ") 
@@ -152,31 +152,31 @@ namespace UserInterface
                
             }
 
-            int statusValue = 0;
+            int upsIndex = 0;
             if (operationStatus.Substring(1, 1) == "A")
             {
-                statusValue = 0;
+                upsIndex = 0;
                 
             }
             else if (operationStatus.Substring(1, 1) == "B")
             {
-                statusValue = 1;
+                upsIndex = 1;
             }
             else if (operationStatus.Substring(1, 1) == "C")
             {
-                statusValue = 2;
+                upsIndex = 2;
             }
             else if (operationStatus.Substring(1, 1) == "D")
             {
-                statusValue = 3;
+                upsIndex = 3;
             }
 
             if (operationStatus.Substring(3, 2) == "AP")
             {
-                PresentDataArray[statusValue, 0] = operationStatus.Substring(11, 39);
-                RealTimeStatus[statusValue, 0] = "已連線";
+                PresentDataArray[upsIndex, 0] = operationStatus.Substring(11, 39);
+                RealTimeStatus[upsIndex, 0] = "已連線";
 
-                string operationside;
+                string statusBits;
                 //---------------RealTimeStatus顯示按順序為------
                 //RealTimeStatus[,0]:連線狀態
                 //RealTimeStatus[,1]:設定值執行狀態
@@ -188,90 +188,90 @@ namespace UserInterface
                 //RealTimeStatus[,7]:漂洗運作
               
                 //-------------------------------------------------
-                operationside = operationStatus.Substring(42, 8);
+                statusBits = operationStatus.Substring(42, 8);
 
-                if (operationside.Substring(0, 1).ToString() == "A")
+                if (statusBits.Substring(0, 1).ToString() == "A")
                 {
-                    RealTimeStatus[statusValue, 1] = "設置值執行中";
+                    RealTimeStatus[upsIndex, 1] = "設置值執行中";
                 }
                 else
                 {
-                    RealTimeStatus[statusValue, 1] = "設置值執行完畢";
+                    RealTimeStatus[upsIndex, 1] = "設置值執行完畢";
                 }
 
-                if (operationside.Substring(1, 1).ToString() == "A")
+                if (statusBits.Substring(1, 1).ToString() == "A")
                 {
-                    RealTimeStatus[statusValue, 2] = "運轉中";
+                    RealTimeStatus[upsIndex, 2] = "運轉中";
                 }
                 else
                 {
-                    RealTimeStatus[statusValue, 2] = "按下開關";
+                    RealTimeStatus[upsIndex, 2] = "按下開關";
                 }
 
-                if (operationside.Substring(4, 1).ToString() == "B")
+                if (statusBits.Substring(4, 1).ToString() == "B")
                 {
-                if (operationside.Substring(2, 1).ToString() == "A")
+                if (statusBits.Substring(2, 1).ToString() == "A")
                 {
-                    RealTimeStatus[statusValue, 3] = "量測運轉中";
+                    RealTimeStatus[upsIndex, 3] = "量測運轉中";
                 }
                 else
                 {
-                    RealTimeStatus[statusValue, 3] = "量測值已清除";
+                    RealTimeStatus[upsIndex, 3] = "量測值已清除";
                 }
                 }
 
-                if (operationside.Substring(3, 1).ToString() == "A")
+                if (statusBits.Substring(3, 1).ToString() == "A")
                 {
-                    RealTimeStatus[statusValue, 4] = "運轉中";
+                    RealTimeStatus[upsIndex, 4] = "運轉中";
                 }
                 else
                 {
-                    RealTimeStatus[statusValue, 4] = "非運轉中";
+                    RealTimeStatus[upsIndex, 4] = "非運轉中";
                 }
 
-                if (operationside.Substring(4, 1).ToString() == "A")
+                if (statusBits.Substring(4, 1).ToString() == "A")
                 {
-                    RealTimeStatus[statusValue, 5] = "汲液中";
+                    RealTimeStatus[upsIndex, 5] = "汲液中";
                 }
                 else
                 {
-                    RealTimeStatus[statusValue, 5] = "非汲液中";
+                    RealTimeStatus[upsIndex, 5] = "非汲液中";
                 }
 
-                if (operationside.Substring(5, 1).ToString() == "A")
+                if (statusBits.Substring(5, 1).ToString() == "A")
                 {
-                    RealTimeStatus[statusValue, 6] = "噴液中";
+                    RealTimeStatus[upsIndex, 6] = "噴液中";
                 }
                 else
                 {
-                    RealTimeStatus[statusValue, 6] = "非噴液中";
+                    RealTimeStatus[upsIndex, 6] = "非噴液中";
                 }
 
-                if (operationside.Substring(6, 1).ToString() == "A")
+                if (statusBits.Substring(6, 1).ToString() == "A")
                 {
-                    RealTimeStatus[statusValue, 7] = "漂洗中";
+                    RealTimeStatus[upsIndex, 7] = "漂洗中";
                 }
                 else
                 {
-                    RealTimeStatus[statusValue, 7] = "未漂洗中";
+                    RealTimeStatus[upsIndex, 7] = "未漂洗中";
                 }
             }
             else if (operationStatus.Substring(3, 1) == "B")
             {
 
-                PresentDataArray[statusValue, 1] = operationStatus.Substring(10, 37);
-                RealTimeStatus[statusValue, 0] = "已連線";
+                PresentDataArray[upsIndex, 1] = operationStatus.Substring(10, 37);
+                RealTimeStatus[upsIndex, 0] = "已連線";
             }
             else if (operationStatus.Substring(3, 1) == "C")
             {
 
-                PresentDataArray[statusValue, 2] = operationStatus.Substring(10, 17);
-                RealTimeStatus[statusValue, 0] = "已連線";
+                PresentDataArray[upsIndex, 2] = operationStatus.Substring(10, 17);
+                RealTimeStatus[upsIndex, 0] = "已連線";
             }
             else if (operationStatus.Substring(3, 2) == "PK")//for key之訊息
             {
-                PresentDataArray[statusValue, 3] = operationStatus.Substring(11, 8);
-                RealTimeStatus[statusValue, 0] = "已連線";
+                PresentDataArray[upsIndex, 3] = operationStatus.Substring(11, 8);
+                RealTimeStatus[upsIndex, 0] = "已連線";
             }
 
              //按下開始鍵才會產生訊息                                                      
@@ -281,15 +281,15 @@ namespace UserInterface
                 {
                     if (operationStatus.Substring(3, 19) == "CFO:21-----   ")
                     {
-                        RealTimeStatus[statusValue, 0] = operationStatus.Substring(3, 19);
-                        RealTimeStatus[statusValue, 1] = null;    //設定值執行狀態
-                        RealTimeStatus[statusValue, 2] = null;    //止血器運作
-                        RealTimeStatus[statusValue, 3] = null;    //量測結束
-                        RealTimeStatus[statusValue, 4] = null;    //流水量運作
-                        RealTimeStatus[statusValue, 5] = null;    //真空運作
-                        RealTimeStatus[statusValue, 6] = null;    //低壓運作
-                        RealTimeStatus[statusValue, 7] = null;    //漂洗運作  
-                        PresentDataArray[statusValue, 0] = null;
+                        RealTimeStatus[upsIndex, 0] = operationStatus.Substring(3, 19);
+                        RealTimeStatus[upsIndex, 1] = null;    //設定值執行狀態
+                        RealTimeStatus[upsIndex, 2] = null;    //止血器運作
+                        RealTimeStatus[upsIndex, 3] = null;    //量測結束
+                        RealTimeStatus[upsIndex, 4] = null;    //流水量運作
+                        RealTimeStatus[upsIndex, 5] = null;    //真空運作
+                        RealTimeStatus[upsIndex, 6] = null;    //低壓運作
+                        RealTimeStatus[upsIndex, 7] = null;    //漂洗運作  
+                        PresentDataArray[upsIndex, 0] = null;
                     }
                 }
 
