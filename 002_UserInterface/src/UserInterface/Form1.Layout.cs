@@ -17,7 +17,7 @@ namespace UserInterface
             if (LanIndex == 11)
             {
                 mainTabControl.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
-                SecondTab.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
+                DiagramTab.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
 
                 HeaderLabel.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
                 HeaderLabel.Width = Convert.ToInt16(210 * scale);
@@ -50,7 +50,7 @@ namespace UserInterface
                 OptionLabel6.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
                 BannerLabel.Font = new Font(LazyStringTable.WideFontName(), 14.25F, FontStyle.Regular);
 
-                FirstTab.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
+                MetersTab.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
 
                 OptionsGroup.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
 
@@ -104,7 +104,7 @@ namespace UserInterface
             }
             else
             {
-                SecondTab.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
+                DiagramTab.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
 
                 HeaderLabel.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
 
@@ -176,7 +176,7 @@ namespace UserInterface
                 OptionLabel6.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
                 BannerLabel.Font = new Font(LazyStringTable.DefaultFontName(), 14.25F, FontStyle.Regular);
 
-                FirstTab.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
+                MetersTab.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
 
                 InputVoltageLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                 OutputVoltageLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
@@ -268,7 +268,7 @@ namespace UserInterface
                 }
                 ItemListView.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
             }
-            SecondTab.Text = words[47];
+            DiagramTab.Text = words[47];
             OptionsGroup.Text = words[64];
             HeaderLabel.Text = words[49] + LazyStringTable.LabelSuffix();
             label25.Text = words[51] + LazyStringTable.LabelSuffix();
@@ -276,7 +276,7 @@ namespace UserInterface
             CountLabel.Text = words[53] + LazyStringTable.LabelSuffix();
             TotalLabel.Text = words[50] + LazyStringTable.LabelSuffix();
             ResultLabel.Text = words[54] + LazyStringTable.LabelSuffix();
-            FirstTab.Text = words[48];
+            MetersTab.Text = words[48];
             InputVoltageLabel.Text = words[49] + LazyStringTable.StatSuffixA();
             OutputVoltageLabel.Text = words[50] + LazyStringTable.StatSuffixA();
             FrequencyLabel.Text = words[51] + LazyStringTable.StatSuffixB();

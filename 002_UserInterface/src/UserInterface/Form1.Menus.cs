@@ -21,7 +21,7 @@ namespace UserInterface
             if (newGeneralForm.LanguageInd == 11)
             {
                 mainTabControl.Font = new Font(LazyStringTable.aru(), 9.75F, FontStyle.Regular);
-                SecondTab.Font = new Font(LazyStringTable.aru(), 9.75F, FontStyle.Regular);
+                DiagramTab.Font = new Font(LazyStringTable.aru(), 9.75F, FontStyle.Regular);
                 HeaderLabel.Font = new Font(LazyStringTable.aru(), 14.25F, FontStyle.Regular);
                 HeaderLabel.Width = (int)Convert.ToInt16(210 * k);
                 BonusLabel.Location = new System.Drawing.Point((int)Convert.ToInt16(220 * k), (int)Convert.ToInt16(116 * k));
@@ -48,7 +48,7 @@ namespace UserInterface
                 OptionLabel6.Font = new Font(LazyStringTable.aru(), 14.25F, FontStyle.Regular);
                 BannerLabel.Font = new Font(LazyStringTable.aru(), 14.25F, FontStyle.Regular);
 
-                FirstTab.Font = new Font(LazyStringTable.aru(), 9.75F, FontStyle.Regular);
+                MetersTab.Font = new Font(LazyStringTable.aru(), 9.75F, FontStyle.Regular);
                 OptionsGroup.Font = new Font(LazyStringTable.aru(), 9.75F, FontStyle.Regular);
                 InputVoltageLabel.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
                 OutputVoltageLabel.Font = new Font(LazyStringTable.aru(), 12F, FontStyle.Regular);
@@ -101,7 +101,7 @@ namespace UserInterface
             }
             else
             {
-                SecondTab.Font = new Font(LazyStringTable.apa(), 9.75F, FontStyle.Regular);
+                DiagramTab.Font = new Font(LazyStringTable.apa(), 9.75F, FontStyle.Regular);
                 HeaderLabel.Font = new Font(LazyStringTable.apa(), 14.25F, FontStyle.Regular);
                 label25.Font = new Font(LazyStringTable.apa(), 14.25F, FontStyle.Regular);
                 if (newGeneralForm.LanguageInd == 7 || newGeneralForm.LanguageInd == 15)
@@ -174,7 +174,7 @@ namespace UserInterface
                 BannerLabel.Font = new Font(LazyStringTable.apa(), 14.25F, FontStyle.Regular);
 
 
-                FirstTab.Font = new Font(LazyStringTable.apa(), 9.75F, FontStyle.Regular);
+                MetersTab.Font = new Font(LazyStringTable.apa(), 9.75F, FontStyle.Regular);
                 InputVoltageLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular); 
                 OutputVoltageLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
                 FrequencyLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
@@ -304,7 +304,7 @@ namespace UserInterface
                 ChoiceLabel4.Text = words[61];
                 ChoiceLabel3.Text = words[62];
                 ChoiceLabel5.Text = words[63];
-                SecondTab.Text = words[47];
+                DiagramTab.Text = words[47];
                 HeaderLabel.Text = words[49] + LazyStringTable.arv();
                 label25.Text = words[51] + LazyStringTable.arv();
                 SummaryLabel.Text = words[52] + LazyStringTable.arv();
@@ -313,7 +313,7 @@ namespace UserInterface
 
                 TotalLabel.Text = words[50] + LazyStringTable.arv();
                 ResultLabel.Text = words[54] + LazyStringTable.arv();
-                FirstTab.Text = words[48];
+                MetersTab.Text = words[48];
                 OptionsGroup.Text = words[64];
 
                 InputVoltageLabel.Text = words[49] + LazyStringTable.bps();

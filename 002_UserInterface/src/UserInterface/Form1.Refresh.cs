@@ -1415,12 +1415,12 @@ namespace UserInterface
 
             if (IsSuspended == false)
             {
-                if (mainTabControl.SelectedTab == FirstTab)
+                if (mainTabControl.SelectedTab == MetersTab)
                 {
                     RefreshMetersTab();
                 }
 
-                else if (mainTabControl.SelectedTab == SecondTab)
+                else if (mainTabControl.SelectedTab == DiagramTab)
                 {
                     RefreshDiagramTab();
                 }

@@ -100,8 +100,8 @@ namespace UserInterface
         private System.Windows.Forms.Label AlarmLabel;
         private System.Windows.Forms.Label FaultLabel;
         private System.Windows.Forms.TabControl mainTabControl;
-        private System.Windows.Forms.TabPage FirstTab;
-        private System.Windows.Forms.TabPage SecondTab;
+        private System.Windows.Forms.TabPage MetersTab;
+        private System.Windows.Forms.TabPage DiagramTab;
         private System.Windows.Forms.PictureBox SlotPicture1;
         private System.Windows.Forms.PictureBox SlotPicture2;
         private System.Windows.Forms.PictureBox SlotPicture3;
