@@ -71,12 +71,12 @@ namespace UI.Tests
             Find<Button>(log, "getDataButton").PerformClick();
             Assert.Equal(new[] { "225", "220" }, Shown(grid).Select(row => row.Split(',')[1]));
             Assert.All(Shown(grid), row => Assert.StartsWith(logged.ToString("yyyy/MM/dd "), row));
-            Find<Button>(log, "exitButton").PerformClick();
+            Find<Button>(log, "lastButton").PerformClick();
             Assert.Equal(1, grid.CurrentCell.RowIndex);
 
-            Assert.Equal(Shown(grid), Export(log, "dataGridDatalogEx", grid, "excelFilePath", "ExceclButton_Click", ".csv"));
-            Assert.Equal(Shown(grid).Select(Cells), Export(log, "dataGridDatalogEx", grid, "excelFilePath", "ExceclButton_Click", ".xls").Select(Cells));
-            Assert.Equal(Form1.words[298], Unwritable(log, "excelFilePath", "ExceclButton_Click"));
+            Assert.Equal(Shown(grid), Export(log, "dataGridDatalogEx", grid, "excelFilePath", "ExportData", ".csv"));
+            Assert.Equal(Shown(grid).Select(Cells), Export(log, "dataGridDatalogEx", grid, "excelFilePath", "ExportData", ".xls").Select(Cells));
+            Assert.Equal(Form1.words[298], Unwritable(log, "excelFilePath", "ExportData"));
             Assert.Equal(Shown(grid), Saved(Find<Button>(log, "saveExcelButton")));
         }
 

@@ -22,8 +22,8 @@ namespace UserInterface
             this.getDataButton = new System.Windows.Forms.Button();
             this.comboBoxTable = new System.Windows.Forms.ComboBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.exitButton = new System.Windows.Forms.Button();
-            this.CSVSaveButton = new System.Windows.Forms.Button();
+            this.lastButton = new System.Windows.Forms.Button();
+            this.firstButton = new System.Windows.Forms.Button();
             this.saveExcelButton = new System.Windows.Forms.Button();
             this.dataGridDatalog = new System.Windows.Forms.DataGridView();
             this.dateTimePickerFind = new System.Windows.Forms.DateTimePicker();
@@ -64,27 +64,27 @@ namespace UserInterface
             this.label3.Text = "";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // exitButton
+            // lastButton
             // 
-            this.exitButton.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.exitButton.Location = new System.Drawing.Point(601, 44);
-            this.exitButton.Name = "exitButton";
-            this.exitButton.Size = new System.Drawing.Size(75, 23);
-            this.exitButton.TabIndex = 32;
-            this.exitButton.Text = "";
-            this.exitButton.UseVisualStyleBackColor = true;
-            this.exitButton.Click += new System.EventHandler(this.getHeadDataButton_Click);
+            this.lastButton.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.lastButton.Location = new System.Drawing.Point(601, 44);
+            this.lastButton.Name = "lastButton";
+            this.lastButton.Size = new System.Drawing.Size(75, 23);
+            this.lastButton.TabIndex = 32;
+            this.lastButton.Text = "";
+            this.lastButton.UseVisualStyleBackColor = true;
+            this.lastButton.Click += new System.EventHandler(this.lastButton_Click);
             // 
-            // CSVSaveButton
+            // firstButton
             // 
-            this.CSVSaveButton.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.CSVSaveButton.Location = new System.Drawing.Point(524, 44);
-            this.CSVSaveButton.Name = "CSVSaveButton";
-            this.CSVSaveButton.Size = new System.Drawing.Size(75, 23);
-            this.CSVSaveButton.TabIndex = 31;
-            this.CSVSaveButton.Text = "";
-            this.CSVSaveButton.UseVisualStyleBackColor = true;
-            this.CSVSaveButton.Click += new System.EventHandler(this.getLastDataButton_Click);
+            this.firstButton.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.firstButton.Location = new System.Drawing.Point(524, 44);
+            this.firstButton.Name = "firstButton";
+            this.firstButton.Size = new System.Drawing.Size(75, 23);
+            this.firstButton.TabIndex = 31;
+            this.firstButton.Text = "";
+            this.firstButton.UseVisualStyleBackColor = true;
+            this.firstButton.Click += new System.EventHandler(this.firstButton_Click);
             // 
             // saveExcelButton
             // 
@@ -95,7 +95,7 @@ namespace UserInterface
             this.saveExcelButton.TabIndex = 29;
             this.saveExcelButton.Text = "";
             this.saveExcelButton.UseVisualStyleBackColor = true;
-            this.saveExcelButton.Click += new System.EventHandler(this.CSVSaveButton_Click);
+            this.saveExcelButton.Click += new System.EventHandler(this.saveExcelButton_Click);
             // 
             // dataGridDatalog
             // 
@@ -181,9 +181,9 @@ namespace UserInterface
             this.Controls.Add(this.getDataButton);
             this.Controls.Add(this.comboBoxTable);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.exitButton);
+            this.Controls.Add(this.lastButton);
             this.Controls.Add(this.dateTimePickerFind);
-            this.Controls.Add(this.CSVSaveButton);
+            this.Controls.Add(this.firstButton);
             this.Controls.Add(this.saveExcelButton);
             this.Controls.Add(this.label1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -200,8 +200,8 @@ namespace UserInterface
         private System.Windows.Forms.Button getDataButton;
         private System.Windows.Forms.ComboBox comboBoxTable;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Button exitButton;
-        private System.Windows.Forms.Button CSVSaveButton;
+        private System.Windows.Forms.Button lastButton;
+        private System.Windows.Forms.Button firstButton;
         private System.Windows.Forms.Button saveExcelButton;
         private System.Windows.Forms.DataGridView dataGridDatalog;
         private System.Windows.Forms.DateTimePicker dateTimePickerFind;

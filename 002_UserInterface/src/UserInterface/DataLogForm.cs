@@ -23,7 +23,7 @@ namespace UserInterface
        
        
         private DataSet dataSet = null;
-        private string selectedDatabase;
+        private string selectedTable;
         private string selectedDate;
         private DataGridView dataGridDatalogEx;
         private string excelFilePath;
@@ -44,31 +44,31 @@ namespace UserInterface
         private void DataLogForm_Load(object sender, EventArgs e)
         {
             this.ChangeLanguage();
-            selectedDatabase = DataConnection.AccessDataConnection.DEFAULT_PARTIAL_REALTIME_TABLE_NAME;
+            selectedTable = DataConnection.AccessDataConnection.DEFAULT_PARTIAL_REALTIME_TABLE_NAME;
             selectedDate = DateTime.Today.ToString(DataConnection.AccessDataConnection.FIND_DATE_FORMAT);
 
-            CreateDataSetTable(selectedDatabase, selectedDate);
+            CreateDataSetTable(selectedTable, selectedDate);
             dataGridDatalog.Sort(dataGridDatalog.Columns[0], ListSortDirection.Descending);
             this.TopMost = false;
         }
 
         public void ChangeLanguage(bool changLan)
         {
-            float xRatio;
-            using (Graphics screen = this.CreateGraphics()) xRatio = screen.DpiX;
-            float yRatio = Convert.ToSingle(xRatio / 96.0f);
+            float dpiX;
+            using (Graphics screen = this.CreateGraphics()) dpiX = screen.DpiX;
+            float dpi = dpiX / 96.0f;
             if (newGeneralForm.LanguageInd == 11)
             {
                 label3.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
                 label1.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
                 getDataButton.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
                 label2.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
-                label2.Height = Convert.ToInt16(40.0f * yRatio);
-                label2.Location = new System.Drawing.Point((Int16)Convert.ToInt16(6.0f * yRatio), (Int16)Convert.ToInt16(36.0f * yRatio));
+                label2.Height = Convert.ToInt16(40.0f * dpi);
+                label2.Location = new System.Drawing.Point(Convert.ToInt16(6.0f * dpi), Convert.ToInt16(36.0f * dpi));
                 label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
                 saveExcelButton.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
-                CSVSaveButton.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
-                exitButton.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
+                firstButton.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
+                lastButton.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
                 dataGridDatalog.ColumnHeadersDefaultCellStyle.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
             }
             else if (newGeneralForm.LanguageInd == 12)
@@ -77,12 +77,12 @@ namespace UserInterface
                 label1.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
                 getDataButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
                 label2.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
-                label2.Height = Convert.ToInt16(23.0f * yRatio);
-                label2.Location = new System.Drawing.Point((Int16)Convert.ToInt16(6.0f * yRatio), (Int16)Convert.ToInt16(44.0f * yRatio));
+                label2.Height = Convert.ToInt16(23.0f * dpi);
+                label2.Location = new System.Drawing.Point(Convert.ToInt16(6.0f * dpi), Convert.ToInt16(44.0f * dpi));
                 label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
                 saveExcelButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
-                CSVSaveButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
-                exitButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
+                firstButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
+                lastButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
                 dataGridDatalog.ColumnHeadersDefaultCellStyle.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
             }
             else
@@ -91,12 +91,12 @@ namespace UserInterface
                 label1.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
                 getDataButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
                 label2.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
-                label2.Height = Convert.ToInt16(23.0f * yRatio);
-                label2.Location = new System.Drawing.Point((Int16)Convert.ToInt16(6.0f * yRatio), (Int16)Convert.ToInt16(44.0f * yRatio));
+                label2.Height = Convert.ToInt16(23.0f * dpi);
+                label2.Location = new System.Drawing.Point(Convert.ToInt16(6.0f * dpi), Convert.ToInt16(44.0f * dpi));
                  label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
                  saveExcelButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
-                CSVSaveButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
-                exitButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
+                firstButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
+                lastButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
                 dataGridDatalog.ColumnHeadersDefaultCellStyle.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
             }
             if (changLan)
@@ -106,8 +106,8 @@ namespace UserInterface
                 label1.Text = Form1.words[96] + DataConnection.AccessDataConnection.DBLogHostNameStr();
                 label2.Text = Form1.words[98] + DataConnection.AccessDataConnection.DBLogHostNameStr();
                 saveExcelButton.Text = Form1.words[99];
-                CSVSaveButton.Text = Form1.words[100];
-                exitButton.Text = Form1.words[101];
+                firstButton.Text = Form1.words[100];
+                lastButton.Text = Form1.words[101];
                 getDataButton.Text = Form1.words[252];
 
                 dataGridDatalog.Columns[0].HeaderText = Form1.words[148];
@@ -123,21 +123,21 @@ namespace UserInterface
         private void ChangeLanguage()
         {  
            
-            float xRatio;
-            using (Graphics screen = this.CreateGraphics()) xRatio = screen.DpiX;
-            float yRatio = Convert.ToSingle(xRatio / 96.0f);
+            float dpiX;
+            using (Graphics screen = this.CreateGraphics()) dpiX = screen.DpiX;
+            float dpi = dpiX / 96.0f;
             if (newGeneralForm.LanguageInd == 11)
             {
                 label3.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
                 label1.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
                 getDataButton.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
                 label2.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
-                label2.Height = Convert.ToInt16(40.0f * yRatio);
-                label2.Location = new System.Drawing.Point((Int16)Convert.ToInt16(6.0f * yRatio), (Int16)Convert.ToInt16(36.0f * yRatio));
+                label2.Height = Convert.ToInt16(40.0f * dpi);
+                label2.Location = new System.Drawing.Point(Convert.ToInt16(6.0f * dpi), Convert.ToInt16(36.0f * dpi));
                 label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
                 saveExcelButton.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
-                CSVSaveButton.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
-                exitButton.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
+                firstButton.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
+                lastButton.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
                 dataGridDatalog.ColumnHeadersDefaultCellStyle.Font = new Font(DataConnection.AccessDataConnection.MaterialFont(), 9, FontStyle.Regular);
             }
             else if (newGeneralForm.LanguageInd == 12)
@@ -146,12 +146,12 @@ namespace UserInterface
                 label1.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
                 getDataButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
                 label2.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
-                label2.Height = Convert.ToInt16(23.0f * yRatio);
-                label2.Location = new System.Drawing.Point((Int16)Convert.ToInt16(6.0f * yRatio), (Int16)Convert.ToInt16(44.0f * yRatio));
+                label2.Height = Convert.ToInt16(23.0f * dpi);
+                label2.Location = new System.Drawing.Point(Convert.ToInt16(6.0f * dpi), Convert.ToInt16(44.0f * dpi));
                 label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
                 saveExcelButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
-                CSVSaveButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
-                exitButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
+                firstButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
+                lastButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 12, FontStyle.Regular);
                 dataGridDatalog.ColumnHeadersDefaultCellStyle.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 14, FontStyle.Regular);
             }
             else
@@ -160,12 +160,12 @@ namespace UserInterface
                 label1.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
                 getDataButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
                 label2.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
-                label2.Height = Convert.ToInt16(23.0f * yRatio);
-                label2.Location = new System.Drawing.Point((Int16)Convert.ToInt16(6.0f * yRatio), (Int16)Convert.ToInt16(44.0f * yRatio));
+                label2.Height = Convert.ToInt16(23.0f * dpi);
+                label2.Location = new System.Drawing.Point(Convert.ToInt16(6.0f * dpi), Convert.ToInt16(44.0f * dpi));
                 label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
                 saveExcelButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
-                CSVSaveButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
-                exitButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
+                firstButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
+                lastButton.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
                 dataGridDatalog.ColumnHeadersDefaultCellStyle.Font = new Font(DataConnection.AccessDataConnection.ChineseFont(), 9, FontStyle.Regular);
             }
              this.label3.Text = Form1.words[95] + DataConnection.AccessDataConnection.DBLogHostNameStr();
@@ -174,8 +174,8 @@ namespace UserInterface
              this.label2.Text = Form1.words[98] + DataConnection.AccessDataConnection.DBLogHostNameStr();
 
              saveExcelButton.Text = Form1.words[99];
-             CSVSaveButton.Text = Form1.words[100];
-             exitButton.Text = Form1.words[101];
+             firstButton.Text = Form1.words[100];
+             lastButton.Text = Form1.words[101];
             
 
             string IniFilePath = DataConnection.AccessDataConnection.DEFAULT_PARTIAL_DATA_PATH;
@@ -304,17 +304,17 @@ namespace UserInterface
         {
             getDataButton.Enabled = false;
             saveExcelButton.Enabled = false;
-            CSVSaveButton.Enabled = false;
-            exitButton.Enabled = false;
+            firstButton.Enabled = false;
+            lastButton.Enabled = false;
 
             if (comboBoxTable.SelectedIndex == 0)
-                selectedDatabase = DataConnection.AccessDataConnection.DEFAULT_PARTIAL_REALTIME_TABLE_NAME;
+                selectedTable = DataConnection.AccessDataConnection.DEFAULT_PARTIAL_REALTIME_TABLE_NAME;
             if (comboBoxTable.SelectedIndex == 1)
-                selectedDatabase = DataConnection.AccessDataConnection.PARTIAL_PRESSURE_TABLE_2;
+                selectedTable = DataConnection.AccessDataConnection.PARTIAL_PRESSURE_TABLE_2;
             if (comboBoxTable.SelectedIndex == 2)
-                selectedDatabase = DataConnection.AccessDataConnection.PARTIAL_PRESSURE_TABLE_3;
+                selectedTable = DataConnection.AccessDataConnection.PARTIAL_PRESSURE_TABLE_3;
             if (comboBoxTable.SelectedIndex == 3)
-                selectedDatabase = DataConnection.AccessDataConnection.PARTIAL_PRESSURE_TABLE_4;
+                selectedTable = DataConnection.AccessDataConnection.PARTIAL_PRESSURE_TABLE_4;
 
 
             selectedDate = dateTimePickerFind.Value.ToString(DataConnection.AccessDataConnection.FIND_DATE_FORMAT);
@@ -323,13 +323,13 @@ namespace UserInterface
             int selectedDataGridViewIndex = dataGridDatalog.SortedColumn.Index;
             SortOrder selectedDataGridViewSortOrder = dataGridDatalog.SortOrder;
             ListSortDirection newSortOrder = ListSortDirection.Descending;
-            CreateDataSetTable(selectedDatabase, selectedDate);
+            CreateDataSetTable(selectedTable, selectedDate);
 
             Thread.Sleep(400);
             getDataButton.Enabled = true;
             saveExcelButton.Enabled = true;
-            CSVSaveButton.Enabled = true;
-            exitButton.Enabled = true;
+            firstButton.Enabled = true;
+            lastButton.Enabled = true;
             if (selectedDataGridViewSortOrder == SortOrder.None)
                 return;
             if (selectedDataGridViewSortOrder == SortOrder.Ascending)
@@ -342,24 +342,24 @@ namespace UserInterface
             
         }
 
-        private void CSVSaveButton_Click(object sender, EventArgs e)
+        private void saveExcelButton_Click(object sender, EventArgs e)
         {
             getDataButton.Enabled = false;
             saveExcelButton.Enabled = false;
-            CSVSaveButton.Enabled = false;
-            exitButton.Enabled = false;
+            firstButton.Enabled = false;
+            lastButton.Enabled = false;
             
 
-            bool OfficeWorkbook = false;
-            RegistryKey helpKey = Registry.ClassesRoot.OpenSubKey("Excel.Sheet.8\\shell\\open\\command");
-            if (helpKey == null)
-                OfficeWorkbook = false;
+            bool excelInstalled = false;
+            RegistryKey excelKey = Registry.ClassesRoot.OpenSubKey("Excel.Sheet.8\\shell\\open\\command");
+            if (excelKey == null)
+                excelInstalled = false;
             else
-                OfficeWorkbook = true;
-            if (helpKey != null)
-                helpKey.Close();
+                excelInstalled = true;
+            if (excelKey != null)
+                excelKey.Close();
             
-            if (OfficeWorkbook)
+            if (excelInstalled)
             {
                 if (dataGridDatalog.RowCount > 1)
                 {
@@ -373,15 +373,15 @@ namespace UserInterface
                     {
                         dataGridDatalogEx = dataGridDatalog;
                         excelFilePath = saveFileDialog.FileName;
-                        Thread threadInit = new Thread(this.ExceclButton_Click);
+                        Thread threadInit = new Thread(this.ExportData);
                         threadInit.Start();
                     }
                     else
                     {
                         getDataButton.Enabled = true;
                         saveExcelButton.Enabled = true;
-                        CSVSaveButton.Enabled = true;
-                        exitButton.Enabled = true;
+                        firstButton.Enabled = true;
+                        lastButton.Enabled = true;
                         
                     }
 
@@ -391,8 +391,8 @@ namespace UserInterface
                     MessageBox.Show(Form1.words[118] + DataConnection.AccessDataConnection.DEFAULT_PARTIAL_DATABASE_PATH, Form1.words[119]);
                     getDataButton.Enabled = true;
                     saveExcelButton.Enabled = true;
-                    CSVSaveButton.Enabled = true;
-                    exitButton.Enabled = true;
+                    firstButton.Enabled = true;
+                    lastButton.Enabled = true;
                 }
             }
             else
@@ -410,15 +410,15 @@ namespace UserInterface
                     {
                         dataGridDatalogEx = dataGridDatalog;
                         excelFilePath = saveFileDialog.FileName;
-                        Thread threadInit = new Thread(this.ExceclButton_Click);
+                        Thread threadInit = new Thread(this.ExportData);
                         threadInit.Start();
                     }
                     else
                     {
                         getDataButton.Enabled = true;
                         saveExcelButton.Enabled = true;
-                        CSVSaveButton.Enabled = true;
-                        exitButton.Enabled = true;
+                        firstButton.Enabled = true;
+                        lastButton.Enabled = true;
                     }
                 }
                 else
@@ -426,13 +426,13 @@ namespace UserInterface
                     MessageBox.Show(Form1.words[118] + DataConnection.AccessDataConnection.DEFAULT_PARTIAL_DATABASE_PATH, Form1.words[119]);
                     getDataButton.Enabled = true;
                     saveExcelButton.Enabled = true;
-                    CSVSaveButton.Enabled = true;
-                    exitButton.Enabled = true;
+                    firstButton.Enabled = true;
+                    lastButton.Enabled = true;
                 }
 
             }
         }
-        private void ExceclButton_Click()
+        private void ExportData()
         {
 
             
@@ -483,7 +483,7 @@ namespace UserInterface
                         }
 
                         int i, j;
-                        int AllNo = dataGridDatalogEx.Rows.Count / 100;
+                        int rowsPerPercent = dataGridDatalogEx.Rows.Count / 100;
                         for (i = 0; i < dataGridDatalogEx.Rows.Count - 1; i++)
                         {
                             object[] values = new object[dataGridDatalogEx.Columns.Count];
@@ -501,15 +501,15 @@ namespace UserInterface
                                         excelapp.Cells[i + 4, j + 1] = power.ToString(DataConnection.AccessDataConnection.POWER_SAVE_FORMAT);
                                 }
                             }
-                            if (AllNo == 0)
+                            if (rowsPerPercent == 0)
                                 uiContext.Send(delegate { excelProgressBar.Value = 100; }, null);
                             else
                             {
-                                if (i % AllNo == 0)
+                                if (i % rowsPerPercent == 0)
                                 {
-                                    int temp_i = i / AllNo;
-                                    if (temp_i < 100)
-                                        uiContext.Send(delegate { excelProgressBar.Value = i / AllNo; }, null);
+                                    int percent = i / rowsPerPercent;
+                                    if (percent < 100)
+                                        uiContext.Send(delegate { excelProgressBar.Value = i / rowsPerPercent; }, null);
                                     else
                                         uiContext.Send(delegate { excelProgressBar.Value = 100; }, null);
                                 }
@@ -528,8 +528,8 @@ namespace UserInterface
                         uiContext.Send(delegate {
                         getDataButton.Enabled = true;
                         saveExcelButton.Enabled = true;
-                        CSVSaveButton.Enabled = true;
-                        exitButton.Enabled = true;
+                        firstButton.Enabled = true;
+                        lastButton.Enabled = true;
                         }, null);
                         
                          GC.Collect();
@@ -545,8 +545,8 @@ namespace UserInterface
                     uiContext.Send(delegate {
                     getDataButton.Enabled = true;
                     saveExcelButton.Enabled = true;
-                    CSVSaveButton.Enabled = true;
-                    exitButton.Enabled = true;
+                    firstButton.Enabled = true;
+                    lastButton.Enabled = true;
 
 
                     excelProgressBar.Value = 0;
@@ -583,7 +583,7 @@ namespace UserInterface
                     }
 
                     sw.WriteLine();
-                    int AllNo = dataGridDatalogEx.Rows.Count / 100;
+                    int rowsPerPercent = dataGridDatalogEx.Rows.Count / 100;
                     for (int i = 0; i < dataGridDatalogEx.Rows.Count - 1; i++)
                     {
                         object[] values = new object[dataGridDatalogEx.Columns.Count];
@@ -604,15 +604,15 @@ namespace UserInterface
                             }
                             
                         }
-                        if (AllNo == 0)
+                        if (rowsPerPercent == 0)
                             uiContext.Send(delegate { excelProgressBar.Value = 100; }, null);
                         else
                         {
-                            if (i % AllNo == 0)
+                            if (i % rowsPerPercent == 0)
                             {
-                                int temp_i = i / AllNo;
-                                if (temp_i < 100)
-                                    uiContext.Send(delegate { excelProgressBar.Value = i / AllNo; }, null);
+                                int percent = i / rowsPerPercent;
+                                if (percent < 100)
+                                    uiContext.Send(delegate { excelProgressBar.Value = i / rowsPerPercent; }, null);
                                 else
                                     uiContext.Send(delegate { excelProgressBar.Value = 100; }, null);
                             }
@@ -630,8 +630,8 @@ namespace UserInterface
                     uiContext.Send(delegate {
                     getDataButton.Enabled = true;
                     saveExcelButton.Enabled = true;
-                    CSVSaveButton.Enabled = true;
-                    exitButton.Enabled = true;
+                    firstButton.Enabled = true;
+                    lastButton.Enabled = true;
                     }, null);
                     
                     GC.Collect();
@@ -645,8 +645,8 @@ namespace UserInterface
                 uiContext.Send(delegate {
                 getDataButton.Enabled = true;
                 saveExcelButton.Enabled = true;
-                CSVSaveButton.Enabled = true;
-                exitButton.Enabled = true;
+                firstButton.Enabled = true;
+                lastButton.Enabled = true;
 
                 excelProgressBar.Value = 0;
                 }, null);
@@ -663,13 +663,13 @@ namespace UserInterface
             
         }
 
-        private void getLastDataButton_Click(object sender, EventArgs e)
+        private void firstButton_Click(object sender, EventArgs e)
         {
             dataGridDatalog.Rows[0].Selected = true;
             dataGridDatalog.CurrentCell = dataGridDatalog.Rows[0].Cells[0];
         }
 
-        private void getHeadDataButton_Click(object sender, EventArgs e)
+        private void lastButton_Click(object sender, EventArgs e)
         {
             try
             {
