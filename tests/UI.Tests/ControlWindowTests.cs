@@ -25,13 +25,13 @@ namespace UI.Tests
                 Until(() => Find<CheckBox>(control, "UPSSwitch").Enabled);
 
                 Find<CheckBox>(control, "UPSSwitch").Checked = true;
-                Find<TextBox>(control, "dtpSetTime").Text = "5";
-                Find<Button>(control, "btnShutdownCancel").PerformClick();
+                Find<TextBox>(control, "txtSetTime").Text = "5";
+                Find<Button>(control, "btnShutdownStart").PerformClick();
                 Until(() => ups.Commands().Contains("S05"));
                 Assert.True(Application.OpenForms.OfType<ShutdownUPSForm>().Single().IsStart);
 
-                Until(() => Find<Button>(control, "btnShutdownOK").Enabled);
-                Find<Button>(control, "btnShutdownOK").PerformClick();
+                Until(() => Find<Button>(control, "btnShutdownCancel").Enabled);
+                Find<Button>(control, "btnShutdownCancel").PerformClick();
                 Until(() => ups.Commands().Contains("C"));
             }
         }

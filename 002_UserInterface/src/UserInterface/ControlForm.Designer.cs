@@ -38,18 +38,18 @@ namespace UserInterface
             this.UPSSwitch = new System.Windows.Forms.CheckBox();
             this.SystemSwitch = new System.Windows.Forms.CheckBox();
             this.lblSetTime = new System.Windows.Forms.Label();
-            this.dtpSetTime = new System.Windows.Forms.TextBox();
+            this.txtSetTime = new System.Windows.Forms.TextBox();
             this.lblMinute = new System.Windows.Forms.Label();
-            this.lblMinuteWindow = new System.Windows.Forms.Label();
-            this.dtpSetWindowTime = new System.Windows.Forms.TextBox();
-            this.btnShutdownOK = new System.Windows.Forms.Button();
-            this.lbllblSetWindowTime = new System.Windows.Forms.Label();
+            this.lblSetWindowTime = new System.Windows.Forms.Label();
+            this.txtSetWindowTime = new System.Windows.Forms.TextBox();
             this.btnShutdownCancel = new System.Windows.Forms.Button();
+            this.lblMinuteWindow = new System.Windows.Forms.Label();
+            this.btnShutdownStart = new System.Windows.Forms.Button();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.MachineSelect = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.RemoteTimer = new System.Windows.Forms.Timer(this.components);
             this.TimeCountTimer = new System.Windows.Forms.Timer(this.components);
+            this.RefreshTimer = new System.Windows.Forms.Timer(this.components);
             this.STARTGroup.SuspendLayout();
             this.SHUTDOWNGroup.SuspendLayout();
             this.SuspendLayout();
@@ -104,13 +104,13 @@ namespace UserInterface
             this.SHUTDOWNGroup.Controls.Add(this.UPSSwitch);
             this.SHUTDOWNGroup.Controls.Add(this.SystemSwitch);
             this.SHUTDOWNGroup.Controls.Add(this.lblSetTime);
-            this.SHUTDOWNGroup.Controls.Add(this.dtpSetTime);
+            this.SHUTDOWNGroup.Controls.Add(this.txtSetTime);
             this.SHUTDOWNGroup.Controls.Add(this.lblMinute);
-            this.SHUTDOWNGroup.Controls.Add(this.lblMinuteWindow);
-            this.SHUTDOWNGroup.Controls.Add(this.dtpSetWindowTime);
-            this.SHUTDOWNGroup.Controls.Add(this.btnShutdownOK);
-            this.SHUTDOWNGroup.Controls.Add(this.lbllblSetWindowTime);
+            this.SHUTDOWNGroup.Controls.Add(this.lblSetWindowTime);
+            this.SHUTDOWNGroup.Controls.Add(this.txtSetWindowTime);
             this.SHUTDOWNGroup.Controls.Add(this.btnShutdownCancel);
+            this.SHUTDOWNGroup.Controls.Add(this.lblMinuteWindow);
+            this.SHUTDOWNGroup.Controls.Add(this.btnShutdownStart);
             this.SHUTDOWNGroup.Location = new System.Drawing.Point(212, 35);
             this.SHUTDOWNGroup.Name = "SHUTDOWNGroup";
             this.SHUTDOWNGroup.Size = new System.Drawing.Size(405, 149);
@@ -146,15 +146,15 @@ namespace UserInterface
             this.lblSetTime.Text = "系統關機倒數等候秒數";
             this.lblSetTime.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // dtpSetTime
+            // txtSetTime
             // 
-            this.dtpSetTime.Location = new System.Drawing.Point(229, 26);
-            this.dtpSetTime.MaxLength = 2;
-            this.dtpSetTime.Name = "dtpSetTime";
-            this.dtpSetTime.Size = new System.Drawing.Size(70, 22);
-            this.dtpSetTime.TabIndex = 163;
-            this.dtpSetTime.Text = "10";
-            this.dtpSetTime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumberInputPress);
+            this.txtSetTime.Location = new System.Drawing.Point(229, 26);
+            this.txtSetTime.MaxLength = 2;
+            this.txtSetTime.Name = "txtSetTime";
+            this.txtSetTime.Size = new System.Drawing.Size(70, 22);
+            this.txtSetTime.TabIndex = 163;
+            this.txtSetTime.Text = "10";
+            this.txtSetTime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumberInputPress);
             // 
             // lblMinute
             // 
@@ -166,57 +166,57 @@ namespace UserInterface
             this.lblMinute.Text = "分 0 秒";
             this.lblMinute.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // lblMinuteWindow
+            // lblSetWindowTime
             // 
-            this.lblMinuteWindow.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.lblMinuteWindow.Location = new System.Drawing.Point(46, 63);
-            this.lblMinuteWindow.Name = "lblMinuteWindow";
-            this.lblMinuteWindow.Size = new System.Drawing.Size(177, 40);
-            this.lblMinuteWindow.TabIndex = 159;
-            this.lblMinuteWindow.Text = "電池關機倒數等候秒數";
-            this.lblMinuteWindow.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblSetWindowTime.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.lblSetWindowTime.Location = new System.Drawing.Point(46, 63);
+            this.lblSetWindowTime.Name = "lblSetWindowTime";
+            this.lblSetWindowTime.Size = new System.Drawing.Size(177, 40);
+            this.lblSetWindowTime.TabIndex = 159;
+            this.lblSetWindowTime.Text = "電池關機倒數等候秒數";
+            this.lblSetWindowTime.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // dtpSetWindowTime
+            // txtSetWindowTime
             // 
-            this.dtpSetWindowTime.Location = new System.Drawing.Point(229, 72);
-            this.dtpSetWindowTime.MaxLength = 2;
-            this.dtpSetWindowTime.Name = "dtpSetWindowTime";
-            this.dtpSetWindowTime.Size = new System.Drawing.Size(70, 22);
-            this.dtpSetWindowTime.TabIndex = 160;
-            this.dtpSetWindowTime.Text = "0";
-            this.dtpSetWindowTime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumberInputPress);
-            // 
-            // btnShutdownOK
-            // 
-            this.btnShutdownOK.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.btnShutdownOK.Location = new System.Drawing.Point(214, 117);
-            this.btnShutdownOK.Name = "btnShutdownOK";
-            this.btnShutdownOK.Size = new System.Drawing.Size(165, 25);
-            this.btnShutdownOK.TabIndex = 11;
-            this.btnShutdownOK.Text = "強制停止停電關機命令";
-            this.btnShutdownOK.UseVisualStyleBackColor = true;
-            this.btnShutdownOK.Click += new System.EventHandler(this.btnShutdownOK_Click);
-            // 
-            // lbllblSetWindowTime
-            // 
-            this.lbllblSetWindowTime.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.lbllblSetWindowTime.Location = new System.Drawing.Point(307, 70);
-            this.lbllblSetWindowTime.Name = "lbllblSetWindowTime";
-            this.lbllblSetWindowTime.Size = new System.Drawing.Size(72, 27);
-            this.lbllblSetWindowTime.TabIndex = 161;
-            this.lbllblSetWindowTime.Text = "分 0 秒";
-            this.lbllblSetWindowTime.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.txtSetWindowTime.Location = new System.Drawing.Point(229, 72);
+            this.txtSetWindowTime.MaxLength = 2;
+            this.txtSetWindowTime.Name = "txtSetWindowTime";
+            this.txtSetWindowTime.Size = new System.Drawing.Size(70, 22);
+            this.txtSetWindowTime.TabIndex = 160;
+            this.txtSetWindowTime.Text = "0";
+            this.txtSetWindowTime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumberInputPress);
             // 
             // btnShutdownCancel
             // 
             this.btnShutdownCancel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.btnShutdownCancel.Location = new System.Drawing.Point(14, 117);
+            this.btnShutdownCancel.Location = new System.Drawing.Point(214, 117);
             this.btnShutdownCancel.Name = "btnShutdownCancel";
             this.btnShutdownCancel.Size = new System.Drawing.Size(165, 25);
-            this.btnShutdownCancel.TabIndex = 9;
-            this.btnShutdownCancel.Text = "執行系統及UPS停電關機";
+            this.btnShutdownCancel.TabIndex = 11;
+            this.btnShutdownCancel.Text = "強制停止停電關機命令";
             this.btnShutdownCancel.UseVisualStyleBackColor = true;
             this.btnShutdownCancel.Click += new System.EventHandler(this.btnShutdownCancel_Click);
+            // 
+            // lblMinuteWindow
+            // 
+            this.lblMinuteWindow.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.lblMinuteWindow.Location = new System.Drawing.Point(307, 70);
+            this.lblMinuteWindow.Name = "lblMinuteWindow";
+            this.lblMinuteWindow.Size = new System.Drawing.Size(72, 27);
+            this.lblMinuteWindow.TabIndex = 161;
+            this.lblMinuteWindow.Text = "分 0 秒";
+            this.lblMinuteWindow.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // btnShutdownStart
+            // 
+            this.btnShutdownStart.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.btnShutdownStart.Location = new System.Drawing.Point(14, 117);
+            this.btnShutdownStart.Name = "btnShutdownStart";
+            this.btnShutdownStart.Size = new System.Drawing.Size(165, 25);
+            this.btnShutdownStart.TabIndex = 9;
+            this.btnShutdownStart.Text = "執行系統及UPS停電關機";
+            this.btnShutdownStart.UseVisualStyleBackColor = true;
+            this.btnShutdownStart.Click += new System.EventHandler(this.btnShutdownStart_Click);
             // 
             // toolTip1
             // 
@@ -241,14 +241,14 @@ namespace UserInterface
             this.label1.Text = "請選取分機主機：";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // RemoteTimer
-            // 
-            this.RemoteTimer.Interval = 1000;
-            this.RemoteTimer.Tick += new System.EventHandler(this.TimeCount);
-            // 
             // TimeCountTimer
             // 
-            this.TimeCountTimer.Tick += new System.EventHandler(this.RefreshDataTimer);
+            this.TimeCountTimer.Interval = 1000;
+            this.TimeCountTimer.Tick += new System.EventHandler(this.TimeCount);
+            // 
+            // RefreshTimer
+            // 
+            this.RefreshTimer.Tick += new System.EventHandler(this.RefreshDataTimer);
             // 
             // ControlForm
             // 
@@ -282,19 +282,19 @@ namespace UserInterface
         private System.Windows.Forms.Button btnStartRestart;
         private System.Windows.Forms.Button btnStartShutdown;
         private System.Windows.Forms.GroupBox SHUTDOWNGroup;
-        private System.Windows.Forms.Button btnShutdownOK;
         private System.Windows.Forms.Button btnShutdownCancel;
+        private System.Windows.Forms.Button btnShutdownStart;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.ComboBox MachineSelect;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label lblSetTime;
         private System.Windows.Forms.Label lblMinute;
-        private System.Windows.Forms.TextBox dtpSetTime;
+        private System.Windows.Forms.TextBox txtSetTime;
+        private System.Windows.Forms.Label lblSetWindowTime;
+        private System.Windows.Forms.TextBox txtSetWindowTime;
         private System.Windows.Forms.Label lblMinuteWindow;
-        private System.Windows.Forms.TextBox dtpSetWindowTime;
-        private System.Windows.Forms.Label lbllblSetWindowTime;
-        private System.Windows.Forms.Timer RemoteTimer;
         private System.Windows.Forms.Timer TimeCountTimer;
+        private System.Windows.Forms.Timer RefreshTimer;
         private System.Windows.Forms.CheckBox SystemSwitch;
         private System.Windows.Forms.CheckBox UPSSwitch;
 

@@ -26,8 +26,8 @@ namespace UserInterface
             else
             { UPSSwitch.Enabled = true; }
 
+            RefreshTimer.Enabled = true;
             TimeCountTimer.Enabled = true;
-            RemoteTimer.Enabled = true;
         }
 
         public void ChangeLanguage(bool changLan)//改變語言
@@ -40,8 +40,8 @@ namespace UserInterface
                 btnStartRestart.Font = new System.Drawing.Font("Times New Roman", 9);
                 btnStartShutdown.Font = new System.Drawing.Font("Times New Roman", 9);
                 SHUTDOWNGroup.Font = new System.Drawing.Font("Times New Roman", 9);
-                btnShutdownOK.Font = new System.Drawing.Font("Times New Roman", 9);
                 btnShutdownCancel.Font = new System.Drawing.Font("Times New Roman", 9);
+                btnShutdownStart.Font = new System.Drawing.Font("Times New Roman", 9);
             }
             else if (newGeneralForm.LanguageInd == 12)
             {
@@ -51,8 +51,8 @@ namespace UserInterface
                 btnStartRestart.Font = new System.Drawing.Font("PMingliU", 12);
                 btnStartShutdown.Font = new System.Drawing.Font("PMingliU", 12);
                 SHUTDOWNGroup.Font = new System.Drawing.Font("PMingliU", 12);
-                btnShutdownOK.Font = new System.Drawing.Font("PMingliU", 12);
                 btnShutdownCancel.Font = new System.Drawing.Font("PMingliU", 12);
+                btnShutdownStart.Font = new System.Drawing.Font("PMingliU", 12);
             }
             else
             {
@@ -62,24 +62,24 @@ namespace UserInterface
                 btnStartRestart.Font = new System.Drawing.Font("PMingliU", 9);
                 btnStartShutdown.Font = new System.Drawing.Font("PMingliU", 9);
                 SHUTDOWNGroup.Font = new System.Drawing.Font("PMingliU", 9);
-                btnShutdownOK.Font = new System.Drawing.Font("PMingliU", 9);
                 btnShutdownCancel.Font = new System.Drawing.Font("PMingliU", 9);
+                btnShutdownStart.Font = new System.Drawing.Font("PMingliU", 9);
             }
 
             if (changLan)
             {
                 this.Text = Form1.words[34];
                 lblSetTime.Text = Form1.words[219];
-                lblMinuteWindow.Text = Form1.words[245];
-                lbllblSetWindowTime.Text = lblMinute.Text = Form1.words[220];
+                lblSetWindowTime.Text = Form1.words[245];
+                lblMinuteWindow.Text = lblMinute.Text = Form1.words[220];
                 label1.Text = Form1.words[65] + Form1.words[75];
                 STARTGroup.Text = Form1.words[86];
                 btnStartShutdownWindow.Text = Form1.words[107];
                 btnStartRestart.Text = Form1.words[309];
                 btnStartShutdown.Text = Form1.words[89];
                 SHUTDOWNGroup.Text = Form1.words[218];
-                btnShutdownOK.Text = Form1.words[92];
-                btnShutdownCancel.Text = Form1.words[221];
+                btnShutdownCancel.Text = Form1.words[92];
+                btnShutdownStart.Text = Form1.words[221];
             }
         }
 
@@ -93,8 +93,8 @@ namespace UserInterface
                 btnStartRestart.Font = new System.Drawing.Font("Times New Roman", 9);
                 btnStartShutdown.Font = new System.Drawing.Font("Times New Roman", 9);
                 SHUTDOWNGroup.Font = new System.Drawing.Font("Times New Roman", 9);
-                btnShutdownOK.Font = new System.Drawing.Font("Times New Roman", 9);
                 btnShutdownCancel.Font = new System.Drawing.Font("Times New Roman", 9);
+                btnShutdownStart.Font = new System.Drawing.Font("Times New Roman", 9);
             }
             else if (newGeneralForm.LanguageInd == 12)
             {
@@ -104,8 +104,8 @@ namespace UserInterface
                 btnStartRestart.Font = new System.Drawing.Font("PMingliU", 12);
                 btnStartShutdown.Font = new System.Drawing.Font("PMingliU", 12);
                 SHUTDOWNGroup.Font = new System.Drawing.Font("PMingliU", 12);
-                btnShutdownOK.Font = new System.Drawing.Font("PMingliU", 12);
                 btnShutdownCancel.Font = new System.Drawing.Font("PMingliU", 12);
+                btnShutdownStart.Font = new System.Drawing.Font("PMingliU", 12);
             }
             else
             {
@@ -115,22 +115,22 @@ namespace UserInterface
                 btnStartRestart.Font = new System.Drawing.Font("PMingliU", 9);
                 btnStartShutdown.Font = new System.Drawing.Font("PMingliU", 9);
                 SHUTDOWNGroup.Font = new System.Drawing.Font("PMingliU", 9);
-                btnShutdownOK.Font = new System.Drawing.Font("PMingliU", 9);
                 btnShutdownCancel.Font = new System.Drawing.Font("PMingliU", 9);
+                btnShutdownStart.Font = new System.Drawing.Font("PMingliU", 9);
             }
 
             this.Text = Form1.words[34];
             lblSetTime.Text = Form1.words[219];
-            lblMinuteWindow.Text = Form1.words[245];
-            lbllblSetWindowTime.Text = lblMinute.Text = Form1.words[220];
+            lblSetWindowTime.Text = Form1.words[245];
+            lblMinuteWindow.Text = lblMinute.Text = Form1.words[220];
             label1.Text = Form1.words[65]+Form1.words[75];
             STARTGroup.Text = Form1.words[86];
             btnStartShutdownWindow.Text = Form1.words[107];
             btnStartRestart.Text = Form1.words[309];
             btnStartShutdown.Text = Form1.words[89];
             SHUTDOWNGroup.Text = Form1.words[218];
-            btnShutdownOK.Text = Form1.words[92];
-            btnShutdownCancel.Text = Form1.words[221];
+            btnShutdownCancel.Text = Form1.words[92];
+            btnShutdownStart.Text = Form1.words[221];
 
             //列出所有主機
             if (Form1.MachineCount == "1")
@@ -175,8 +175,7 @@ namespace UserInterface
             }
             else//多機判斷
             {
-                int count = MachineSelect.SelectedIndex;
-                Client.ClientSendCommand("[SELECTSTROKE]"+ count.ToString());
+                Client.ClientSendCommand("[SELECTSTROKE]"+ MachineSelect.SelectedIndex.ToString());
             }
         }
 
@@ -188,8 +187,7 @@ namespace UserInterface
             }
             else//多機判斷
             {
-                int count = MachineSelect.SelectedIndex;
-                Client.ClientSendCommand("[SELECTRESTART]" + count.ToString());
+                Client.ClientSendCommand("[SELECTRESTART]" + MachineSelect.SelectedIndex.ToString());
             }
         }
 
@@ -201,25 +199,24 @@ namespace UserInterface
             }
             else//多機判斷
             {
-                int count = MachineSelect.SelectedIndex;
-                Client.ClientSendCommand("[SELECTSHUTDOWN]" + count.ToString());
+                Client.ClientSendCommand("[SELECTSHUTDOWN]" + MachineSelect.SelectedIndex.ToString());
             }
         }
 
-        private void btnShutdownCancel_Click(object sender, EventArgs e)//執行停電控制設定值
+        private void btnShutdownStart_Click(object sender, EventArgs e)//執行停電控制設定值
         {
             TopMost = false;
 
             string shutdownData = App.StringTable.CachedText42() + " S";//初始化要設定關機時間
 
             //設定關機條件值
-            if (dtpSetWindowTime.Text.Length < 1 || dtpSetTime.Text.Length < 1) return;
+            if (txtSetWindowTime.Text.Length < 1 || txtSetTime.Text.Length < 1) return;
 
             //共用電池強制關機，電池後備強制關機判斷
             if (SystemSwitch.Checked && UPSSwitch.Checked)
             {
-                int windowTime = Convert.ToInt16(dtpSetWindowTime.Text); //系統關機等候時間
-                int upsTime = Convert.ToInt16(dtpSetTime.Text); //共用電池關機等候時間
+                int windowTime = Convert.ToInt16(txtSetWindowTime.Text); //系統關機等候時間
+                int upsTime = Convert.ToInt16(txtSetTime.Text); //共用電池關機等候時間
                 if (windowTime > upsTime)
                 {
                     MessageBox.Show(Form1.words[187]);//「系統關機等候時間」不可大於「電池關機等候時間」
@@ -229,7 +226,7 @@ namespace UserInterface
 
             if (SystemSwitch.Checked)//系統強制關機
             {
-                int windowTime = Convert.ToInt16(dtpSetWindowTime.Text); //系統關機等候時間
+                int windowTime = Convert.ToInt16(txtSetWindowTime.Text); //系統關機等候時間
                 if (windowTime != 0)
                 {
                     if ((ShutdownRef == null) || (ShutdownRef.IsDisposed))
@@ -263,15 +260,15 @@ namespace UserInterface
                 }
                 ShutdownUPS.Show();
 
-                if (Convert.ToInt16(dtpSetTime.Text) == 0)
+                if (Convert.ToInt16(txtSetTime.Text) == 0)
                 {
                     ShutdownUPS.ShutdownStart(6);
                     shutdownData += "00";
                 }
                 else
                 {
-                    ShutdownUPS.ShutdownStart(Convert.ToInt16(dtpSetTime.Text) * 60);
-                    shutdownData += dtpSetTime.Text.PadLeft(2, '0');
+                    ShutdownUPS.ShutdownStart(Convert.ToInt16(txtSetTime.Text) * 60);
+                    shutdownData += txtSetTime.Text.PadLeft(2, '0');
                 }
 
                 //送出設定或取消停電關機命令
@@ -283,7 +280,7 @@ namespace UserInterface
             }
         }
 
-        private void btnShutdownOK_Click(object sender, EventArgs e)//強制取消停電控制設定值
+        private void btnShutdownCancel_Click(object sender, EventArgs e)//強制取消停電控制設定值
         {
             //送出取消停電關機命令
             if (Form1.MachineCount == "1")//單機判斷
@@ -292,8 +289,7 @@ namespace UserInterface
             }
             else//多機判斷
             {
-                int count = MachineSelect.SelectedIndex;
-                Client.ClientSendCommand(App.StringTable.CachedText42() + " C," + count.ToString());
+                Client.ClientSendCommand(App.StringTable.CachedText42() + " C," + MachineSelect.SelectedIndex.ToString());
             }
 
             //隱藏停電關機畫面
@@ -332,8 +328,8 @@ namespace UserInterface
             else { UPSSwitch.Enabled = true; }
 
             //有倒數畫面時才可強制停止停電關機命令
-            if((((ShutdownUPS != null) && (!ShutdownUPS.IsDisposed)) || ((ShutdownRef != null) && (!ShutdownRef.IsDisposed)) )) btnShutdownOK.Enabled = true;
-            else btnShutdownOK.Enabled = false;
+            if((((ShutdownUPS != null) && (!ShutdownUPS.IsDisposed)) || ((ShutdownRef != null) && (!ShutdownRef.IsDisposed)) )) btnShutdownCancel.Enabled = true;
+            else btnShutdownCancel.Enabled = false;
         }
 
         private void RefreshDataTimer(object sender, EventArgs e)//資料刷新
@@ -352,7 +348,7 @@ namespace UserInterface
 
         private void ControlForm_FormClosed(object sender, FormClosedEventArgs e)//關閉狀況
         {
-            TimeCountTimer.Enabled = RemoteTimer.Enabled = false;
+            RefreshTimer.Enabled = TimeCountTimer.Enabled = false;
         }
 
         private void ControlForm_FormClosing(object sender, FormClosingEventArgs e)//關閉程式後倒數仍可以運作必須CALL執行一次取消命令
@@ -363,7 +359,7 @@ namespace UserInterface
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dr == DialogResult.Yes)
                 {
-                    btnShutdownOK_Click(sender, e);
+                    btnShutdownCancel_Click(sender, e);
                 }
 
                 e.Cancel = (dr == DialogResult.No);
