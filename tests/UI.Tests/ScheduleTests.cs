@@ -43,7 +43,7 @@ namespace UI.Tests
         // the task window opened with Add, as a dialog; inside() closes it
         private static void Add(TaskQueue list, Action<TaskForm> inside)
         {
-            Modal(() => Field<Button>(list, "EditTask").PerformClick(), () => inside(list.Task));
+            Modal(() => Field<Button>(list, "AddTask").PerformClick(), () => inside(list.Task));
             list.Task.Dispose();
         }
 
@@ -84,11 +84,11 @@ namespace UI.Tests
                     Add(list, task => Fill(task, "night", "Daily", today.AddHours(3.5), "30"));
                     Until(() => Rows(list).Length == 1);
                     Assert.Equal("[UPS1]|" + day + " 03:30 " + today.DayOfWeek + "|Test UPS1|Daily||", Rows(list)[0]);
-                    Assert.Equal(Next(TimeSpan.FromHours(3.5)), Field<TextBox>(list, "copyNext").Text);
+                    Assert.Equal(Next(TimeSpan.FromHours(3.5)), Field<TextBox>(list, "nextBatteryTest").Text);
 
                     ListView lv = Field<ListView>(list, "lv");
                     lv.Items[0].Focused = true;
-                    Field<Button>(list, "sequence").PerformClick();
+                    Field<Button>(list, "EditTask").PerformClick();
                     Assert.Equal("30", Field<TextBox>(list.Task, "textBoxCapacity").Text);
                     Fill(list.Task, "night", "Weekly", today.AddHours(4.75), "40");
                     Until(() => Rows(list)[0].Contains("04:45"));
@@ -111,7 +111,7 @@ namespace UI.Tests
                     lv.Items[0].Focused = true;
                     Field<Button>(list, "DeleteTask").PerformClick();
                     Assert.Empty(Rows(list));
-                    Assert.Equal("", Field<TextBox>(list, "copyNext").Text);
+                    Assert.Equal("", Field<TextBox>(list, "nextBatteryTest").Text);
                 });
             }
         }
@@ -128,9 +128,9 @@ namespace UI.Tests
             Open();
             Tasks(list =>
             {
-                Assert.Equal(start.AddHours(3.5).ToString(), Field<TextBox>(list, "copyNext").Text);
-                Assert.Equal(yesterday.AddMonths(1).AddMinutes(23 * 60 + 58).ToString(), Field<TextBox>(list, "queueNext").Text);
-                Assert.Equal(yesterday.AddMonths(1).AddMinutes(23 * 60 + 59).ToString(), Field<TextBox>(list, "retort").Text);
+                Assert.Equal(start.AddHours(3.5).ToString(), Field<TextBox>(list, "nextBatteryTest").Text);
+                Assert.Equal(yesterday.AddMonths(1).AddMinutes(23 * 60 + 58).ToString(), Field<TextBox>(list, "nextShutdown").Text);
+                Assert.Equal(yesterday.AddMonths(1).AddMinutes(23 * 60 + 59).ToString(), Field<TextBox>(list, "nextPowerOn").Text);
             });
         }
 

@@ -9,11 +9,11 @@ namespace UserInterface
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.TextBox queueNext;
-        private System.Windows.Forms.TextBox copyNext;
-        private System.Windows.Forms.TextBox retort;
+        private System.Windows.Forms.TextBox nextShutdown;
+        private System.Windows.Forms.TextBox nextBatteryTest;
+        private System.Windows.Forms.TextBox nextPowerOn;
+        private System.Windows.Forms.Button AddTask;
         private System.Windows.Forms.Button EditTask;
-        private System.Windows.Forms.Button sequence;
         private System.Windows.Forms.Button DeleteTask;
         private System.Windows.Forms.DataGridView taskView;
         private System.Windows.Forms.Button Exit;
@@ -36,11 +36,11 @@ namespace UserInterface
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.queueNext = new System.Windows.Forms.TextBox();
-            this.copyNext = new System.Windows.Forms.TextBox();
-            this.retort = new System.Windows.Forms.TextBox();
+            this.nextShutdown = new System.Windows.Forms.TextBox();
+            this.nextBatteryTest = new System.Windows.Forms.TextBox();
+            this.nextPowerOn = new System.Windows.Forms.TextBox();
+            this.AddTask = new System.Windows.Forms.Button();
             this.EditTask = new System.Windows.Forms.Button();
-            this.sequence = new System.Windows.Forms.Button();
             this.DeleteTask = new System.Windows.Forms.Button();
             this.taskView = new System.Windows.Forms.DataGridView();
             this.Exit = new System.Windows.Forms.Button();
@@ -82,57 +82,57 @@ namespace UserInterface
             this.label3.TabIndex = 2;
             this.label3.Text = LazyStringTable.GetString1060();
             // 
-            // queueNext
+            // nextShutdown
             // 
-            this.queueNext.BackColor = System.Drawing.Color.White;
-            this.queueNext.Cursor = System.Windows.Forms.Cursors.Arrow;
-            this.queueNext.Location = new System.Drawing.Point(152, 275);
-            this.queueNext.Name = LazyStringTable.ayx();
-            this.queueNext.ReadOnly = true;
-            this.queueNext.Size = new System.Drawing.Size(210, 22);
-            this.queueNext.TabIndex = 3;
+            this.nextShutdown.BackColor = System.Drawing.Color.White;
+            this.nextShutdown.Cursor = System.Windows.Forms.Cursors.Arrow;
+            this.nextShutdown.Location = new System.Drawing.Point(152, 275);
+            this.nextShutdown.Name = LazyStringTable.ayx();
+            this.nextShutdown.ReadOnly = true;
+            this.nextShutdown.Size = new System.Drawing.Size(210, 22);
+            this.nextShutdown.TabIndex = 3;
             // 
-            // copyNext
+            // nextBatteryTest
             // 
-            this.copyNext.BackColor = System.Drawing.Color.White;
-            this.copyNext.Cursor = System.Windows.Forms.Cursors.Arrow;
-            this.copyNext.Location = new System.Drawing.Point(152, 227);
-            this.copyNext.Name = LazyStringTable.ayz();
-            this.copyNext.ReadOnly = true;
-            this.copyNext.Size = new System.Drawing.Size(210, 22);
-            this.copyNext.TabIndex = 4;
+            this.nextBatteryTest.BackColor = System.Drawing.Color.White;
+            this.nextBatteryTest.Cursor = System.Windows.Forms.Cursors.Arrow;
+            this.nextBatteryTest.Location = new System.Drawing.Point(152, 227);
+            this.nextBatteryTest.Name = LazyStringTable.ayz();
+            this.nextBatteryTest.ReadOnly = true;
+            this.nextBatteryTest.Size = new System.Drawing.Size(210, 22);
+            this.nextBatteryTest.TabIndex = 4;
             // 
-            // retort
+            // nextPowerOn
             // 
-            this.retort.BackColor = System.Drawing.Color.White;
-            this.retort.Cursor = System.Windows.Forms.Cursors.Arrow;
-            this.retort.Location = new System.Drawing.Point(152, 323);
-            this.retort.Name = LazyStringTable.azb();
-            this.retort.ReadOnly = true;
-            this.retort.Size = new System.Drawing.Size(210, 22);
-            this.retort.TabIndex = 5;
+            this.nextPowerOn.BackColor = System.Drawing.Color.White;
+            this.nextPowerOn.Cursor = System.Windows.Forms.Cursors.Arrow;
+            this.nextPowerOn.Location = new System.Drawing.Point(152, 323);
+            this.nextPowerOn.Name = LazyStringTable.azb();
+            this.nextPowerOn.ReadOnly = true;
+            this.nextPowerOn.Size = new System.Drawing.Size(210, 22);
+            this.nextPowerOn.TabIndex = 5;
+            // 
+            // AddTask
+            // 
+            this.AddTask.Font = new System.Drawing.Font(LazyStringTable.bgj(), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.AddTask.Location = new System.Drawing.Point(501, 208);
+            this.AddTask.Name = LazyStringTable.apc();
+            this.AddTask.Size = new System.Drawing.Size(75, 23);
+            this.AddTask.TabIndex = 7;
+            this.AddTask.Text = LazyStringTable.bgk();
+            this.AddTask.UseVisualStyleBackColor = true;
+            this.AddTask.Click += new System.EventHandler(this.AddTask_Click);
             // 
             // EditTask
             // 
             this.EditTask.Font = new System.Drawing.Font(LazyStringTable.bgj(), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.EditTask.Location = new System.Drawing.Point(501, 208);
-            this.EditTask.Name = LazyStringTable.apc();
+            this.EditTask.Location = new System.Drawing.Point(501, 282);
+            this.EditTask.Name = LazyStringTable.ape();
             this.EditTask.Size = new System.Drawing.Size(75, 23);
-            this.EditTask.TabIndex = 7;
-            this.EditTask.Text = LazyStringTable.bgk();
+            this.EditTask.TabIndex = 8;
+            this.EditTask.Text = LazyStringTable.GetString1061();
             this.EditTask.UseVisualStyleBackColor = true;
-            this.EditTask.Click += new System.EventHandler(this.EditTask_ClickAdd);
-            // 
-            // sequence
-            // 
-            this.sequence.Font = new System.Drawing.Font(LazyStringTable.bgj(), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sequence.Location = new System.Drawing.Point(501, 282);
-            this.sequence.Name = LazyStringTable.ape();
-            this.sequence.Size = new System.Drawing.Size(75, 23);
-            this.sequence.TabIndex = 8;
-            this.sequence.Text = LazyStringTable.GetString1061();
-            this.sequence.UseVisualStyleBackColor = true;
-            this.sequence.Click += new System.EventHandler(this.EditTask_ClickMenu);
+            this.EditTask.Click += new System.EventHandler(this.EditTask_Click);
             // 
             // DeleteTask
             // 
@@ -192,11 +192,11 @@ namespace UserInterface
             this.Controls.Add(this.lv);
             this.Controls.Add(this.Exit);
             this.Controls.Add(this.DeleteTask);
-            this.Controls.Add(this.sequence);
             this.Controls.Add(this.EditTask);
-            this.Controls.Add(this.retort);
-            this.Controls.Add(this.copyNext);
-            this.Controls.Add(this.queueNext);
+            this.Controls.Add(this.AddTask);
+            this.Controls.Add(this.nextPowerOn);
+            this.Controls.Add(this.nextBatteryTest);
+            this.Controls.Add(this.nextShutdown);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);

@@ -13,16 +13,16 @@ namespace UserInterface
 {
     public partial class TaskQueue : Form
     {
-        private int[] cycleint;
+        private int[] taskKind;
         private string[] scriptpath;
         private string[] taskname;
         private string[] starttime;
-        private string[] tasktask;
+        private string[] weekDays;
         private string[] description;
-        private string[] type;
-        private string[] taskstatus;
-        private string[] state;
-        private string[] types;
+        private string[] endTime;
+        private string[] repeatType;
+        private string[] upsName;
+        private string[] command;
         public TaskForm Task;
         NetClient useNetClient;
 
@@ -39,9 +39,9 @@ namespace UserInterface
             label2.Text = Form1.words[257];
             label1.Text = Form1.words[258];
             label3.Text = Form1.words[259];
-            EditTask.Text = Form1.words[253];
+            AddTask.Text = Form1.words[253];
             DeleteTask.Text = Form1.words[254];
-            sequence.Text = Form1.words[255];
+            EditTask.Text = Form1.words[255];
             Exit.Text = Form1.words[256];
             Taskview();
             InitListView();
@@ -57,9 +57,9 @@ namespace UserInterface
                 label2.Text = Form1.words[257];
                 label1.Text = Form1.words[258];
                 label3.Text = Form1.words[259];
-                EditTask.Text = Form1.words[253];
+                AddTask.Text = Form1.words[253];
                 DeleteTask.Text = Form1.words[254];
-                sequence.Text = Form1.words[255];
+                EditTask.Text = Form1.words[255];
                 Exit.Text = Form1.words[256];
                 if (Task != null)
                 {
@@ -95,65 +95,65 @@ namespace UserInterface
             lv.Columns.Add(LazyStringTable.aqw(), 82, HorizontalAlignment.Left);
             lv.Columns.Add(LazyStringTable.aqw(), 62, HorizontalAlignment.Left);
 
-            cycleint = new int[rows];
+            taskKind = new int[rows];
             scriptpath = new string[rows];
             taskname = new string[rows];
-            type = new string[rows];
+            endTime = new string[rows];
             starttime= new string[rows];
-            tasktask = new string[rows];
+            weekDays = new string[rows];
             description = new string[rows];
-            taskstatus = new string[rows];
-            state = new string[rows];
-            types = new string[rows];
+            repeatType = new string[rows];
+            upsName = new string[rows];
+            command = new string[rows];
 
             for (int i = 0; i < rows - 1; i++)
             {
                 taskname[i] = taskView.Rows[i].Cells[0].Value.ToString();
-                state[i] = taskView.Rows[i].Cells[1].Value.ToString();
-                taskstatus[i] = taskView.Rows[i].Cells[2].Value.ToString();
-                string[] cycletoday = taskView.Rows[i].Cells[3].Value.ToString().Split(',');
-                cycleint[i] = Convert.ToInt16(cycletoday[0]);
-                if (cycletoday.Length >= 2)
-                    description[i] = cycletoday[1];
+                upsName[i] = taskView.Rows[i].Cells[1].Value.ToString();
+                repeatType[i] = taskView.Rows[i].Cells[2].Value.ToString();
+                string[] kindAndDescription = taskView.Rows[i].Cells[3].Value.ToString().Split(',');
+                taskKind[i] = Convert.ToInt16(kindAndDescription[0]);
+                if (kindAndDescription.Length >= 2)
+                    description[i] = kindAndDescription[1];
                 DateTime t1 = Convert.ToDateTime(taskView.Rows[i].Cells[4].Value.ToString());
                 starttime[i] = taskView.Rows[i].Cells[4].Value.ToString();
-                tasktask[i] = taskView.Rows[i].Cells[5].Value.ToString();
-                type[i] = taskView.Rows[i].Cells[6].Value.ToString();
-                types[i] = taskView.Rows[i].Cells[7].Value.ToString();
+                weekDays[i] = taskView.Rows[i].Cells[5].Value.ToString();
+                endTime[i] = taskView.Rows[i].Cells[6].Value.ToString();
+                command[i] = taskView.Rows[i].Cells[7].Value.ToString();
 
                 string str = LazyStringTable.aqw(), str1 = LazyStringTable.aqw(), str2 = LazyStringTable.aqw(), str3 = LazyStringTable.aqw(), str4 = LazyStringTable.aqw(), str5 = LazyStringTable.aqw(), str6 = LazyStringTable.aqw(), str7 = LazyStringTable.aqw();
 
-                if (cycleint[i] == 7)
+                if (taskKind[i] == 7)
                 {
-                    if (cycletoday.Length >= 2)
+                    if (kindAndDescription.Length >= 2)
                     {
-                        str = cycletoday[1].Substring(0, 17);
-                        str4 = cycletoday[1].Substring(20, 11);
+                        str = kindAndDescription[1].Substring(0, 17);
+                        str4 = kindAndDescription[1].Substring(20, 11);
                     }
                     str2 = starttime[i].Substring(11, 5);
-                    str5 = type[i].Substring(11, 5);
+                    str5 = endTime[i].Substring(11, 5);
                     str1 = starttime[i].Substring(0, 10);
-                    str6 = type[i].Substring(0, 10);
-                    string[] kind = tasktask[i].Split(',');
-                    str3 = kind[0];
-                    str7 = kind[1];
+                    str6 = endTime[i].Substring(0, 10);
+                    string[] days = weekDays[i].Split(',');
+                    str3 = days[0];
+                    str7 = days[1];
                 }
                 else
                 {
                     str = description[i];
                     str4 = LazyStringTable.aqw();
-                    if (cycleint[i] == 5)
+                    if (taskKind[i] == 5)
                     {
                         str2 = starttime[i].Substring(11, 5);
                     }
                     else
                     {
-                        str2 = type[i];
+                        str2 = endTime[i];
                     }
                     str5 = LazyStringTable.aqw();
                     str1 = starttime[i].Substring(0, 10);
                     str6 = LazyStringTable.aqw();
-                    str3 = tasktask[i];
+                    str3 = weekDays[i];
                     str7 = LazyStringTable.aqw();
                 }
 
@@ -164,18 +164,18 @@ namespace UserInterface
                 } 
 
                 ListViewItem listItem = new ListViewItem();
-                listItem.Text = LazyStringTable.GetString1053() + state[i] + LazyStringTable.GetString1054();
+                listItem.Text = LazyStringTable.GetString1053() + upsName[i] + LazyStringTable.GetString1054();
                 listItem.SubItems.Add(str1 + LazyStringTable.GetString1052() + str2 + LazyStringTable.GetString1052() + str3);
                 listItem.SubItems.Add(str);
-                if (cycleint[i] == 7)
+                if (taskKind[i] == 7)
                 {
                     listItem.SubItems.Add(str6+str5);
                     listItem.SubItems.Add(str4);
-                    listItem.SubItems.Add(taskstatus[i]);
+                    listItem.SubItems.Add(repeatType[i]);
                 }
                 else
                 {
-                    listItem.SubItems.Add(taskstatus[i]);
+                    listItem.SubItems.Add(repeatType[i]);
                     listItem.SubItems.Add(LazyStringTable.aqw());
                     listItem.SubItems.Add(LazyStringTable.aqw());
                 }
@@ -191,7 +191,7 @@ namespace UserInterface
         /// <summary>
         /// 点击ADD按钮
         /// </summary>
-        private void EditTask_ClickAdd(object sender, EventArgs e)
+        private void AddTask_Click(object sender, EventArgs e)
         {
             Timetest.Enabled = true;
             Task = new TaskForm();
@@ -237,13 +237,13 @@ namespace UserInterface
             {
                 TaskQueueConn = new OleDbConnection(AccessDataConnection.ConnectionString);
                 TaskQueueConn.Open();
-                string strGetRecords = LazyStringTable.GetString1055();
+                string strDeleteRecord = LazyStringTable.GetString1055();
 
-                OleDbCommand codGetRecords;
-                codGetRecords = new OleDbCommand(strGetRecords, TaskQueueConn);
+                OleDbCommand codDeleteRecord;
+                codDeleteRecord = new OleDbCommand(strDeleteRecord, TaskQueueConn);
 
-                codGetRecords.Parameters.Add(new OleDbParameter(LazyStringTable.bgi(), OleDbType.VarChar)).Value = Delname;
-                TaskQueueAdapter = new OleDbDataAdapter(codGetRecords);
+                codDeleteRecord.Parameters.Add(new OleDbParameter(LazyStringTable.bgi(), OleDbType.VarChar)).Value = Delname;
+                TaskQueueAdapter = new OleDbDataAdapter(codDeleteRecord);
                 TaskQueueData = new DataSet();
                 TaskQueueAdapter.Fill(TaskQueueData, LazyStringTable.bgf());
                 useNetClient.ClientSendCommand(LazyStringTable.bgg());  //发送计划任务列表修改命令
@@ -269,15 +269,15 @@ namespace UserInterface
         /// <summary>
         /// 编辑选中的任务
         /// </summary>
-        private void EditTask_ClickMenu(object sender, EventArgs e)
+        private void EditTask_Click(object sender, EventArgs e)
         {
-            string bd = LazyStringTable.aqw();
-            string bd1 = LazyStringTable.aqw();
-            string bd2 = LazyStringTable.aqw();
-            int j = 0;
-            int m = 0;
-            int k = 1;
-            string bdname;
+            string taskCommand = LazyStringTable.aqw();
+            string end = LazyStringTable.aqw();
+            string start = LazyStringTable.aqw();
+            int kind = 0;
+            int repeat = 0;
+            int edit = 1;
+            string name;
 
             ListViewItem listItem = new ListViewItem();
             listItem = lv.FocusedItem;
@@ -288,26 +288,26 @@ namespace UserInterface
             }
             int n = listItem.Index;
             //填充数据
-            bd1 = type[n];
-            bd2 = starttime[n];
-            bdname = taskname[n];
-            j = cycleint[n];
-            bd = types[n];
-            m = getplan(n);
+            end = endTime[n];
+            start = starttime[n];
+            name = taskname[n];
+            kind = taskKind[n];
+            taskCommand = command[n];
+            repeat = getplan(n);
             Timetest.Enabled = true;
             Task = new TaskForm();
 
             Task.Owner = this;
             Task.usenet(useNetClient);
             Task.Show();
-            Task.EditSetting(bd1, bd2, j, m, k, bdname, bd);
+            Task.EditSetting(end, start, kind, repeat, edit, name, taskCommand);
         }
         private int getplan(int n)
         {
-            if (taskstatus[n] == LazyStringTable.bdz()) return 0;
-            else if (taskstatus[n]==  LazyStringTable.bem()) return 1;
-            else if(taskstatus[n]==  LazyStringTable.ben()) return 2;
-            else if(taskstatus[n] ==  LazyStringTable.beo()) return 3;
+            if (repeatType[n] == LazyStringTable.bdz()) return 0;
+            else if (repeatType[n]==  LazyStringTable.bem()) return 1;
+            else if(repeatType[n]==  LazyStringTable.ben()) return 2;
+            else if(repeatType[n] ==  LazyStringTable.beo()) return 3;
             else return -1;
         }
 
@@ -404,190 +404,190 @@ namespace UserInterface
                 int i = taskView.RowCount;
                 if (i <= 1)
                 {
-                    queueNext.Text = LazyStringTable.aqw();
-                    copyNext.Text = LazyStringTable.aqw();
-                    retort.Text = LazyStringTable.aqw();
+                    nextShutdown.Text = LazyStringTable.aqw();
+                    nextBatteryTest.Text = LazyStringTable.aqw();
+                    nextPowerOn.Text = LazyStringTable.aqw();
                     return;
                 }
-                DateTime[] dat = new DateTime[i];
-                DateTime[] hjc = new DateTime[i];
-                DateTime[] XYS = new DateTime[i];
-                string[] Jzllsys = new string[i];
+                DateTime[] shutdownTimes = new DateTime[i];
+                DateTime[] testTimes = new DateTime[i];
+                DateTime[] powerOnTimes = new DateTime[i];
+                string[] powerOnNotes = new string[i];
 
                 int j = 0;
                 int n = 0;
                 int m = 0;
-                DateTime today = DateTime.Today;
-                DateTime week = DateTime.Today;
+                DateTime nextStart = DateTime.Today;
+                DateTime nextEnd = DateTime.Today;
                 for (int s = 0; s < i - 1; s++)
                 {
-                    string istarttime = LazyStringTable.aqw();
-                    string igoaltime = LazyStringTable.aqw();
-                    string iendtime = LazyStringTable.aqw();
-                    string iprepareittime = LazyStringTable.aqw();
-                    bool ibuk = false;
+                    string startDay = LazyStringTable.aqw();
+                    string startClock = LazyStringTable.aqw();
+                    string endDay = LazyStringTable.aqw();
+                    string endClock = LazyStringTable.aqw();
+                    bool passed = false;
 
-                    if (cycleint[s] == 7)
+                    if (taskKind[s] == 7)
                     {
-                        istarttime = starttime[s].Substring(0,10);
-                        iendtime = type[s].Substring(0, 10);
+                        startDay = starttime[s].Substring(0,10);
+                        endDay = endTime[s].Substring(0, 10);
 
-                        igoaltime = starttime[s].Substring(11, 5);
-                        iprepareittime = type[s].Substring(11, 5);
-                        if (DateTime.Now > DateTime.Parse( iendtime + LazyStringTable.aop() + iprepareittime))      //结束日期小于当前时间
+                        startClock = starttime[s].Substring(11, 5);
+                        endClock = endTime[s].Substring(11, 5);
+                        if (DateTime.Now > DateTime.Parse( endDay + LazyStringTable.aop() + endClock))      //结束日期小于当前时间
                         {
-                            ibuk = true;
+                            passed = true;
                         }
                         else
                         {
-                            ibuk = false;
+                            passed = false;
                         }
                     }
                     else
                     {
-                        istarttime = starttime[s].Substring(0, 10);
-                        iendtime = LazyStringTable.aqw();
-                        if (cycleint[s] == 5)
+                        startDay = starttime[s].Substring(0, 10);
+                        endDay = LazyStringTable.aqw();
+                        if (taskKind[s] == 5)
                         {
-                            igoaltime = starttime[s].Substring(11, 5);
+                            startClock = starttime[s].Substring(11, 5);
                         }
                         else
                         {
-                            igoaltime = type[s];
+                            startClock = endTime[s];
                         }
-                        iprepareittime = LazyStringTable.aqw();
-                        if (DateTime.Now > DateTime.Parse(istarttime + LazyStringTable.aop() + igoaltime))     //开始日期+时间小于当前时间
+                        endClock = LazyStringTable.aqw();
+                        if (DateTime.Now > DateTime.Parse(startDay + LazyStringTable.aop() + startClock))     //开始日期+时间小于当前时间
                         {
-                            ibuk = true;
+                            passed = true;
                         }
                         else
                         {
-                            ibuk = false;
+                            passed = false;
                         }
                     }
 
-                    if (taskstatus[s] == LazyStringTable.bdz())
+                    if (repeatType[s] == LazyStringTable.bdz())
                     {
-                        if (cycleint[s] == 7)
+                        if (taskKind[s] == 7)
                         {
-                            week = DateTime.Parse(iendtime + LazyStringTable.aop() + iprepareittime);
+                            nextEnd = DateTime.Parse(endDay + LazyStringTable.aop() + endClock);
                         }
-                        today = Convert.ToDateTime(istarttime + LazyStringTable.aop() + igoaltime);
+                        nextStart = Convert.ToDateTime(startDay + LazyStringTable.aop() + startClock);
                     }
-                    else if(taskstatus[s]== LazyStringTable.bem())//daily
+                    else if(repeatType[s]== LazyStringTable.bem())//daily
                     {
-                        if (cycleint[s] == 7)
+                        if (taskKind[s] == 7)
                         {
-                            string[] closetime = iprepareittime.Split(':');
-                            if (ibuk == true)
+                            string[] closetime = endClock.Split(':');
+                            if (passed == true)
                             {
-                                week = DateTime.Today;
-                                week = week.AddHours((int)Convert.ToInt16(closetime[0]));
-                                week = week.AddMinutes((int)Convert.ToInt16(closetime[1]));
+                                nextEnd = DateTime.Today;
+                                nextEnd = nextEnd.AddHours(Convert.ToInt16(closetime[0]));
+                                nextEnd = nextEnd.AddMinutes(Convert.ToInt16(closetime[1]));
                             }
                             else
                             {
-                                week = DateTime.Parse(iendtime + LazyStringTable.aop() + iprepareittime);
+                                nextEnd = DateTime.Parse(endDay + LazyStringTable.aop() + endClock);
                             }
-                            TimeSpan weektime = week - DateTime.Now;
-                            if (weektime.TotalSeconds < 0)
-                                week = week.AddDays(1);
+                            TimeSpan endLeft = nextEnd - DateTime.Now;
+                            if (endLeft.TotalSeconds < 0)
+                                nextEnd = nextEnd.AddDays(1);
                         }
-                        string[] starttimes = igoaltime.Split(':');
-                        if (ibuk == true)
+                        string[] starttimes = startClock.Split(':');
+                        if (passed == true)
                         {
-                            today = DateTime.Today;
-                            today = today.AddHours((int)Convert.ToInt16(starttimes[0]));
-                            today = today.AddMinutes((int)Convert.ToInt16(starttimes[1]));
+                            nextStart = DateTime.Today;
+                            nextStart = nextStart.AddHours(Convert.ToInt16(starttimes[0]));
+                            nextStart = nextStart.AddMinutes(Convert.ToInt16(starttimes[1]));
                         }
                         else
                         {
-                            today = DateTime.Parse(istarttime + LazyStringTable.aop() + igoaltime);
+                            nextStart = DateTime.Parse(startDay + LazyStringTable.aop() + startClock);
                         }
-                        TimeSpan todatime = today - DateTime.Now;
-                        if (todatime.TotalSeconds < 0)
-                            today = today.AddDays(1);
+                        TimeSpan startLeft = nextStart - DateTime.Now;
+                        if (startLeft.TotalSeconds < 0)
+                            nextStart = nextStart.AddDays(1);
                     }
-                    else if (taskstatus[s] == LazyStringTable.ben())//weekly
+                    else if (repeatType[s] == LazyStringTable.ben())//weekly
                     {
                         //做出星期几选择
-                        string[] mtypes = tasktask[s].Split(',');
+                        string[] days = weekDays[s].Split(',');
 
-                        if (cycleint[s] == 7)
+                        if (taskKind[s] == 7)
                         {
-                            string[] closetime = iprepareittime.Split(':');
-                            if (ibuk == true)
+                            string[] closetime = endClock.Split(':');
+                            if (passed == true)
                             {
-                                week = DateTime.Today;
-                                week = week.AddHours((int)Convert.ToInt16(closetime[0]));
-                                week = week.AddMinutes((int)Convert.ToInt16(closetime[1]));
+                                nextEnd = DateTime.Today;
+                                nextEnd = nextEnd.AddHours(Convert.ToInt16(closetime[0]));
+                                nextEnd = nextEnd.AddMinutes(Convert.ToInt16(closetime[1]));
                             }
                             else
                             {
-                                week = DateTime.Parse(iendtime + LazyStringTable.aop() + iprepareittime);
+                                nextEnd = DateTime.Parse(endDay + LazyStringTable.aop() + endClock);
                             }
-                            int stop_weekday = (int)week.DayOfWeek;
-                            if (stop_weekday == getweekday(mtypes[1]))
+                            int stop_weekday = (int)nextEnd.DayOfWeek;
+                            if (stop_weekday == getweekday(days[1]))
                             {
-                                TimeSpan date1 = week - DateTime.Now;
-                                if (date1.TotalSeconds < 0)
-                                    week = week.AddDays(7);
+                                TimeSpan endLeft = nextEnd - DateTime.Now;
+                                if (endLeft.TotalSeconds < 0)
+                                    nextEnd = nextEnd.AddDays(7);
                             }
                             else
-                                week = week.AddDays((getweekday(mtypes[1]) - stop_weekday + 7) % 7);
-                            week = new DateTime(week.Year, week.Month, week.Day, (int)Convert.ToInt16(closetime[0]), (int)Convert.ToInt16(closetime[1]), 0);
+                                nextEnd = nextEnd.AddDays((getweekday(days[1]) - stop_weekday + 7) % 7);
+                            nextEnd = new DateTime(nextEnd.Year, nextEnd.Month, nextEnd.Day, Convert.ToInt16(closetime[0]), Convert.ToInt16(closetime[1]), 0);
                         }
-                        string[] wrktime = igoaltime.Split(':');
-                        if (ibuk == true)
+                        string[] wrktime = startClock.Split(':');
+                        if (passed == true)
                         {
-                            today = DateTime.Today;
-                            today = today.AddHours((int)Convert.ToInt16(wrktime[0]));
-                            today = today.AddMinutes((int)Convert.ToInt16(wrktime[1]));
+                            nextStart = DateTime.Today;
+                            nextStart = nextStart.AddHours(Convert.ToInt16(wrktime[0]));
+                            nextStart = nextStart.AddMinutes(Convert.ToInt16(wrktime[1]));
                         }
                         else
                         {
-                            today = DateTime.Parse(istarttime + LazyStringTable.aop() + igoaltime);
+                            nextStart = DateTime.Parse(startDay + LazyStringTable.aop() + startClock);
                         }
-                        if ((int)today.DayOfWeek == getweekday(mtypes[0]))
+                        if ((int)nextStart.DayOfWeek == getweekday(days[0]))
                         {
-                            TimeSpan sy = today - DateTime.Now;
-                            if (sy.TotalSeconds < 0)
-                                today = today.AddDays(7);
+                            TimeSpan startLeft = nextStart - DateTime.Now;
+                            if (startLeft.TotalSeconds < 0)
+                                nextStart = nextStart.AddDays(7);
                         }
                         else
-                            today = today.AddDays((getweekday(mtypes[0]) - (int)today.DayOfWeek + 7) % 7);
-                        today = new DateTime(today.Year, today.Month, today.Day, (int)Convert.ToInt16(wrktime[0]), (int)Convert.ToInt16(wrktime[1]), 0);
+                            nextStart = nextStart.AddDays((getweekday(days[0]) - (int)nextStart.DayOfWeek + 7) % 7);
+                        nextStart = new DateTime(nextStart.Year, nextStart.Month, nextStart.Day, Convert.ToInt16(wrktime[0]), Convert.ToInt16(wrktime[1]), 0);
                     }
-                    else if (taskstatus[s] == LazyStringTable.beo())//monthly
+                    else if (repeatType[s] == LazyStringTable.beo())//monthly
                     {
-                        if (cycleint[s] == 7)
+                        if (taskKind[s] == 7)
                         {
-                            if (ibuk == true)
+                            if (passed == true)
                             {
-                                week = DateTime.Today;
+                                nextEnd = DateTime.Today;
                             }
                             else
                             {
-                                week = DateTime.Parse(iendtime + LazyStringTable.aop() + iprepareittime);
+                                nextEnd = DateTime.Parse(endDay + LazyStringTable.aop() + endClock);
                             }
-                            string[] closetime = iprepareittime.Split(':');
-                            string[] period = iendtime.Split('/');
+                            string[] closetime = endClock.Split(':');
+                            string[] period = endDay.Split('/');
                             int period1 = Convert.ToInt32(period[2]);
                             bool status = false;
                             if (period[2] == LazyStringTable.GetString1056())
                             {
-                                period1 = ajdaynight(week.Year, week.Month);
+                                period1 = daysInMonth(nextEnd.Year, nextEnd.Month);
                             }
-                            else if (Convert.ToInt16(period[2]) > 28 && week.Month == 2)
+                            else if (Convert.ToInt16(period[2]) > 28 && nextEnd.Month == 2)
                             {
-                                period1 = ajdaynight(week.Year, week.Month);
+                                period1 = daysInMonth(nextEnd.Year, nextEnd.Month);
                             }
                             //如果设定日期小于当前时间就设置成下一个月的该日
-                            week = new DateTime(week.Year, week.Month, period1, (int)Convert.ToInt16(closetime[0]), (int)Convert.ToInt16(closetime[1]), 0);
-                            TimeSpan week1 = week - DateTime.Now;
-                            if (week1.TotalSeconds < 0)
+                            nextEnd = new DateTime(nextEnd.Year, nextEnd.Month, period1, Convert.ToInt16(closetime[0]), Convert.ToInt16(closetime[1]), 0);
+                            TimeSpan endLeft = nextEnd - DateTime.Now;
+                            if (endLeft.TotalSeconds < 0)
                             {
-                                week = week.AddMonths(1);
+                                nextEnd = nextEnd.AddMonths(1);
                                 status = true;
                             }
                             //如果下个月没有要求的日期就用该月最后一天
@@ -595,114 +595,114 @@ namespace UserInterface
                             {
                                 if (period[2] == LazyStringTable.GetString1056())
                                 {
-                                    period1 = ajdaynight(week.Year, week.Month);
+                                    period1 = daysInMonth(nextEnd.Year, nextEnd.Month);
                                 }
-                                else if (Convert.ToInt16(period[2]) > 28 && week.Month == 2)
+                                else if (Convert.ToInt16(period[2]) > 28 && nextEnd.Month == 2)
                                 {
-                                    period1 = ajdaynight(week.Year, week.Month);
+                                    period1 = daysInMonth(nextEnd.Year, nextEnd.Month);
                                 }
                                 else period1 = Convert.ToInt32(period[2]);
                             }
-                            week = new DateTime(week.Year, week.Month, period1, (int)Convert.ToInt16(closetime[0]), (int)Convert.ToInt16(closetime[1]), 0);
+                            nextEnd = new DateTime(nextEnd.Year, nextEnd.Month, period1, Convert.ToInt16(closetime[0]), Convert.ToInt16(closetime[1]), 0);
                         }
-                        if (ibuk == true)
+                        if (passed == true)
                         {
-                            today = DateTime.Today;
+                            nextStart = DateTime.Today;
                         }
                         else
                         {
-                            today = DateTime.Parse(istarttime + LazyStringTable.aop() + igoaltime);
+                            nextStart = DateTime.Parse(startDay + LazyStringTable.aop() + startClock);
                         }
-                        string[] worktime = igoaltime.Split(':');
-                        string[] startdate = istarttime.Split('/');
+                        string[] worktime = startClock.Split(':');
+                        string[] startdate = startDay.Split('/');
                         int day2 = Convert.ToInt32(startdate[2]);
                         bool sta = false;
                         if (startdate[2] == LazyStringTable.GetString1056())
                         {
-                            day2 = ajdaynight(today.Year, today.Month);
+                            day2 = daysInMonth(nextStart.Year, nextStart.Month);
                         }
-                        else if (Convert.ToInt16(startdate[2]) > 28 && today.Month == 2)
+                        else if (Convert.ToInt16(startdate[2]) > 28 && nextStart.Month == 2)
                         {
-                            day2 = ajdaynight(today.Year, today.Month);
+                            day2 = daysInMonth(nextStart.Year, nextStart.Month);
                         }
-                        today = new DateTime(today.Year, today.Month, day2, (int)Convert.ToInt16(worktime[0]), (int)Convert.ToInt16(worktime[1]), 0);
-                        TimeSpan today2 = today - DateTime.Now;
-                        if (today2.TotalSeconds < 0)
+                        nextStart = new DateTime(nextStart.Year, nextStart.Month, day2, Convert.ToInt16(worktime[0]), Convert.ToInt16(worktime[1]), 0);
+                        TimeSpan startLeft = nextStart - DateTime.Now;
+                        if (startLeft.TotalSeconds < 0)
                         {
-                            today = today.AddMonths(1);
+                            nextStart = nextStart.AddMonths(1);
                             sta = true;
                         }
                         if(sta==true)
                         {
                             if (startdate[2] == LazyStringTable.GetString1056())
                             {
-                                day2 = ajdaynight(today.Year, today.Month);
+                                day2 = daysInMonth(nextStart.Year, nextStart.Month);
                             }
-                            else if (Convert.ToInt16(startdate[2]) > 28 && today.Month == 2)
+                            else if (Convert.ToInt16(startdate[2]) > 28 && nextStart.Month == 2)
                             {
-                                day2 = ajdaynight(today.Year, today.Month);
+                                day2 = daysInMonth(nextStart.Year, nextStart.Month);
                             }
                             else day2= Convert.ToInt32(startdate[2]);
                         }
-                        today = new DateTime(today.Year, today.Month, day2, (int)Convert.ToInt16(worktime[0]), (int)Convert.ToInt16(worktime[1]), 0);
+                        nextStart = new DateTime(nextStart.Year, nextStart.Month, day2, Convert.ToInt16(worktime[0]), Convert.ToInt16(worktime[1]), 0);
                     }
 
-                    string[] Cycleminute = description[s].Split(' ');
+                    string[] descriptionWords = description[s].Split(' ');
 
-                    string force = LazyStringTable.atp();
+                    string configFile = LazyStringTable.atp();
 
-                    string[] guidlist = System.IO.File.ReadAllLines(Application.StartupPath+ force);
-                    guidlist = AES.DecryptStringArray(guidlist);
+                    string[] config = System.IO.File.ReadAllLines(Application.StartupPath+ configFile);
+                    config = AES.DecryptStringArray(config);
 
-                    string[] spilt = guidlist[56].Split(',');
-                    string nowclose = spilt[1].PadLeft(2,'0');
+                    string[] upsOffSetting = config[56].Split(',');
+                    string upsOffDelay = upsOffSetting[1].PadLeft(2,'0');
 
-                    if (today.CompareTo(DateTime.Now) > 0)
+                    if (nextStart.CompareTo(DateTime.Now) > 0)
                     {
-                        if (Cycleminute[0] == LazyStringTable.bjg())
+                        if (descriptionWords[0] == LazyStringTable.bjg())
                         {
-                            dat[n] = today;
+                            shutdownTimes[n] = nextStart;
                             n = n + 1;
                         }
-                        if (Cycleminute[0] == LazyStringTable.arr())
+                        if (descriptionWords[0] == LazyStringTable.arr())
                         {
-                            hjc[m] = today;
+                            testTimes[m] = nextStart;
                             m = m + 1;
                         }
                     }
 
-                    if (week.CompareTo(DateTime.Now) > 0)
+                    if (nextEnd.CompareTo(DateTime.Now) > 0)
                     {
-                        if (Cycleminute[0] == LazyStringTable.bjg())
+                        if (descriptionWords[0] == LazyStringTable.bjg())
                         {
-                            if((Convert.ToDateTime(type[s])- Convert.ToDateTime(starttime[s])).TotalMinutes-Convert.ToDouble(nowclose)>9999)
-                                Jzllsys[j] = LazyStringTable.GetString1057();
-                            else Jzllsys[j]=LazyStringTable.aqw();
-                            XYS[j] = week;
+                            if((Convert.ToDateTime(endTime[s])- Convert.ToDateTime(starttime[s])).TotalMinutes-Convert.ToDouble(upsOffDelay)>9999)
+                                powerOnNotes[j] = LazyStringTable.GetString1057();
+                            else powerOnNotes[j]=LazyStringTable.aqw();
+                            powerOnTimes[j] = nextEnd;
                             j = j + 1;
                         }
                     }
                 }
 
                 if (m > 1)
-                    Array.Sort(hjc, 0, m);
+                    Array.Sort(testTimes, 0, m);
                 if (j > 1)
-                    Array.Sort(XYS, Jzllsys, 0, j);
+                    Array.Sort(powerOnTimes, powerOnNotes, 0, j);
                 if (n > 1)
-                    Array.Sort(dat, 0, n);
+                    Array.Sort(shutdownTimes, 0, n);
 
                 if (n != 0)
-                    queueNext.Text = dat[0].ToString();
+                    nextShutdown.Text = shutdownTimes[0].ToString();
                 else
-                    queueNext.Text = LazyStringTable.aqw();
+                    nextShutdown.Text = LazyStringTable.aqw();
                 if (m != 0)
-                    copyNext.Text = hjc[0].ToString();
+                    nextBatteryTest.Text = testTimes[0].ToString();
                 else
-                    copyNext.Text = LazyStringTable.aqw();
+                    nextBatteryTest.Text = LazyStringTable.aqw();
                 if (j != 0)
-                    retort.Text = XYS[0].ToString() + Jzllsys[0];
+                    nextPowerOn.Text = powerOnTimes[0].ToString() + powerOnNotes[0];
                 else
-                    retort.Text = LazyStringTable.aqw();
+                    nextPowerOn.Text = LazyStringTable.aqw();
                 m = 0;
                 j = 0;
                 n = 0;
@@ -716,27 +716,24 @@ namespace UserInterface
 
         private int getweekday(string str)
         {
-            string op;
-            string mtypes = str;
-            op = mtypes;
-            if (op == LazyStringTable.beq())
+            if (str == LazyStringTable.beq())
                 return 1;
-            if (op == LazyStringTable.ber())
+            if (str == LazyStringTable.ber())
                 return 2;
-            if (op == LazyStringTable.bes())
+            if (str == LazyStringTable.bes())
                 return 3;
-            if (op == LazyStringTable.bet())
+            if (str == LazyStringTable.bet())
                 return 4;
-            if (op == LazyStringTable.beu())
+            if (str == LazyStringTable.beu())
                 return 5;
-            if (op == LazyStringTable.bev())
+            if (str == LazyStringTable.bev())
                 return 6;
-            if (op == LazyStringTable.bep())
+            if (str == LazyStringTable.bep())
                 return 0;
             return -1;
         }
 
-        private int ajdaynight(int year,int month)
+        private int daysInMonth(int year,int month)
         {
             switch(month)
             {
