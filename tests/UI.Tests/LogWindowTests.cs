@@ -111,7 +111,7 @@ namespace UI.Tests
             Menu("TrendChartMenuItem").PerformClick();
             OscillographForm chart = Application.OpenForms.OfType<OscillographForm>().Single();
             DateTime end = logged.AddMinutes(1);
-            Find<ComboBox>(chart, "yearMonComboBox").SelectedIndex = 1;
+            Find<ComboBox>(chart, "upsComboBox").SelectedIndex = 1;
             Find<ComboBox>(chart, "timePeriodComboBox").SelectedIndex = 9;
             Find<DateTimePicker>(chart, "dateTimePicker1").Value = end;
             Find<TextBox>(chart, "hourAndMin").Text = end.ToString("HH:mm");

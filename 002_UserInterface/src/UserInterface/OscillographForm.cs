@@ -11,15 +11,15 @@ namespace UserInterface
 {
     public class OscillographForm : Form
     {
-        private String dayAndHourOld;
+        private String lastHourAndMin;
         private double[] timePeriods;
         private int[] dataId;
-        private TimeSpan timeDevi;
+        private TimeSpan startTimeSpan;
 
-        private ComboBox timeUinitComboBox;
-        private Label comboBox2;
-        private ComboBox yearMonComboBox;
-        private Label comboBox3;
+        private ComboBox curveComboBox;
+        private Label curveLabel;
+        private ComboBox upsComboBox;
+        private Label endTimeLabel;
 
         private ComboBox comboBox1;
         private Button button1;
@@ -32,11 +32,11 @@ namespace UserInterface
         private int[] timeUnit = new int[10] { 60, 600, 1200, 1800, 3600, 7200, 14400, 21600, 43200, 86400 };
         private int[] timeDiv = new int[10] { 10, 30, 60, 60, 120, 300, 600, 900, 1800, 3600 };
         private string[] dayOrHour = new string[10] { Form1.words[165], Form1.words[165], Form1.words[165], Form1.words[166], Form1.words[166], Form1.words[166], Form1.words[166], Form1.words[166], Form1.words[166], Form1.words[185]};
-        private int[] yuShuDiv = new int[10] { 10, 30, 60, 1, 2, 5, 10, 15, 30, 1 };
+        private int[] divLabelStep = new int[10] { 10, 30, 60, 1, 2, 5, 10, 15, 30, 1 };
         private int[] widthOfTime = new int[3] { 600, 1200, 1800};
 
 
-        private DateTime orwDataTime = System.DateTime.Now;
+        private DateTime queryStartTime = System.DateTime.Now;
 
         public OscillographForm()
         {
@@ -52,8 +52,8 @@ namespace UserInterface
             ChangeLanguage();
             timePeriodComboBox.SelectedIndex = 5;
             hourAndMin.Text = DateTime.Now.Hour.ToString(Form1.TwoDigits) + ":" + DateTime.Now.Minute.ToString(Form1.TwoDigits);
-            dayAndHourOld = hourAndMin.Text;
-            zxcv();
+            lastHourAndMin = hourAndMin.Text;
+            readAndDrawCurve();
         }
         public void ChangeLanguage(bool changLan)
         {
@@ -62,9 +62,9 @@ namespace UserInterface
                 label1.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
                 label2.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
                 button1.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
-                comboBox2.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
-                comboBox3.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
-                timeUinitComboBox.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                curveLabel.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                endTimeLabel.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                curveComboBox.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
                 label3.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
                 label6.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
                 label5.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
@@ -75,9 +75,9 @@ namespace UserInterface
                 label1.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
                 label2.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
                 button1.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
-                comboBox2.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
-                comboBox3.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
-                timeUinitComboBox.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
+                curveLabel.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
+                endTimeLabel.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
+                curveComboBox.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
                 label3.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
                 label6.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
                 label5.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
@@ -88,9 +88,9 @@ namespace UserInterface
                 label1.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
                 label2.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
                 button1.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
-                comboBox2.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
-                comboBox3.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
-                timeUinitComboBox.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
+                curveLabel.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
+                endTimeLabel.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
+                curveComboBox.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
                 label3.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
                 label6.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
                 label5.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
@@ -102,14 +102,14 @@ namespace UserInterface
                 label1.Text = Form1.words[95] + Form1.Colon;
                 label2.Text = Form1.words[96] + Form1.Colon;
                 button1.Text = Form1.words[121];
-                comboBox2.Text = Form1.words[122] + Form1.Colon;
-                comboBox3.Text = Form1.words[123] + Form1.Colon;
-                timeUinitComboBox.Items.Clear();
-                timeUinitComboBox.Items.Add(Form1.words[66]);
-                timeUinitComboBox.Items.Add(Form1.words[49]);
-                timeUinitComboBox.Items.Add(Form1.words[50]);
-                timeUinitComboBox.Items.Add(Form1.words[51]);
-                timeUinitComboBox.Items.Add(Form1.words[53]);
+                curveLabel.Text = Form1.words[122] + Form1.Colon;
+                endTimeLabel.Text = Form1.words[123] + Form1.Colon;
+                curveComboBox.Items.Clear();
+                curveComboBox.Items.Add(Form1.words[66]);
+                curveComboBox.Items.Add(Form1.words[49]);
+                curveComboBox.Items.Add(Form1.words[50]);
+                curveComboBox.Items.Add(Form1.words[51]);
+                curveComboBox.Items.Add(Form1.words[53]);
                 timePeriodComboBox.Items.Clear();
                 timePeriodComboBox.Items.Add(Form1.words[276]);
                 timePeriodComboBox.Items.Add(Form1.words[277]);
@@ -137,9 +137,9 @@ namespace UserInterface
                 label1.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
                 label2.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
                 button1.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
-                comboBox2.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
-                comboBox3.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
-                timeUinitComboBox.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                curveLabel.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                endTimeLabel.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
+                curveComboBox.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
                 label3.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
                 label6.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
                 label5.Font = new Font(Form1.WideFont, 9, FontStyle.Regular);
@@ -150,9 +150,9 @@ namespace UserInterface
                 label1.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
                 label2.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
                 button1.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
-                comboBox2.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
-                comboBox3.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
-                timeUinitComboBox.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
+                curveLabel.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
+                endTimeLabel.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
+                curveComboBox.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
                 label3.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
                 label6.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
                 label5.Font = new Font(Form1.GlobalFont, 14, FontStyle.Regular);
@@ -163,9 +163,9 @@ namespace UserInterface
                 label1.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
                 label2.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
                 button1.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
-                comboBox2.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
-                comboBox3.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
-                timeUinitComboBox.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
+                curveLabel.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
+                endTimeLabel.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
+                curveComboBox.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
                 label3.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
                 label6.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
                 label5.Font = new Font(Form1.GlobalFont, 9, FontStyle.Regular);
@@ -175,14 +175,14 @@ namespace UserInterface
             label1.Text = Form1.words[95] + Form1.Colon;
             label2.Text = Form1.words[96] + Form1.Colon;
             button1.Text = Form1.words[121];
-            comboBox2.Text = Form1.words[122] + Form1.Colon;
-            comboBox3.Text = Form1.words[123] + Form1.Colon;
-            timeUinitComboBox.Items.Clear();
-            timeUinitComboBox.Items.Add(Form1.words[66]);
-            timeUinitComboBox.Items.Add(Form1.words[49]);
-            timeUinitComboBox.Items.Add(Form1.words[50]);
-            timeUinitComboBox.Items.Add(Form1.words[51]);
-            timeUinitComboBox.Items.Add(Form1.words[53]);
+            curveLabel.Text = Form1.words[122] + Form1.Colon;
+            endTimeLabel.Text = Form1.words[123] + Form1.Colon;
+            curveComboBox.Items.Clear();
+            curveComboBox.Items.Add(Form1.words[66]);
+            curveComboBox.Items.Add(Form1.words[49]);
+            curveComboBox.Items.Add(Form1.words[50]);
+            curveComboBox.Items.Add(Form1.words[51]);
+            curveComboBox.Items.Add(Form1.words[53]);
             timePeriodComboBox.Items.Clear();
             timePeriodComboBox.Items.Add(Form1.words[276]);
             timePeriodComboBox.Items.Add(Form1.words[277]);
@@ -199,28 +199,28 @@ namespace UserInterface
 
             if (Form1.MachineCount == "1")
             {
-                yearMonComboBox.Items.Add(Form1.MachineName[0]);
+                upsComboBox.Items.Add(Form1.MachineName[0]);
             }
             else if (Form1.MachineCount == "2")
             {
-                yearMonComboBox.Items.Add(Form1.MachineName[0]);
-                yearMonComboBox.Items.Add(Form1.MachineName[1]);
+                upsComboBox.Items.Add(Form1.MachineName[0]);
+                upsComboBox.Items.Add(Form1.MachineName[1]);
             }
             else if (Form1.MachineCount == "3")
             {
-                yearMonComboBox.Items.Add(Form1.MachineName[0]);
-                yearMonComboBox.Items.Add(Form1.MachineName[1]);
-                yearMonComboBox.Items.Add(Form1.MachineName[2]);
+                upsComboBox.Items.Add(Form1.MachineName[0]);
+                upsComboBox.Items.Add(Form1.MachineName[1]);
+                upsComboBox.Items.Add(Form1.MachineName[2]);
             }
             else if (Form1.MachineCount == "4")
             {
-                yearMonComboBox.Items.Add(Form1.MachineName[0]);
-                yearMonComboBox.Items.Add(Form1.MachineName[1]);
-                yearMonComboBox.Items.Add(Form1.MachineName[2]);
-                yearMonComboBox.Items.Add(Form1.MachineName[3]);
+                upsComboBox.Items.Add(Form1.MachineName[0]);
+                upsComboBox.Items.Add(Form1.MachineName[1]);
+                upsComboBox.Items.Add(Form1.MachineName[2]);
+                upsComboBox.Items.Add(Form1.MachineName[3]);
             }
-            yearMonComboBox.SelectedIndex = 0;
-            timeUinitComboBox.SelectedIndex = 0;
+            upsComboBox.SelectedIndex = 0;
+            curveComboBox.SelectedIndex = 0;
             comboBox1.SelectedIndex = 0;
             label3.Text = Form1.words[49];
             label6.Text = Form1.words[50];
@@ -229,20 +229,20 @@ namespace UserInterface
             label7.Text = Form1.words[118] + Form1.Period;
             label9.Text = Form1.words[246];
         }
-        private void saveBu_Click(object sender, EventArgs e)
+        private void button1_Click(object sender, EventArgs e)
         {
-            yearMonComboBox.Enabled = false;
-            timeUinitComboBox.Enabled = false;
+            upsComboBox.Enabled = false;
+            curveComboBox.Enabled = false;
             comboBox1.Enabled = false;
             button1.Enabled = false;
             String changeHour = hourAndMin.Text;
             if (changeHour.Length < 4)
             {
-                hourAndMin.Text = dayAndHourOld;
+                hourAndMin.Text = lastHourAndMin;
                 System.Windows.Forms.MessageBox.Show(Form1.words[148] + Form1.Colon + Form1.words[124] + Form1.HourMinFormat);
                 hourAndMin.Focus();
-                yearMonComboBox.Enabled = true;
-                timeUinitComboBox.Enabled = true;
+                upsComboBox.Enabled = true;
+                curveComboBox.Enabled = true;
                 comboBox1.Enabled = true;
                 button1.Enabled = true;
             }
@@ -260,8 +260,8 @@ namespace UserInterface
                 {
                     System.Windows.Forms.MessageBox.Show(Form1.words[148] + Form1.Colon + Form1.words[124] + Form1.HourMinFormat);
                     hourAndMin.Focus();
-                    yearMonComboBox.Enabled = true;
-                    timeUinitComboBox.Enabled = true;
+                    upsComboBox.Enabled = true;
+                    curveComboBox.Enabled = true;
                     comboBox1.Enabled = true;
                     button1.Enabled = true;
                     return;
@@ -270,31 +270,31 @@ namespace UserInterface
                 {
                     System.Windows.Forms.MessageBox.Show(Form1.words[148] + Form1.Colon + Form1.words[124] + Form1.HourMinFormat);
                     hourAndMin.Focus();
-                    yearMonComboBox.Enabled = true;
-                    timeUinitComboBox.Enabled = true;
+                    upsComboBox.Enabled = true;
+                    curveComboBox.Enabled = true;
                     comboBox1.Enabled = true;
                     button1.Enabled = true;
                 }
                 else
                 {
-                    zxcv();
+                    readAndDrawCurve();
                 }
             }
         }
         #endregion
-        #region zxcv读取并分类数据
-        private void zxcv()
+        #region readAndDrawCurve读取并分类数据
+        private void readAndDrawCurve()
         {
-            string machineNameString = "gongM" + yearMonComboBox.SelectedIndex.ToString();
-            int timeColumn = timeUinitComboBox.SelectedIndex;
+            string machineNameString = "gongM" + upsComboBox.SelectedIndex.ToString();
+            int curve = curveComboBox.SelectedIndex;
 
             string alldateString = this.dateTimePicker1.Value.ToString(Form1.DateFormat);
             #region 读数据
-            string dayAndHourString;
-            string dayAndHourNewString;
-            bool ifDayMon;
-            DateTime[] orwTime = null;
-            double[,] orwData = null;
+            string startTimeString;
+            string endTimeString;
+            bool wholeDay;
+            DateTime[] rowTimes = null;
+            double[,] rowValues = null;
             timeUnitIndex = timePeriodComboBox.SelectedIndex;
 
             SolidBrush solidBrush2 = new SolidBrush(Color.Gray);
@@ -319,21 +319,21 @@ namespace UserInterface
             ////确定读取数据的时间段
             if (comboBox1.SelectedIndex == -1)
             {
-                dayAndHourString = Form1.EarliestTime;
-                dayAndHourNewString = Form1.LatestTime;
-                ifDayMon = true;
+                startTimeString = Form1.EarliestTime;
+                endTimeString = Form1.LatestTime;
+                wholeDay = true;
             }
             else
             {
-                int[] hourMin2 = new int[2];
+                int[] hourMin = new int[2];
                 String[] s = hourAndMin.Text.Split(':');
-                hourMin2[0] = Convert.ToInt16(s[0]);
-                hourMin2[1] = Convert.ToInt16(s[1]);
-                DateTime dateNew2 = new DateTime(dateTimePicker1.Value.Year, dateTimePicker1.Value.Month, 
-                                                 dateTimePicker1.Value.Day, hourMin2[0], hourMin2[1], 0);
-                dayAndHourNewString = dateNew2.ToString(Form1.DateTimeFormat);
-                dayAndHourString = getTime(dateNew2).ToString(Form1.DateTimeFormat);
-                ifDayMon = false;
+                hourMin[0] = Convert.ToInt16(s[0]);
+                hourMin[1] = Convert.ToInt16(s[1]);
+                DateTime endTime = new DateTime(dateTimePicker1.Value.Year, dateTimePicker1.Value.Month, 
+                                                 dateTimePicker1.Value.Day, hourMin[0], hourMin[1], 0);
+                endTimeString = endTime.ToString(Form1.DateTimeFormat);
+                startTimeString = getStartTime(endTime).ToString(Form1.DateTimeFormat);
+                wholeDay = false;
             }
             ////读取数据
             OleDbConnection SQLconn1 = null;
@@ -342,33 +342,29 @@ namespace UserInterface
                 SQLconn1 = new OleDbConnection(DataConnection.AccessDataConnection.ConnectionString);
                 SQLconn1.Open();
                 OleDbCommand cmd = chooseCmd(machineNameString, SQLconn1);
-                cmd.Parameters.Add(new OleDbParameter(Form1.StartTimeParameter, OleDbType.VarChar)).Value = dayAndHourString;
-                cmd.Parameters.Add(new OleDbParameter(Form1.EndTimeParameter, OleDbType.VarChar)).Value = dayAndHourNewString;
+                cmd.Parameters.Add(new OleDbParameter(Form1.StartTimeParameter, OleDbType.VarChar)).Value = startTimeString;
+                cmd.Parameters.Add(new OleDbParameter(Form1.EndTimeParameter, OleDbType.VarChar)).Value = endTimeString;
                 OleDbDataAdapter SQLsda1 = new OleDbDataAdapter(cmd);
                 DataSet myData = new DataSet();
                 SQLsda1.Fill(myData, machineNameString);
                 dataGridView1.DataSource = myData.Tables[machineNameString];
                 int searchNum = dataGridView1.RowCount;
                 int columns = dataGridView1.ColumnCount;
-                orwTime = new DateTime[searchNum];
-                short[] orwData1 = new short[searchNum];
-                short[] orwData2 = new short[searchNum];
-                short[] orwData3 = new short[searchNum];
-                short[] orwData4 = new short[searchNum];
-                orwData = new double[searchNum, columns - 1];
+                rowTimes = new DateTime[searchNum];
+                rowValues = new double[searchNum, columns - 1];
                 for(int row1 = 0; row1 < searchNum; row1++)
                 {
                     for (int col1 = 1; col1 < columns; col1++)
                     {
-                        orwData[row1,col1 - 1] = Convert.ToDouble(dataGridView1[col1,row1].Value);
+                        rowValues[row1,col1 - 1] = Convert.ToDouble(dataGridView1[col1,row1].Value);
                     }
-                    orwTime[row1] = Convert.ToDateTime(dataGridView1[0, row1].Value);
+                    rowTimes[row1] = Convert.ToDateTime(dataGridView1[0, row1].Value);
                 }
-                yearMonComboBox.Enabled = true;
-                timeUinitComboBox.Enabled = true;
+                upsComboBox.Enabled = true;
+                curveComboBox.Enabled = true;
                 comboBox1.Enabled = true;
                 button1.Enabled = true;
-                if (!(orwTime.Length > 1)) System.Windows.Forms.MessageBox.Show(Form1.words[290] + Form1.Period);
+                if (!(rowTimes.Length > 1)) System.Windows.Forms.MessageBox.Show(Form1.words[290] + Form1.Period);
             }
             catch
             {
@@ -382,16 +378,16 @@ namespace UserInterface
                     SQLconn1.Close();
             }
             #endregion
-            drawCurve(ifDayMon, orwData, orwTime, timeColumn);
+            drawCurve(wholeDay, rowValues, rowTimes, curve);
         }
-        private void drawCurve(bool ifDayMon, double[,] orwData, DateTime[] orwTime, int trunk)
+        private void drawCurve(bool wholeDay, double[,] rowValues, DateTime[] rowTimes, int curve)
         {
             Bitmap bitmap = new Bitmap(pictureBoxOscil.Width, pictureBoxOscil.Height);
             Graphics DG = Graphics.FromImage(bitmap);
             Pen pen = new Pen(Color.LightGray, 1f);
             SolidBrush solidBrush1 = new SolidBrush(Color.LightYellow);
             #region 框线和背景
-            if (ifDayMon)
+            if (wholeDay)
             {
 
                 Rectangle rect = new Rectangle(40, 0, 1860, 360);
@@ -443,7 +439,7 @@ namespace UserInterface
                 for (int i = 0; i < widthOne; i++)
                 {
                     DG.DrawLine(pen, 90 + pictureWidth - widthOfDiv * i, 5, 90 + pictureWidth - widthOfDiv * i, 305);
-                    DG.DrawString(Convert.ToString(i * yuShuDiv[timeUnitIndex]), 
+                    DG.DrawString(Convert.ToString(i * divLabelStep[timeUnitIndex]), 
                         new Font(Form1.KaitiFont, 10), new SolidBrush(Color.RosyBrown), 
                         85 + pictureWidth - widthOfDiv * i, 310);
 
@@ -453,17 +449,17 @@ namespace UserInterface
                        new SolidBrush(Color.Black), pictureWidth / 2 + 50, 330);
             }
 #endregion
-            if (!(orwTime.Length > 1)) return;
+            if (!(rowTimes.Length > 1)) return;
             #region 做数据转换
-            if (orwTime.Length > 1)
+            if (rowTimes.Length > 1)
             {
                 label7.Visible = false;
-                timePeriods = new double[orwTime.Length - 1];
-                dataId = new int[orwTime.Length - 1];
-                timeDoubleConvert(orwTime, false);//将单位时间转化成时间段，并归零
-                int jishu = 0;
-                int[,] orwDataAfter;
-                if (ifDayMon)
+                timePeriods = new double[rowTimes.Length - 1];
+                dataId = new int[rowTimes.Length - 1];
+                timeDoubleConvert(rowTimes, false);//将单位时间转化成时间段，并归零
+                int pointCount = 0;
+                int[,] points;
+                if (wholeDay)
                 {
                     for (int i = 0; i < timePeriods.Length; i++)
                     {
@@ -472,10 +468,10 @@ namespace UserInterface
                         }
                         else if (timePeriods[i] % 48 == 0 || timePeriods[i] % 48 == 1)   //这个判断是为了取整天的整点数据
                         {
-                            jishu++;
+                            pointCount++;
                         }
                     }
-                    orwDataAfter = new int[jishu, 5];
+                    points = new int[pointCount, 5];
                     int k = 0;
                     for (int i = 0; i < timePeriods.Length; i++)
                     {
@@ -484,90 +480,90 @@ namespace UserInterface
                         }
                         else if (timePeriods[i] % 48 == 0 || timePeriods[i] % 48 == 1)
                         {
-                            orwDataAfter[k, 0] = Convert.ToInt32(timePeriods[i]) / 48;//压缩1/48
+                            points[k, 0] = Convert.ToInt32(timePeriods[i]) / 48;//压缩1/48
                             for (int j = 0; j < 4; j++)
                             {
                                 if (j == 0)
                                 {
-                                    orwDataAfter[k, j + 1] = Convert.ToInt16(orwData[i, 0]);
+                                    points[k, j + 1] = Convert.ToInt16(rowValues[i, 0]);
                                 }
                                 else if (j == 1)
                                 {
-                                    orwDataAfter[k, j + 1] = Convert.ToInt16(orwData[i, 1]);
+                                    points[k, j + 1] = Convert.ToInt16(rowValues[i, 1]);
                                 }
                                 else if (j == 2)
                                 {
-                                    orwDataAfter[k, j + 1] = Convert.ToInt16(orwData[i, 2]);
+                                    points[k, j + 1] = Convert.ToInt16(rowValues[i, 2]);
                                 }
                                 else
                                 {
-                                    orwDataAfter[k, j + 1] = Convert.ToInt16(orwData[i, 3]);
+                                    points[k, j + 1] = Convert.ToInt16(rowValues[i, 3]);
                                 }
                             }
                             k++;
                         }
                     }
-                    for (int i = 0; i < orwDataAfter.GetLength(0) - 1; i++)
+                    for (int i = 0; i < points.GetLength(0) - 1; i++)
                     {
-                        if (trunk == 0)
+                        if (curve == 0)
                         {
-                            if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] < 2)
+                            if (points[i + 1, 0] - points[i, 0] < 2)
                             {
                                 Pen PEN1 = new Pen(Color.Blue, 2f);
-                                Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 1]);
-                                Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 1]);
+                                Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 1]);
+                                Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 1]);
                                 DG.DrawLine(PEN1, p1, p2);
                                 PEN1 = new Pen(Color.Red, 2f);
-                                p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 2]);
-                                p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 2]);
+                                p1 = new Point(points[i, 0] + 90, 305 - points[i, 2]);
+                                p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 2]);
                                 DG.DrawLine(PEN1, p1, p2);
                                 PEN1 = new Pen(Color.Green, 2f);
-                                p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 3]);
-                                p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 3]);
+                                p1 = new Point(points[i, 0] + 90, 305 - points[i, 3]);
+                                p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 3]);
                                 DG.DrawLine(PEN1, p1, p2);
                                 PEN1 = new Pen(Color.Purple, 2f);
-                                p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 4]);
-                                p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 4]);
+                                p1 = new Point(points[i, 0] + 90, 305 - points[i, 4]);
+                                p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 4]);
                                 DG.DrawLine(PEN1, p1, p2);
                             }
                         }
-                        else if(trunk == 1)
+                        else if(curve == 1)
                         {
-                            if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] < 2)
+                            if (points[i + 1, 0] - points[i, 0] < 2)
                             {
                                 Pen PEN1 = new Pen(Color.Blue, 2f);
-                                Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 1]);
-                                Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 1]);
+                                Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 1]);
+                                Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 1]);
                                 DG.DrawLine(PEN1, p1, p2);
                             }
                         }
-                        else if (trunk == 2)
+                        else if (curve == 2)
                         {
-                            if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] < 2)
+                            if (points[i + 1, 0] - points[i, 0] < 2)
                             {
                                 Pen PEN1 = new Pen(Color.Red, 2f);
-                                Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 2]);
-                                Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 2]);
+                                Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 2]);
+                                Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 2]);
                                 DG.DrawLine(PEN1, p1, p2);
                             }
                         }
-                        else if (trunk == 3)
+                        else if (curve == 3)
                         {
-                            if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] < 2)
+                            if (points[i + 1, 0] - points[i, 0] < 2)
                             {
                                 Pen PEN1 = new Pen(Color.Green, 2f);
-                                Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 3]);
-                                Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 3]);
+                                Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 3]);
+                                Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 3]);
                                 DG.DrawLine(PEN1, p1, p2);
                             }
                         }
                         else
                         {
-                            if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] < 2)
+                            if (points[i + 1, 0] - points[i, 0] < 2)
                             {
                                 Pen PEN1 = new Pen(Color.Purple, 2f);
-                                Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 4]);
-                                Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 4]);
+                                Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 4]);
+                                Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 4]);
                                 DG.DrawLine(PEN1, p1, p2);
                             }
                         }
@@ -579,78 +575,78 @@ namespace UserInterface
                     if (timeDouble < 1)
                     {
                         double timePeriod2 = Convert.ToDouble(widthOfTime[timeUnitIndex]) / Convert.ToDouble(timeUnit[timeUnitIndex / 4]);
-                        orwDataAfter = new int[timePeriods.Length, 5];
+                        points = new int[timePeriods.Length, 5];
                         int row = 0;
                         while (row < timePeriods.Length)
                         {
-                            orwDataAfter[row, 0] = Convert.ToInt32(timePeriods[row] * timePeriod2);
-                            orwDataAfter[row, 1] = Convert.ToInt16(orwData[row, 0]);
-                            orwDataAfter[row, 2] = Convert.ToInt16(orwData[row, 1]);
-                            orwDataAfter[row, 3] = Convert.ToInt16(orwData[row, 2]);
-                            orwDataAfter[row, 4] = Convert.ToInt16(orwData[row, 3]);
+                            points[row, 0] = Convert.ToInt32(timePeriods[row] * timePeriod2);
+                            points[row, 1] = Convert.ToInt16(rowValues[row, 0]);
+                            points[row, 2] = Convert.ToInt16(rowValues[row, 1]);
+                            points[row, 3] = Convert.ToInt16(rowValues[row, 2]);
+                            points[row, 4] = Convert.ToInt16(rowValues[row, 3]);
                             row++;
                         }
-                        for (int i = 0; i < orwDataAfter.GetLength(0) - 1; i++)
+                        for (int i = 0; i < points.GetLength(0) - 1; i++)
                         {
-                            if (trunk == 0)
+                            if (curve == 0)
                             {
-                                if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] <= 150)
+                                if (points[i + 1, 0] - points[i, 0] <= 150)
                                 {
                                     Pen PEN1 = new Pen(Color.Blue, 2f);
-                                    Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 1]);
-                                    Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 1]);
+                                    Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 1]);
+                                    Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 1]);
                                     DG.DrawLine(PEN1, p1, p2);
                                     PEN1 = new Pen(Color.Red, 2f);
-                                    p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 2]);
-                                    p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 2]);
+                                    p1 = new Point(points[i, 0] + 90, 305 - points[i, 2]);
+                                    p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 2]);
                                     DG.DrawLine(PEN1, p1, p2);
                                     PEN1 = new Pen(Color.Green, 2f);
-                                    p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 3]);
-                                    p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 3]);
+                                    p1 = new Point(points[i, 0] + 90, 305 - points[i, 3]);
+                                    p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 3]);
                                     DG.DrawLine(PEN1, p1, p2);
                                     PEN1 = new Pen(Color.Purple, 2f);
-                                    p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 4]);
-                                    p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 4]);
+                                    p1 = new Point(points[i, 0] + 90, 305 - points[i, 4]);
+                                    p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 4]);
                                     DG.DrawLine(PEN1, p1, p2);
                                 }
                             }
-                            else if (trunk == 1)
+                            else if (curve == 1)
                             {
-                                if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] <= 150)
+                                if (points[i + 1, 0] - points[i, 0] <= 150)
                                 {
                                     Pen PEN1 = new Pen(Color.Blue, 2f);
-                                    Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 1]);
-                                    Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 1]);
+                                    Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 1]);
+                                    Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 1]);
                                     DG.DrawLine(PEN1, p1, p2);
                                 }
                             }
-                            else if (trunk == 2)
+                            else if (curve == 2)
                             {
-                                if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] <= 150)
+                                if (points[i + 1, 0] - points[i, 0] <= 150)
                                 {
                                     Pen PEN1 = new Pen(Color.Red, 2f);
-                                    Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 2]);
-                                    Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 2]);
+                                    Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 2]);
+                                    Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 2]);
                                     DG.DrawLine(PEN1, p1, p2);
                                 }
                             }
-                            else if (trunk == 3)
+                            else if (curve == 3)
                             {
-                                if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] <= 150)
+                                if (points[i + 1, 0] - points[i, 0] <= 150)
                                 {
                                     Pen PEN1 = new Pen(Color.Green, 2f);
-                                    Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 3]);
-                                    Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 3]);
+                                    Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 3]);
+                                    Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 3]);
                                     DG.DrawLine(PEN1, p1, p2);
                                 }
                             }
                             else
                             {
-                                if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] <= 150)
+                                if (points[i + 1, 0] - points[i, 0] <= 150)
                                 {
                                     Pen PEN1 = new Pen(Color.Purple, 2f);
-                                    Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 4]);
-                                    Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 4]);
+                                    Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 4]);
+                                    Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 4]);
                                     DG.DrawLine(PEN1, p1, p2);
                                 }
                             }
@@ -665,10 +661,10 @@ namespace UserInterface
                             }
                             else
                             {
-                                jishu++;
+                                pointCount++;
                             }
                         }
-                        orwDataAfter = new int[jishu, 5];
+                        points = new int[pointCount, 5];
                         int k = 0;
                         for (int i = 0; i < timePeriods.Length; i++)
                         {
@@ -677,90 +673,90 @@ namespace UserInterface
                             }
                             else
                             {
-                                orwDataAfter[k, 0] = Convert.ToInt32(timePeriods[i] / timeDouble);
+                                points[k, 0] = Convert.ToInt32(timePeriods[i] / timeDouble);
                                 for (int j = 0; j < 4; j++)
                                 {
                                     if (j == 0)
                                     {
-                                        orwDataAfter[k, j + 1] = Convert.ToInt16(orwData[i, 0]);
+                                        points[k, j + 1] = Convert.ToInt16(rowValues[i, 0]);
                                     }
                                     else if (j == 1)
                                     {
-                                        orwDataAfter[k, j + 1] = Convert.ToInt16(orwData[i, 1]);
+                                        points[k, j + 1] = Convert.ToInt16(rowValues[i, 1]);
                                     }
                                     else if (j == 2)
                                     {
-                                        orwDataAfter[k, j + 1] = Convert.ToInt16(orwData[i, 2]);
+                                        points[k, j + 1] = Convert.ToInt16(rowValues[i, 2]);
                                     }
                                     else
                                     {
-                                        orwDataAfter[k, j + 1] = Convert.ToInt16(orwData[i, 3]);
+                                        points[k, j + 1] = Convert.ToInt16(rowValues[i, 3]);
                                     }
                                 }
                                 k++;
                             }
                         }
-                        for (int i = 0; i < orwDataAfter.GetLength(0) - 1; i++)
+                        for (int i = 0; i < points.GetLength(0) - 1; i++)
                         {
-                            if (trunk == 0)
+                            if (curve == 0)
                             {
-                                if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] <= 30)
+                                if (points[i + 1, 0] - points[i, 0] <= 30)
                                 {
                                     Pen PEN1 = new Pen(Color.Blue, 2f);
-                                    Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 1]);
-                                    Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 1]);
+                                    Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 1]);
+                                    Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 1]);
                                     DG.DrawLine(PEN1, p1, p2);
                                     PEN1 = new Pen(Color.Red, 2f);
-                                    p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 2]);
-                                    p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 2]);
+                                    p1 = new Point(points[i, 0] + 90, 305 - points[i, 2]);
+                                    p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 2]);
                                     DG.DrawLine(PEN1, p1, p2);
                                     PEN1 = new Pen(Color.Green, 2f);
-                                    p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 3]);
-                                    p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 3]);
+                                    p1 = new Point(points[i, 0] + 90, 305 - points[i, 3]);
+                                    p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 3]);
                                     DG.DrawLine(PEN1, p1, p2);
                                     PEN1 = new Pen(Color.Purple, 2f);
-                                    p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 4]);
-                                    p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 4]);
+                                    p1 = new Point(points[i, 0] + 90, 305 - points[i, 4]);
+                                    p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 4]);
                                     DG.DrawLine(PEN1, p1, p2);
                                 }
                             }
-                            else if (trunk == 1)
+                            else if (curve == 1)
                             {
-                                if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] <= 30)
+                                if (points[i + 1, 0] - points[i, 0] <= 30)
                                 {
                                     Pen PEN1 = new Pen(Color.Blue, 2f);
-                                    Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 1]);
-                                    Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 1]);
+                                    Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 1]);
+                                    Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 1]);
                                     DG.DrawLine(PEN1, p1, p2);
                                 }
                             }
-                            else if (trunk == 2)
+                            else if (curve == 2)
                             {
-                                if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] <= 30)
+                                if (points[i + 1, 0] - points[i, 0] <= 30)
                                 {
                                     Pen PEN1 = new Pen(Color.Red, 2f);
-                                    Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 2]);
-                                    Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 2]);
+                                    Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 2]);
+                                    Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 2]);
                                     DG.DrawLine(PEN1, p1, p2);
                                 }
                             }
-                            else if (trunk == 3)
+                            else if (curve == 3)
                             {
-                                if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] <= 30)
+                                if (points[i + 1, 0] - points[i, 0] <= 30)
                                 {
                                     Pen PEN1 = new Pen(Color.Green, 2f);
-                                    Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 3]);
-                                    Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 3]);
+                                    Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 3]);
+                                    Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 3]);
                                     DG.DrawLine(PEN1, p1, p2);
                                 }
                             }
                             else
                             {
-                                if (orwDataAfter[i + 1, 0] - orwDataAfter[i, 0] <= 30)
+                                if (points[i + 1, 0] - points[i, 0] <= 30)
                                 {
                                     Pen PEN1 = new Pen(Color.Purple, 2f);
-                                    Point p1 = new Point(orwDataAfter[i, 0] + 90, 305 - orwDataAfter[i, 4]);
-                                    Point p2 = new Point(orwDataAfter[i + 1, 0] + 90, 305 - orwDataAfter[i + 1, 4]);
+                                    Point p1 = new Point(points[i, 0] + 90, 305 - points[i, 4]);
+                                    Point p2 = new Point(points[i + 1, 0] + 90, 305 - points[i + 1, 4]);
                                     DG.DrawLine(PEN1, p1, p2);
                                 }
                             }
@@ -770,7 +766,7 @@ namespace UserInterface
             }
 #endregion
             #region 调取顶部的curve
-            switch (trunk)
+            switch (curve)
             {
                 case 0:
                     labelAdjust(1);
@@ -791,32 +787,32 @@ namespace UserInterface
             #endregion
             pictureBoxOscil.Image = bitmap;
             }
-        private void timeDoubleConvert(DateTime[] orwTime, bool dOrM)
+        private void timeDoubleConvert(DateTime[] rowTimes, bool wholeDay)
         {
-            if (dOrM)
+            if (wholeDay)
             {
-                for (int i = 0; i < orwTime.Length - 1; i++)
+                for (int i = 0; i < rowTimes.Length - 1; i++)
                 {
-                    int hour = Convert.ToInt16(orwTime[i].Hour);
-                    int min = Convert.ToInt16(orwTime[i].Minute);
-                    int sec = Convert.ToInt16(orwTime[i].Second);
+                    int hour = Convert.ToInt16(rowTimes[i].Hour);
+                    int min = Convert.ToInt16(rowTimes[i].Minute);
+                    int sec = Convert.ToInt16(rowTimes[i].Second);
                     TimeSpan time = new TimeSpan(hour, min, sec);
                     timePeriods[i] = time.TotalSeconds;
                 }
             }
             else
             {
-                double timeYushuo = timeDevi.TotalSeconds;
-                for (int i = 0; i < orwTime.Length - 1; i++)
+                double startSeconds = startTimeSpan.TotalSeconds;
+                for (int i = 0; i < rowTimes.Length - 1; i++)
                 {
-                    int day = Convert.ToInt16(orwTime[i].Day);
-                    if (orwTime[i].Month > orwDataTime.Month || orwTime[i].Year > orwDataTime.Year)
-                        day = day + System.DateTime.DaysInMonth(orwDataTime.Year, orwDataTime.Month);
-                    int hour = Convert.ToInt16(orwTime[i].Hour);
-                    int min = Convert.ToInt16(orwTime[i].Minute);
-                    int sec = Convert.ToInt16(orwTime[i].Second);
+                    int day = Convert.ToInt16(rowTimes[i].Day);
+                    if (rowTimes[i].Month > queryStartTime.Month || rowTimes[i].Year > queryStartTime.Year)
+                        day = day + System.DateTime.DaysInMonth(queryStartTime.Year, queryStartTime.Month);
+                    int hour = Convert.ToInt16(rowTimes[i].Hour);
+                    int min = Convert.ToInt16(rowTimes[i].Minute);
+                    int sec = Convert.ToInt16(rowTimes[i].Second);
                     TimeSpan time = new TimeSpan(day, hour, min, sec);
-                    timePeriods[i] = time.TotalSeconds - timeYushuo;
+                    timePeriods[i] = time.TotalSeconds - startSeconds;
                 }
             }
         }
@@ -826,29 +822,29 @@ namespace UserInterface
         {
             if (sel == 1)
             { 
-                trunk1();
-                trunk2();
-                trunk3();
-                trunk4();
+                showInputVoltageLegend();
+                showOutputVoltageLegend();
+                showFrequencyLegend();
+                showCapacityLegend();
             }
             else if (sel == 2)
             { 
-                trunk1();
+                showInputVoltageLegend();
             }
             else if (sel == 3)
             { 
-                trunk2();
+                showOutputVoltageLegend();
             }
             else if (sel == 4)
             {
-                trunk3();
+                showFrequencyLegend();
             }
             else if (sel == 5)
             {
-                trunk4();
+                showCapacityLegend();
             }
         }
-        private void trunk1()
+        private void showInputVoltageLegend()
         {
             this.label3.Visible = true;
             pictureBox3.Visible = true;
@@ -865,7 +861,7 @@ namespace UserInterface
             DG1.DrawLine(PEN1, Convert.ToInt16(1 * dpi), Convert.ToInt16(8 * dpi), Convert.ToInt16(20 * dpi), Convert.ToInt16(8 * dpi));
             pictureBox3.Image = bitmap1;
         }
-        private void trunk2()
+        private void showOutputVoltageLegend()
         {
             this.label6.Visible = true;
             pictureBox4.Visible = true;
@@ -882,7 +878,7 @@ namespace UserInterface
             DG1.DrawLine(PEN1, Convert.ToInt16(1 * dpi), Convert.ToInt16(8 * dpi), Convert.ToInt16(20 * dpi), Convert.ToInt16(8 * dpi));
             pictureBox4.Image = bitmap1;
         }
-        private void trunk3()
+        private void showFrequencyLegend()
         {
             this.label5.Visible = true;
             pictureBox6.Visible = true;
@@ -899,7 +895,7 @@ namespace UserInterface
             DG1.DrawLine(PEN1, Convert.ToInt16(1 * dpi), Convert.ToInt16(8 * dpi), Convert.ToInt16(20 * dpi), Convert.ToInt16(8 * dpi));
             pictureBox6.Image = bitmap1;
         }
-        private void trunk4()
+        private void showCapacityLegend()
         {
             this.label4.Visible = true;
             pictureBox5.Visible = true;
@@ -926,11 +922,11 @@ namespace UserInterface
         {
             if (!firstRun)
             {
-                yearMonComboBox.Enabled = false;
-                timeUinitComboBox.Enabled = false;
+                upsComboBox.Enabled = false;
+                curveComboBox.Enabled = false;
                 comboBox1.Enabled = false;
                 button1.Enabled = false;
-                saveBu_Click(sender, e);
+                button1_Click(sender, e);
             }
             else
             {
@@ -940,7 +936,7 @@ namespace UserInterface
         private void timer1_Tick(object sender, EventArgs e)
         {
             timer1.Enabled = false;
-            zxcv();
+            readAndDrawCurve();
             timer1.Enabled = true;
         }
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
@@ -982,11 +978,11 @@ namespace UserInterface
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OscillographForm));
             this.comboBox1 = new System.Windows.Forms.ComboBox();
-            this.comboBox3 = new System.Windows.Forms.Label();
-            this.timeUinitComboBox = new System.Windows.Forms.ComboBox();
-            this.comboBox2 = new System.Windows.Forms.Label();
+            this.endTimeLabel = new System.Windows.Forms.Label();
+            this.curveComboBox = new System.Windows.Forms.ComboBox();
+            this.curveLabel = new System.Windows.Forms.Label();
             this.button1 = new System.Windows.Forms.Button();
-            this.yearMonComboBox = new System.Windows.Forms.ComboBox();
+            this.upsComboBox = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.dateTimePicker1 = new System.Windows.Forms.DateTimePicker();
             this.label2 = new System.Windows.Forms.Label();
@@ -1052,34 +1048,34 @@ namespace UserInterface
             this.comboBox1.TabIndex = 45;
             this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
             // 
-            // comboBox3
+            // endTimeLabel
             // 
-            this.comboBox3.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.comboBox3.Location = new System.Drawing.Point(258, 33);
-            this.comboBox3.Name = "comboBox3";
-            this.comboBox3.Size = new System.Drawing.Size(103, 23);
-            this.comboBox3.TabIndex = 46;
-            this.comboBox3.Text = "时间段：";
-            this.comboBox3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.endTimeLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.endTimeLabel.Location = new System.Drawing.Point(258, 33);
+            this.endTimeLabel.Name = "endTimeLabel";
+            this.endTimeLabel.Size = new System.Drawing.Size(103, 23);
+            this.endTimeLabel.TabIndex = 46;
+            this.endTimeLabel.Text = "时间段：";
+            this.endTimeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // timeUinitComboBox
+            // curveComboBox
             // 
-            this.timeUinitComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.timeUinitComboBox.FormattingEnabled = true;
-            this.timeUinitComboBox.Location = new System.Drawing.Point(131, 34);
-            this.timeUinitComboBox.Name = "timeUinitComboBox";
-            this.timeUinitComboBox.Size = new System.Drawing.Size(121, 20);
-            this.timeUinitComboBox.TabIndex = 42;
+            this.curveComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.curveComboBox.FormattingEnabled = true;
+            this.curveComboBox.Location = new System.Drawing.Point(131, 34);
+            this.curveComboBox.Name = "curveComboBox";
+            this.curveComboBox.Size = new System.Drawing.Size(121, 20);
+            this.curveComboBox.TabIndex = 42;
             // 
-            // comboBox2
+            // curveLabel
             // 
-            this.comboBox2.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.comboBox2.Location = new System.Drawing.Point(11, 33);
-            this.comboBox2.Name = "comboBox2";
-            this.comboBox2.Size = new System.Drawing.Size(118, 23);
-            this.comboBox2.TabIndex = 43;
-            this.comboBox2.Text = "时间单位：";
-            this.comboBox2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.curveLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.curveLabel.Location = new System.Drawing.Point(11, 33);
+            this.curveLabel.Name = "curveLabel";
+            this.curveLabel.Size = new System.Drawing.Size(118, 23);
+            this.curveLabel.TabIndex = 43;
+            this.curveLabel.Text = "时间单位：";
+            this.curveLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // button1
             // 
@@ -1090,16 +1086,16 @@ namespace UserInterface
             this.button1.TabIndex = 41;
             this.button1.Text = "查询";
             this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.saveBu_Click);
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
-            // yearMonComboBox
+            // upsComboBox
             // 
-            this.yearMonComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.yearMonComboBox.FormattingEnabled = true;
-            this.yearMonComboBox.Location = new System.Drawing.Point(131, 8);
-            this.yearMonComboBox.Name = "yearMonComboBox";
-            this.yearMonComboBox.Size = new System.Drawing.Size(121, 20);
-            this.yearMonComboBox.TabIndex = 39;
+            this.upsComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.upsComboBox.FormattingEnabled = true;
+            this.upsComboBox.Location = new System.Drawing.Point(131, 8);
+            this.upsComboBox.Name = "upsComboBox";
+            this.upsComboBox.Size = new System.Drawing.Size(121, 20);
+            this.upsComboBox.TabIndex = 39;
             // 
             // label1
             // 
@@ -1298,16 +1294,16 @@ namespace UserInterface
             this.Controls.Add(this.button1);
             this.Controls.Add(this.pictureBox6);
             this.Controls.Add(this.label5);
-            this.Controls.Add(this.comboBox3);
+            this.Controls.Add(this.endTimeLabel);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.pictureBox4);
-            this.Controls.Add(this.timeUinitComboBox);
+            this.Controls.Add(this.curveComboBox);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.dateTimePicker1);
             this.Controls.Add(this.pictureBox3);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.comboBox2);
-            this.Controls.Add(this.yearMonComboBox);
+            this.Controls.Add(this.curveLabel);
+            this.Controls.Add(this.upsComboBox);
             this.Controls.Add(this.label2);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -1345,46 +1341,46 @@ namespace UserInterface
                         return new System.Data.OleDb.OleDbCommand(Form1.TrendQuery1, oleDbConn);
                 }
             }
-        private DateTime getTime(DateTime orwTime)
+        private DateTime getStartTime(DateTime endTime)
         {
-            DateTime factoryTime = orwTime;
+            DateTime startTime = endTime;
             ///修改时间图单位
             switch (timeUnitIndex)
             {
                 case 0:
-                    factoryTime = orwTime.AddSeconds(-timeUnit[0]);
+                    startTime = endTime.AddSeconds(-timeUnit[0]);
                     break;
                 case 1:
-                    factoryTime = orwTime.AddSeconds(-timeUnit[1]);
+                    startTime = endTime.AddSeconds(-timeUnit[1]);
                     break;
                 case 2:
-                    factoryTime = orwTime.AddSeconds(-timeUnit[2]);
+                    startTime = endTime.AddSeconds(-timeUnit[2]);
                     break;
                 case 3:
-                    factoryTime = orwTime.AddSeconds(-timeUnit[3]);
+                    startTime = endTime.AddSeconds(-timeUnit[3]);
                     break;
                 case 4:
-                    factoryTime = orwTime.AddSeconds(-timeUnit[4]);
+                    startTime = endTime.AddSeconds(-timeUnit[4]);
                     break;
                 case 5:
-                    factoryTime = orwTime.AddSeconds(-timeUnit[5]);
+                    startTime = endTime.AddSeconds(-timeUnit[5]);
                     break;
                 case 6:
-                    factoryTime = orwTime.AddSeconds(-timeUnit[6]);
+                    startTime = endTime.AddSeconds(-timeUnit[6]);
                     break;
                 case 7:
-                    factoryTime = orwTime.AddSeconds(-timeUnit[7]);
+                    startTime = endTime.AddSeconds(-timeUnit[7]);
                     break;
                 case 8:
-                    factoryTime = orwTime.AddSeconds(-timeUnit[8]);
+                    startTime = endTime.AddSeconds(-timeUnit[8]);
                     break;
                 case 9:
-                    factoryTime = orwTime.AddSeconds(-timeUnit[9]);
+                    startTime = endTime.AddSeconds(-timeUnit[9]);
                     break;
             }
-            timeDevi = new TimeSpan(factoryTime.Day, factoryTime.Hour, factoryTime.Minute, factoryTime.Second);
-            orwDataTime = factoryTime;
-            return factoryTime;
+            startTimeSpan = new TimeSpan(startTime.Day, startTime.Hour, startTime.Minute, startTime.Second);
+            queryStartTime = startTime;
+            return startTime;
         }
         #endregion
     }
