@@ -26,7 +26,7 @@ namespace UserInterface
         Log sysLog;
 
         //-->声明硬件通信定义
-        NetClient DevDriverClient;
+        NetClient CallNetClient;
 
         //-->声明程序配置文件
         string sysConfigFile = LazyStringTable.atp();
@@ -331,9 +331,9 @@ namespace UserInterface
                 cbLanguage.SelectedIndex = Convert.ToInt16(configLine[0]);
                 LanguageInd = Convert.ToInt16(configLine[0]) + 1;
 
-                float p2;
-                using (Graphics screen = this.CreateGraphics()) p2 = screen.DpiX;
-                float InputRate = Convert.ToSingle(p2 / 96d);
+                float dpiX;
+                using (Graphics screen = this.CreateGraphics()) dpiX = screen.DpiX;
+                float InputRate = Convert.ToSingle(dpiX / 96d);
 
                 if (LanguageInd == 11)
                 {
@@ -772,7 +772,7 @@ namespace UserInterface
         public void UseNet(object userobj)
         {
             //-->向主进程提交使用网络连接的句柄
-            DevDriverClient = (NetClient)userobj;
+            CallNetClient = (NetClient)userobj;
         }
         #endregion
 
@@ -1604,7 +1604,7 @@ namespace UserInterface
                 File.WriteAllLines(strPathFile, SystemConfig);
                 Form1.acpiCheck = !rbAutoMode.Checked;
                 GeneralSetChange = true;
-                DevDriverClient.ClientSendCommand(LazyStringTable.biq());
+                CallNetClient.ClientSendCommand(LazyStringTable.biq());
                 Close();
             }
         }
@@ -1849,31 +1849,31 @@ namespace UserInterface
             }
             else
             {
-                int inumber2 = cbLanguage.SelectedIndex + 1;
+                int languageIndex = cbLanguage.SelectedIndex + 1;
                 string strPathFile = Application.StartupPath + sysConfigFile;
-                LanguageInd = inumber2;
+                LanguageInd = languageIndex;
 
                 //--->调用初始化语言
-                this.LoadLanguageWords(inumber2);
+                this.LoadLanguageWords(languageIndex);
 
                 #region 保存数据
                 SystemConfig = File.ReadAllLines(strPathFile);
-                string[] wstr11111 = SystemConfig[6].Split(',');
+                string[] configLine = SystemConfig[6].Split(',');
 
-                wstr11111[0] = cbLanguage.SelectedIndex.ToString();
-                SystemConfig[6] = (wstr11111[0] + LazyStringTable.asf() +
-                                    wstr11111[1] + LazyStringTable.asf() +
-                                    wstr11111[2] + LazyStringTable.asf() +
-                                    wstr11111[3] + LazyStringTable.asf() +
-                                    wstr11111[4] + LazyStringTable.asf() +
-                                    wstr11111[5] + LazyStringTable.asf() +
-                                    wstr11111[6] + LazyStringTable.asf() +
-                                    wstr11111[7] + LazyStringTable.asf() +
-                                    wstr11111[8] + LazyStringTable.asf() +
-                                    wstr11111[9] + LazyStringTable.asf() +
-                                    wstr11111[10] + LazyStringTable.asf() +
-                                    wstr11111[11] + LazyStringTable.asf() +
-                                    wstr11111[12]);
+                configLine[0] = cbLanguage.SelectedIndex.ToString();
+                SystemConfig[6] = (configLine[0] + LazyStringTable.asf() +
+                                    configLine[1] + LazyStringTable.asf() +
+                                    configLine[2] + LazyStringTable.asf() +
+                                    configLine[3] + LazyStringTable.asf() +
+                                    configLine[4] + LazyStringTable.asf() +
+                                    configLine[5] + LazyStringTable.asf() +
+                                    configLine[6] + LazyStringTable.asf() +
+                                    configLine[7] + LazyStringTable.asf() +
+                                    configLine[8] + LazyStringTable.asf() +
+                                    configLine[9] + LazyStringTable.asf() +
+                                    configLine[10] + LazyStringTable.asf() +
+                                    configLine[11] + LazyStringTable.asf() +
+                                    configLine[12]);
 
                 File.WriteAllLines(strPathFile, SystemConfig);
                 #endregion
@@ -1989,9 +1989,9 @@ namespace UserInterface
 
         private void DoConfigWinLangUpdate()
         {
-            float p2;
-            using (Graphics screen = this.CreateGraphics()) p2 = screen.DpiX;
-            float InputRate = Convert.ToSingle(p2 / 96d);
+            float dpiX;
+            using (Graphics screen = this.CreateGraphics()) dpiX = screen.DpiX;
+            float InputRate = Convert.ToSingle(dpiX / 96d);
 
             if (LanguageInd == 11)
             {
@@ -2366,9 +2366,9 @@ namespace UserInterface
 
         private void DoConfigLocate()
         {
-            float p2;
-            using (Graphics screen = this.CreateGraphics()) p2 = screen.DpiX;
-            float InputRate = Convert.ToSingle(p2 / 96d);
+            float dpiX;
+            using (Graphics screen = this.CreateGraphics()) dpiX = screen.DpiX;
+            float InputRate = Convert.ToSingle(dpiX / 96d);
 
             gbChannels.Height = cbBaudRate.Location.Y + cbBaudRate.Height + 12;
 
@@ -2405,7 +2405,7 @@ namespace UserInterface
         //-->通道名称只允许字母、数字和空格
         private void OnChannel1NameKeyPress(object sender, KeyPressEventArgs e)
         {
-            bool bAllowed = (e.KeyChar > '/' && e.KeyChar < '[') || (e.KeyChar > '`' && e.KeyChar < '{') || e.KeyChar == ' ' || e.KeyChar == 8;
+            bool bAllowed = (e.KeyChar > '/' && e.KeyChar < '[') || (e.KeyChar > '`' && e.KeyChar < '{') || e.KeyChar == ' ' || e.KeyChar == (char)Keys.Back;
             if (!bAllowed)
             {
                 e.Handled = true;
@@ -2414,7 +2414,7 @@ namespace UserInterface
 
         private void OnChannel2NameKeyPress(object sender, KeyPressEventArgs e)
         {
-            bool bAllowed = (e.KeyChar > '/' && e.KeyChar < '[') || (e.KeyChar > '`' && e.KeyChar < '{') || e.KeyChar == ' ' || e.KeyChar == 8;
+            bool bAllowed = (e.KeyChar > '/' && e.KeyChar < '[') || (e.KeyChar > '`' && e.KeyChar < '{') || e.KeyChar == ' ' || e.KeyChar == (char)Keys.Back;
             if (!bAllowed)
             {
                 e.Handled = true;
@@ -2423,7 +2423,7 @@ namespace UserInterface
 
         private void OnChannel3NameKeyPress(object sender, KeyPressEventArgs e)
         {
-            bool bAllowed = (e.KeyChar > '/' && e.KeyChar < '[') || (e.KeyChar > '`' && e.KeyChar < '{') || e.KeyChar == ' ' || e.KeyChar == 8;
+            bool bAllowed = (e.KeyChar > '/' && e.KeyChar < '[') || (e.KeyChar > '`' && e.KeyChar < '{') || e.KeyChar == ' ' || e.KeyChar == (char)Keys.Back;
             if (!bAllowed)
             {
                 e.Handled = true;
@@ -2432,7 +2432,7 @@ namespace UserInterface
 
         private void OnChannel4NameKeyPress(object sender, KeyPressEventArgs e)
         {
-            bool bAllowed = (e.KeyChar > '/' && e.KeyChar < '[') || (e.KeyChar > '`' && e.KeyChar < '{') || e.KeyChar == ' ' || e.KeyChar == 8;
+            bool bAllowed = (e.KeyChar > '/' && e.KeyChar < '[') || (e.KeyChar > '`' && e.KeyChar < '{') || e.KeyChar == ' ' || e.KeyChar == (char)Keys.Back;
             if (!bAllowed)
             {
                 e.Handled = true;
@@ -2443,11 +2443,11 @@ namespace UserInterface
         private void OnComPortDropDown(object sender, EventArgs e)
         {
             cbComPort.Items.Clear();
-            string[] pas = SerialPort.GetPortNames();
+            string[] ports = SerialPort.GetPortNames();
 
-            for (int i = 0; i < pas.Length; i++)
+            for (int i = 0; i < ports.Length; i++)
             {
-                cbComPort.Items.Add(pas[i]);
+                cbComPort.Items.Add(ports[i]);
             }
         }
 
@@ -2480,7 +2480,7 @@ namespace UserInterface
         }
 
         //【46】外部工具启动
-        private void btnStartExecApp_Click(object sender, EventArgs e)
+        private void btnLaunchTool_Click(object sender, EventArgs e)
         {
             ProcessStartInfo start = new ProcessStartInfo();
             try
@@ -3833,7 +3833,7 @@ namespace UserInterface
             this.btnLaunchTool.TabIndex = 77;
             this.btnLaunchTool.Text = LazyStringTable.boo();
             this.btnLaunchTool.UseVisualStyleBackColor = true;
-            this.btnLaunchTool.Click += new EventHandler(this.btnStartExecApp_Click);
+            this.btnLaunchTool.Click += new EventHandler(this.btnLaunchTool_Click);
             // 
             // rbManualMode
             // 
