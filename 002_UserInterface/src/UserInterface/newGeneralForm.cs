@@ -144,11 +144,10 @@ namespace UserInterface
         }
         public bool checkImportData(string path)
         {
-            string[] GeneralTemp = new string[6];
             string[] Split_UPS = new string[13];
-            string[] Split_ACPI = new string[3];
+            string[] Split_Capacity = new string[3];
             string[] Split_UPSLog = new string[2];
-            string[] Split_ExecLog = new string[2];
+            string[] Split_UPSOff = new string[2];
             bool CheckBool = true;
 
             ReadSetFile = System.IO.File.ReadAllLines(path);
@@ -339,19 +338,19 @@ namespace UserInterface
                 }
             }
 
-            Split_ACPI = ReadSetFile[59].Split(',');
-            if (Split_ACPI[1].Equals(LazyStringTable.GetString433()))
+            Split_Capacity = ReadSetFile[59].Split(',');
+            if (Split_Capacity[1].Equals(LazyStringTable.GetString433()))
             {
                 try
                 {
-                    int ii = Convert.ToInt16(Split_ACPI[2]);
+                    int ii = Convert.ToInt16(Split_Capacity[2]);
                     if (ii < 1 || ii > 600)
                     {
                         MessageBox.Show(Form1.words[186] + LazyStringTable.GetString0() + Form1.words[93] + LazyStringTable.GetString1069());
                         CheckBool = false;
                         return false;
                     }
-                    ii = Convert.ToInt16(Split_ACPI[0]);
+                    ii = Convert.ToInt16(Split_Capacity[0]);
                     if (ii < 0 || ii > 100)
                     {
                         MessageBox.Show(Form1.words[186] + LazyStringTable.GetString0() + Form1.words[93] + LazyStringTable.GetString1070());
@@ -367,18 +366,18 @@ namespace UserInterface
                 }
             }
 
-            if (Split_UPS[1].Equals(LazyStringTable.GetString433()) || Split_UPS[3].Equals(LazyStringTable.GetString433()) || Split_ACPI[1].Equals(LazyStringTable.GetString433()))
+            if (Split_UPS[1].Equals(LazyStringTable.GetString433()) || Split_UPS[3].Equals(LazyStringTable.GetString433()) || Split_Capacity[1].Equals(LazyStringTable.GetString433()))
             {
                 try
                 {
-                    int Temp01 = Convert.ToInt16(Split_UPS[2]), Temp02 = Convert.ToInt16(Split_UPS[4]), Temp03 = Convert.ToInt16(Split_ACPI[2]);
+                    int Temp01 = Convert.ToInt16(Split_UPS[2]), Temp02 = Convert.ToInt16(Split_UPS[4]), Temp03 = Convert.ToInt16(Split_Capacity[2]);
                     if ((Temp02 > Temp01) && ((Split_UPS[1].Equals(LazyStringTable.GetString433())) && (Split_UPS[3].Equals(LazyStringTable.GetString433()))))
                     {
                         CheckBool = false;
                         MessageBox.Show(LazyStringTable.GetString1071() + Form1.words[186] + LazyStringTable.GetString0() + Form1.words[93] + LazyStringTable.GetString1072() + Temp01.ToString());
                         return false;
                     }
-                    if ((Temp03 > Temp01) && ((Split_UPS[1].Equals(LazyStringTable.GetString433())) && (Split_ACPI[1].Equals(LazyStringTable.GetString433()))))
+                    if ((Temp03 > Temp01) && ((Split_UPS[1].Equals(LazyStringTable.GetString433())) && (Split_Capacity[1].Equals(LazyStringTable.GetString433()))))
                     {
                         CheckBool = false;
                         MessageBox.Show(LazyStringTable.GetString1073() + Form1.words[186] + LazyStringTable.GetString0() + Form1.words[93] + LazyStringTable.GetString1072() + Temp01.ToString());
@@ -469,7 +468,7 @@ namespace UserInterface
                 return false;
             }
 
-            Split_ExecLog = ReadSetFile[56].Split(',');
+            Split_UPSOff = ReadSetFile[56].Split(',');
             if (ReadSetFile[41].Equals(LazyStringTable.GetString180()))
             {
                 try
@@ -532,7 +531,7 @@ namespace UserInterface
                     nn_AbnormalSwitch.Checked = false;
                 if (ReadSetFile[45].Equals(LazyStringTable.GetString180())) Form1.acpiSwitch = true;
                 else Form1.acpiSwitch = false;
-                if (Split_ACPI[1].Equals(LazyStringTable.GetString433())) 
+                if (Split_Capacity[1].Equals(LazyStringTable.GetString433())) 
                 {
                     Form1.C_switch = true;
                 }
@@ -540,8 +539,8 @@ namespace UserInterface
                 {
                     Form1.C_switch = false;
                 }
-                Form1.C_percent = Convert.ToInt16(Split_ACPI[0]);
-                Form1.C_minute = Convert.ToInt16(Split_ACPI[2]);
+                Form1.C_percent = Convert.ToInt16(Split_Capacity[0]);
+                Form1.C_minute = Convert.ToInt16(Split_Capacity[2]);
                 if (ReadSetFile[50].Equals(LazyStringTable.GetString433()))
                 {
                     Form1.HiberateSwitch = true;
@@ -556,7 +555,7 @@ namespace UserInterface
                 newGeneralForm_CheckData_2();
                 if (ReadSetFile[45].Equals(LazyStringTable.GetString180())) Form1.acpiCheck = false; else Form1.acpiCheck = true;
                 if (ReadSetFile[45].Equals(LazyStringTable.GetString180())) Form1.OSControl = false; else Form1.OSControl = true;
-                if (Split_ExecLog[0].Equals(LazyStringTable.GetString433())) Form1.UPSControl = true; else Form1.UPSControl = false;
+                if (Split_UPSOff[0].Equals(LazyStringTable.GetString433())) Form1.UPSControl = true; else Form1.UPSControl = false;
                 GeneralSetChange = true;
                 CallNetClient.ClientSendCommand(LazyStringTable.GetString521());
                 if (ReadSetFile[48] == LazyStringTable.GetString28())
