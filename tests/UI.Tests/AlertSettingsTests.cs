@@ -120,7 +120,7 @@ namespace UI.Tests
         public void SmsTestButtonSendsTheTestMessage()
         {
             File.Delete(Path.Combine(Folder, "sms-outbox.txt"));
-            Field<Button>(Sms("acct01"), "Button_Upload").PerformClick();
+            Field<Button>(Sms("acct01"), "Button_Test").PerformClick();
             Assert.Equal(new[] { Form1.words[168] }, Messages);
             Assert.EndsWith("\t0\tacct01\thttps://sms.example/send\t\tUPS Monitor test message", File.ReadAllLines(Path.Combine(Folder, "sms-outbox.txt")).Single());
         }
@@ -128,7 +128,7 @@ namespace UI.Tests
         [Fact]
         public void SmsTestButtonAsksForAnEmptyAccount()
         {
-            Field<Button>(Sms(""), "Button_Upload").PerformClick();
+            Field<Button>(Sms(""), "Button_Test").PerformClick();
             Assert.Equal(new[] { Form1.words[297] + " " + Form1.words[161] }, Messages);
         }
 

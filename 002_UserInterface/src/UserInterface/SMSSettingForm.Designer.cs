@@ -25,9 +25,9 @@ namespace UserInterface
             this.textBox_Line7 = new System.Windows.Forms.TextBox();
             this.Label_Line7 = new System.Windows.Forms.Label();
             this.checkBox_Line7 = new System.Windows.Forms.CheckBox();
-            this.textBox_FtpPoling = new System.Windows.Forms.TextBox();
-            this.Labal_FtpPoling = new System.Windows.Forms.Label();
-            this.checkBox_FtpPoling = new System.Windows.Forms.CheckBox();
+            this.textBox_Line10 = new System.Windows.Forms.TextBox();
+            this.Label_Line10 = new System.Windows.Forms.Label();
+            this.checkBox_Line10 = new System.Windows.Forms.CheckBox();
             this.textBox_Line9 = new System.Windows.Forms.TextBox();
             this.Label_Line9 = new System.Windows.Forms.Label();
             this.checkBox_Line9 = new System.Windows.Forms.CheckBox();
@@ -49,16 +49,16 @@ namespace UserInterface
             this.textBox_Line1 = new System.Windows.Forms.TextBox();
             this.Label_Line1 = new System.Windows.Forms.Label();
             this.checkBox_Line1 = new System.Windows.Forms.CheckBox();
-            this.Button_Upload = new System.Windows.Forms.Button();
+            this.Button_Test = new System.Windows.Forms.Button();
             this.textBox_Url = new System.Windows.Forms.TextBox();
-            this.Label_Pwd = new System.Windows.Forms.Label();
+            this.Label_Url = new System.Windows.Forms.Label();
             this.textBox_Pwd = new System.Windows.Forms.TextBox();
             this.textBox_ID = new System.Windows.Forms.TextBox();
             this.comboBox_InterInd = new System.Windows.Forms.ComboBox();
-            this.Label_IP = new System.Windows.Forms.Label();
-            this.Label_Port = new System.Windows.Forms.Label();
+            this.Label_Service = new System.Windows.Forms.Label();
             this.Label_ID = new System.Windows.Forms.Label();
-            this.Label_Url = new System.Windows.Forms.Label();
+            this.Label_Pwd = new System.Windows.Forms.Label();
+            this.Label_Sender = new System.Windows.Forms.Label();
             this.textBox_ServiceName = new System.Windows.Forms.TextBox();
             this.Button_Cancel = new System.Windows.Forms.Button();
             this.Button_OK = new System.Windows.Forms.Button();
@@ -75,9 +75,9 @@ namespace UserInterface
             this.groupBox_Line.Controls.Add(this.textBox_Line7);
             this.groupBox_Line.Controls.Add(this.Label_Line7);
             this.groupBox_Line.Controls.Add(this.checkBox_Line7);
-            this.groupBox_Line.Controls.Add(this.textBox_FtpPoling);
-            this.groupBox_Line.Controls.Add(this.Labal_FtpPoling);
-            this.groupBox_Line.Controls.Add(this.checkBox_FtpPoling);
+            this.groupBox_Line.Controls.Add(this.textBox_Line10);
+            this.groupBox_Line.Controls.Add(this.Label_Line10);
+            this.groupBox_Line.Controls.Add(this.checkBox_Line10);
             this.groupBox_Line.Controls.Add(this.textBox_Line9);
             this.groupBox_Line.Controls.Add(this.Label_Line9);
             this.groupBox_Line.Controls.Add(this.checkBox_Line9);
@@ -160,32 +160,32 @@ namespace UserInterface
             this.checkBox_Line7.TabIndex = 30;
             this.checkBox_Line7.UseVisualStyleBackColor = true;
             // 
-            // textBox_FtpPoling
+            // textBox_Line10
             // 
-            this.textBox_FtpPoling.Location = new System.Drawing.Point(191, 279);
-            this.textBox_FtpPoling.Name = LazyStringTable.GetString1003();
-            this.textBox_FtpPoling.Size = new System.Drawing.Size(312, 22);
-            this.textBox_FtpPoling.TabIndex = 29;
-            this.textBox_FtpPoling.Text = LazyStringTable.GetString1004();
+            this.textBox_Line10.Location = new System.Drawing.Point(191, 279);
+            this.textBox_Line10.Name = LazyStringTable.GetString1003();
+            this.textBox_Line10.Size = new System.Drawing.Size(312, 22);
+            this.textBox_Line10.TabIndex = 29;
+            this.textBox_Line10.Text = LazyStringTable.GetString1004();
             // 
-            // Labal_FtpPoling
+            // Label_Line10
             // 
-            this.Labal_FtpPoling.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.Labal_FtpPoling.Location = new System.Drawing.Point(41, 277);
-            this.Labal_FtpPoling.Name = LazyStringTable.LabelFtpPolingControlName();
-            this.Labal_FtpPoling.Size = new System.Drawing.Size(144, 23);
-            this.Labal_FtpPoling.TabIndex = 28;
-            this.Labal_FtpPoling.Text = LazyStringTable.LabelFtpPolingText();
-            this.Labal_FtpPoling.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.Label_Line10.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.Label_Line10.Location = new System.Drawing.Point(41, 277);
+            this.Label_Line10.Name = LazyStringTable.LabelFtpPolingControlName();
+            this.Label_Line10.Size = new System.Drawing.Size(144, 23);
+            this.Label_Line10.TabIndex = 28;
+            this.Label_Line10.Text = LazyStringTable.LabelFtpPolingText();
+            this.Label_Line10.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // checkBox_FtpPoling
+            // checkBox_Line10
             // 
-            this.checkBox_FtpPoling.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.checkBox_FtpPoling.Location = new System.Drawing.Point(21, 282);
-            this.checkBox_FtpPoling.Name = LazyStringTable.GetString1005();
-            this.checkBox_FtpPoling.Size = new System.Drawing.Size(15, 15);
-            this.checkBox_FtpPoling.TabIndex = 27;
-            this.checkBox_FtpPoling.UseVisualStyleBackColor = true;
+            this.checkBox_Line10.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.checkBox_Line10.Location = new System.Drawing.Point(21, 282);
+            this.checkBox_Line10.Name = LazyStringTable.GetString1005();
+            this.checkBox_Line10.Size = new System.Drawing.Size(15, 15);
+            this.checkBox_Line10.TabIndex = 27;
+            this.checkBox_Line10.UseVisualStyleBackColor = true;
             // 
             // textBox_Line9
             // 
@@ -376,16 +376,16 @@ namespace UserInterface
             this.checkBox_Line1.TabIndex = 6;
             this.checkBox_Line1.UseVisualStyleBackColor = true;
             // 
-            // Button_Upload
+            // Button_Test
             // 
-            this.Button_Upload.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.Button_Upload.Location = new System.Drawing.Point(324, 92);
-            this.Button_Upload.Name = LazyStringTable.GetString1026();
-            this.Button_Upload.Size = new System.Drawing.Size(206, 24);
-            this.Button_Upload.TabIndex = 29;
-            this.Button_Upload.Text = LazyStringTable.GetString1027();
-            this.Button_Upload.UseVisualStyleBackColor = true;
-            this.Button_Upload.Click += new System.EventHandler(this.Button_Upload_Click);
+            this.Button_Test.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.Button_Test.Location = new System.Drawing.Point(324, 92);
+            this.Button_Test.Name = LazyStringTable.GetString1026();
+            this.Button_Test.Size = new System.Drawing.Size(206, 24);
+            this.Button_Test.TabIndex = 29;
+            this.Button_Test.Text = LazyStringTable.GetString1027();
+            this.Button_Test.UseVisualStyleBackColor = true;
+            this.Button_Test.Click += new System.EventHandler(this.Button_Test_Click);
             // 
             // textBox_Url
             // 
@@ -394,15 +394,15 @@ namespace UserInterface
             this.textBox_Url.Size = new System.Drawing.Size(185, 22);
             this.textBox_Url.TabIndex = 28;
             // 
-            // Label_Pwd
+            // Label_Url
             // 
-            this.Label_Pwd.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.Label_Pwd.Location = new System.Drawing.Point(12, 92);
-            this.Label_Pwd.Name = LazyStringTable.LabelPwdControlName();
-            this.Label_Pwd.Size = new System.Drawing.Size(113, 23);
-            this.Label_Pwd.TabIndex = 27;
-            this.Label_Pwd.Text = LazyStringTable.GetString1028();
-            this.Label_Pwd.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.Label_Url.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.Label_Url.Location = new System.Drawing.Point(12, 92);
+            this.Label_Url.Name = LazyStringTable.LabelPwdControlName();
+            this.Label_Url.Size = new System.Drawing.Size(113, 23);
+            this.Label_Url.TabIndex = 27;
+            this.Label_Url.Text = LazyStringTable.GetString1028();
+            this.Label_Url.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // textBox_Pwd
             // 
@@ -432,45 +432,45 @@ namespace UserInterface
             this.comboBox_InterInd.TabIndex = 13;
             this.comboBox_InterInd.SelectedIndexChanged += new System.EventHandler(this.ComboBox_InterInd_SelectedIndexChanged);
             // 
-            // Label_IP
+            // Label_Service
             // 
-            this.Label_IP.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.Label_IP.Location = new System.Drawing.Point(12, 9);
-            this.Label_IP.Name = LazyStringTable.LabelIPControlName();
-            this.Label_IP.Size = new System.Drawing.Size(113, 23);
-            this.Label_IP.TabIndex = 12;
-            this.Label_IP.Text = LazyStringTable.GetString1031();
-            this.Label_IP.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // Label_Port
-            // 
-            this.Label_Port.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.Label_Port.Location = new System.Drawing.Point(12, 35);
-            this.Label_Port.Name = LazyStringTable.LabelPortControlName();
-            this.Label_Port.Size = new System.Drawing.Size(113, 23);
-            this.Label_Port.TabIndex = 24;
-            this.Label_Port.Text = LazyStringTable.GetString1032();
-            this.Label_Port.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.Label_Service.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.Label_Service.Location = new System.Drawing.Point(12, 9);
+            this.Label_Service.Name = LazyStringTable.LabelIPControlName();
+            this.Label_Service.Size = new System.Drawing.Size(113, 23);
+            this.Label_Service.TabIndex = 12;
+            this.Label_Service.Text = LazyStringTable.GetString1031();
+            this.Label_Service.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // Label_ID
             // 
             this.Label_ID.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.Label_ID.Location = new System.Drawing.Point(12, 62);
-            this.Label_ID.Name = LazyStringTable.LabelIDControlName();
+            this.Label_ID.Location = new System.Drawing.Point(12, 35);
+            this.Label_ID.Name = LazyStringTable.LabelPortControlName();
             this.Label_ID.Size = new System.Drawing.Size(113, 23);
-            this.Label_ID.TabIndex = 25;
-            this.Label_ID.Text = LazyStringTable.GetString1033();
+            this.Label_ID.TabIndex = 24;
+            this.Label_ID.Text = LazyStringTable.GetString1032();
             this.Label_ID.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // Label_Url
+            // Label_Pwd
             // 
-            this.Label_Url.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.Label_Url.Location = new System.Drawing.Point(322, 62);
-            this.Label_Url.Name = LazyStringTable.LabelUrlControlName();
-            this.Label_Url.Size = new System.Drawing.Size(71, 23);
-            this.Label_Url.TabIndex = 32;
-            this.Label_Url.Text = LazyStringTable.GetString1034();
-            this.Label_Url.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.Label_Pwd.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.Label_Pwd.Location = new System.Drawing.Point(12, 62);
+            this.Label_Pwd.Name = LazyStringTable.LabelIDControlName();
+            this.Label_Pwd.Size = new System.Drawing.Size(113, 23);
+            this.Label_Pwd.TabIndex = 25;
+            this.Label_Pwd.Text = LazyStringTable.GetString1033();
+            this.Label_Pwd.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // Label_Sender
+            // 
+            this.Label_Sender.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.Label_Sender.Location = new System.Drawing.Point(322, 62);
+            this.Label_Sender.Name = LazyStringTable.LabelUrlControlName();
+            this.Label_Sender.Size = new System.Drawing.Size(71, 23);
+            this.Label_Sender.TabIndex = 32;
+            this.Label_Sender.Text = LazyStringTable.GetString1034();
+            this.Label_Sender.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // textBox_ServiceName
             // 
@@ -527,15 +527,15 @@ namespace UserInterface
             this.Controls.Add(this.Label_ServiceName);
             this.Controls.Add(this.Button_Cancel);
             this.Controls.Add(this.Button_OK);
-            this.Controls.Add(this.Label_Url);
+            this.Controls.Add(this.Label_Sender);
             this.Controls.Add(this.textBox_ServiceName);
             this.Controls.Add(this.groupBox_Line);
-            this.Controls.Add(this.Button_Upload);
-            this.Controls.Add(this.Label_IP);
+            this.Controls.Add(this.Button_Test);
+            this.Controls.Add(this.Label_Service);
             this.Controls.Add(this.textBox_Url);
-            this.Controls.Add(this.Label_ID);
             this.Controls.Add(this.Label_Pwd);
-            this.Controls.Add(this.Label_Port);
+            this.Controls.Add(this.Label_Url);
+            this.Controls.Add(this.Label_ID);
             this.Controls.Add(this.textBox_Pwd);
             this.Controls.Add(this.comboBox_InterInd);
             this.Controls.Add(this.textBox_ID);
@@ -554,9 +554,9 @@ namespace UserInterface
         private System.Windows.Forms.TextBox textBox_Line7;
         private System.Windows.Forms.Label Label_Line7;
         private System.Windows.Forms.CheckBox checkBox_Line7;
-        private System.Windows.Forms.TextBox textBox_FtpPoling;
-        private System.Windows.Forms.Label Labal_FtpPoling;
-        private System.Windows.Forms.CheckBox checkBox_FtpPoling;
+        private System.Windows.Forms.TextBox textBox_Line10;
+        private System.Windows.Forms.Label Label_Line10;
+        private System.Windows.Forms.CheckBox checkBox_Line10;
         private System.Windows.Forms.TextBox textBox_Line9;
         private System.Windows.Forms.Label Label_Line9;
         private System.Windows.Forms.CheckBox checkBox_Line9;
@@ -578,16 +578,16 @@ namespace UserInterface
         private System.Windows.Forms.TextBox textBox_Line1;
         private System.Windows.Forms.Label Label_Line1;
         private System.Windows.Forms.CheckBox checkBox_Line1;
-        private System.Windows.Forms.Button Button_Upload;
+        private System.Windows.Forms.Button Button_Test;
         private System.Windows.Forms.TextBox textBox_Url;
-        private System.Windows.Forms.Label Label_Pwd;
+        private System.Windows.Forms.Label Label_Url;
         private System.Windows.Forms.TextBox textBox_Pwd;
         private System.Windows.Forms.TextBox textBox_ID;
         private System.Windows.Forms.ComboBox comboBox_InterInd;
-        private System.Windows.Forms.Label Label_IP;
-        private System.Windows.Forms.Label Label_Port;
+        private System.Windows.Forms.Label Label_Service;
         private System.Windows.Forms.Label Label_ID;
-        private System.Windows.Forms.Label Label_Url;
+        private System.Windows.Forms.Label Label_Pwd;
+        private System.Windows.Forms.Label Label_Sender;
         private System.Windows.Forms.TextBox textBox_ServiceName;
         private System.Windows.Forms.TextBox textBox_Line8;
         private System.Windows.Forms.Label Label_Line8;

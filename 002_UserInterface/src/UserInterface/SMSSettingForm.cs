@@ -15,7 +15,7 @@ namespace UserInterface
     {
         #region 宣告變數區
         NetClient _NetClient;
-        string EctFileName = LazyStringTable.ConfigFileName();
+        string configFileName = LazyStringTable.ConfigFileName();
         #endregion 宣告變數區
 
         #region SMSSettingForm更新2012/05/20(日)
@@ -37,12 +37,12 @@ namespace UserInterface
             if (newGeneralForm.LanguageInd == 11)//英文
             {
                 //字型
-                Label_IP.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
-                Label_Port.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
+                Label_Service.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Label_ID.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Label_Pwd.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Label_Url.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
-                Button_Upload.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
+                Label_Sender.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
+                Button_Test.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 groupBox_Line.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Label_Line1.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Label_Line2.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
@@ -53,7 +53,7 @@ namespace UserInterface
                 Label_Line7.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Label_Line8.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Label_Line9.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
-                Labal_FtpPoling.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
+                Label_Line10.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
 
                 Button_OK.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Button_Cancel.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
@@ -61,12 +61,12 @@ namespace UserInterface
             else if (newGeneralForm.LanguageInd == 12)//越語
             {
                 //字型
-                Label_IP.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
-                Label_Port.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
+                Label_Service.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Label_ID.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Label_Pwd.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Label_Url.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
-                Button_Upload.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
+                Label_Sender.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
+                Button_Test.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 groupBox_Line.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Label_Line1.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Label_Line2.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
@@ -77,7 +77,7 @@ namespace UserInterface
                 Label_Line7.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Label_Line8.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Label_Line9.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
-                Labal_FtpPoling.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
+                Label_Line10.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
 
                 Button_OK.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Button_Cancel.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
@@ -85,12 +85,12 @@ namespace UserInterface
             else//中文
             {
                 //字型
-                Label_IP.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
-                Label_Port.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
+                Label_Service.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Label_ID.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Label_Pwd.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Label_Url.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
-                Button_Upload.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
+                Label_Sender.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
+                Button_Test.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 groupBox_Line.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Label_Line1.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Label_Line2.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
@@ -101,7 +101,7 @@ namespace UserInterface
                 Label_Line7.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Label_Line8.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Label_Line9.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
-                Labal_FtpPoling.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
+                Label_Line10.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
 
                 Button_OK.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Button_Cancel.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
@@ -110,12 +110,12 @@ namespace UserInterface
             if (changLan==true)
             {
                 //文字
-                Label_IP.Text = Form1.words[160] + LazyStringTable.SMSSetting_Word();
-                Label_Port.Text = Form1.words[161] + LazyStringTable.SMSSetting_Word();
-                Label_ID.Text = Form1.words[162] + LazyStringTable.SMSSetting_Word();
-                Label_Pwd.Text = Form1.words[163] + LazyStringTable.SMSSetting_Word();
-                Label_Url.Text = Form1.words[164] + LazyStringTable.SMSSetting_Word();
-                Button_Upload.Text = Form1.words[165];
+                Label_Service.Text = Form1.words[160] + LazyStringTable.SMSSetting_Word();
+                Label_ID.Text = Form1.words[161] + LazyStringTable.SMSSetting_Word();
+                Label_Pwd.Text = Form1.words[162] + LazyStringTable.SMSSetting_Word();
+                Label_Url.Text = Form1.words[163] + LazyStringTable.SMSSetting_Word();
+                Label_Sender.Text = Form1.words[164] + LazyStringTable.SMSSetting_Word();
+                Button_Test.Text = Form1.words[165];
                 groupBox_Line.Text = Form1.words[166];
                 Label_Line1.Text = Form1.words[103];
                 Label_Line2.Text = Form1.words[104];
@@ -126,7 +126,7 @@ namespace UserInterface
                 Label_Line7.Text = Form1.words[91];
                 Label_Line8.Text = Form1.words[105];
                 Label_Line9.Text = Form1.words[82];
-                Labal_FtpPoling.Text = Form1.words[85];
+                Label_Line10.Text = Form1.words[85];
 
                 Button_Cancel.Text = Form1.words[23];
                 Button_OK.Text = Form1.words[22];
@@ -145,12 +145,12 @@ namespace UserInterface
             if (newGeneralForm.LanguageInd == 11)//英文
             {
                 //字型
-                Label_IP.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
-                Label_Port.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
+                Label_Service.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Label_ID.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Label_Pwd.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Label_Url.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
-                Button_Upload.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
+                Label_Sender.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
+                Button_Test.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 groupBox_Line.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Label_Line1.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Label_Line2.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
@@ -161,7 +161,7 @@ namespace UserInterface
                 Label_Line7.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Label_Line8.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Label_Line9.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
-                Labal_FtpPoling.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
+                Label_Line10.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
 
                 Button_OK.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
                 Button_Cancel.Font = new System.Drawing.Font(LazyStringTable.AeriaFont(), 9, FontStyle.Regular);
@@ -169,12 +169,12 @@ namespace UserInterface
             else if (newGeneralForm.LanguageInd == 12)//越語
             {
                 //字型
-                Label_IP.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
-                Label_Port.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
+                Label_Service.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Label_ID.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Label_Pwd.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Label_Url.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
-                Button_Upload.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
+                Label_Sender.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
+                Button_Test.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 groupBox_Line.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Label_Line1.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Label_Line2.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
@@ -185,7 +185,7 @@ namespace UserInterface
                 Label_Line7.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Label_Line8.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Label_Line9.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
-                Labal_FtpPoling.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
+                Label_Line10.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
 
                 Button_OK.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
                 Button_Cancel.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 12, FontStyle.Regular);
@@ -193,12 +193,12 @@ namespace UserInterface
             else//中文
             {
                 //字型
-                Label_IP.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
-                Label_Port.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
+                Label_Service.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Label_ID.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Label_Pwd.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Label_Url.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
-                Button_Upload.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
+                Label_Sender.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
+                Button_Test.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 groupBox_Line.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Label_Line1.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Label_Line2.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
@@ -209,19 +209,19 @@ namespace UserInterface
                 Label_Line7.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Label_Line8.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Label_Line9.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
-                Labal_FtpPoling.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
+                Label_Line10.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
 
                 Button_OK.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
                 Button_Cancel.Font = new System.Drawing.Font(LazyStringTable.VNUtimeFont(), 9, FontStyle.Regular);
             }
 
             //文字
-            Label_IP.Text = Form1.words[160] + LazyStringTable.SMSSetting_Word();
-            Label_Port.Text = Form1.words[161] + LazyStringTable.SMSSetting_Word();
-            Label_ID.Text = Form1.words[162] + LazyStringTable.SMSSetting_Word();
-            Label_Pwd.Text = Form1.words[163] + LazyStringTable.SMSSetting_Word();
-            Label_Url.Text = Form1.words[164] + LazyStringTable.SMSSetting_Word();
-            Button_Upload.Text = Form1.words[165];
+            Label_Service.Text = Form1.words[160] + LazyStringTable.SMSSetting_Word();
+            Label_ID.Text = Form1.words[161] + LazyStringTable.SMSSetting_Word();
+            Label_Pwd.Text = Form1.words[162] + LazyStringTable.SMSSetting_Word();
+            Label_Url.Text = Form1.words[163] + LazyStringTable.SMSSetting_Word();
+            Label_Sender.Text = Form1.words[164] + LazyStringTable.SMSSetting_Word();
+            Button_Test.Text = Form1.words[165];
             groupBox_Line.Text = Form1.words[166];
             Label_Line1.Text = Form1.words[103];
             Label_Line2.Text = Form1.words[104];
@@ -232,13 +232,13 @@ namespace UserInterface
             Label_Line7.Text = Form1.words[91];
             Label_Line8.Text = Form1.words[105];
             Label_Line9.Text = Form1.words[82];
-            Labal_FtpPoling.Text = Form1.words[85];
+            Label_Line10.Text = Form1.words[85];
 
             Button_Cancel.Text = Form1.words[23];
             Button_OK.Text = Form1.words[22];
 
 
-            string[] Lines = System.IO.File.ReadAllLines(Application.StartupPath + EctFileName);
+            string[] Lines = System.IO.File.ReadAllLines(Application.StartupPath + configFileName);
             Lines = AES.DecryptStringArray(Lines);//全部解密
             string[] SplitResult;
             string[] SplitAccount;
@@ -310,8 +310,8 @@ namespace UserInterface
 
             SplitResult = Lines[38].Split(',');
             if (SplitResult[0] == LazyStringTable.SelectLine())
-                checkBox_FtpPoling.Checked = true;
-            textBox_FtpPoling.Text = SplitResult[1];
+                checkBox_Line10.Checked = true;
+            textBox_Line10.Text = SplitResult[1];
         }
         #endregion
 
@@ -333,8 +333,8 @@ namespace UserInterface
         }
         #endregion
 
-        #region Button_Upload_Click更新2012/10/16(二)
-        private void Button_Upload_Click(object sender, EventArgs e)
+        #region Button_Test_Click更新2012/10/16(二)
+        private void Button_Test_Click(object sender, EventArgs e)
         {
             if (textBox_ID.Text == LazyStringTable.BlankNotAllow())
             {
@@ -356,23 +356,23 @@ namespace UserInterface
                 System.Windows.Forms.MessageBox.Show(Form1.words[297] + LazyStringTable.GetString994() + Form1.words[162]);
                 return;
             }
-            string[] EmpData = System.IO.File.ReadAllLines(Application.StartupPath + EctFileName);
-            EmpData = AES.DecryptStringArray(EmpData);//全部解密
+            string[] Lines = System.IO.File.ReadAllLines(Application.StartupPath + configFileName);
+            Lines = AES.DecryptStringArray(Lines);//全部解密
             if (textBox_ServiceName.Enabled == true)
             {
-                 EmpData[24] = comboBox_InterInd.Text + LazyStringTable.AmongColon() + textBox_ServiceName.Text;
-                 EmpData[25] = textBox_ID.Text + LazyStringTable.AmongColon() + EnCode(textBox_Sender.Text);
+                 Lines[24] = comboBox_InterInd.Text + LazyStringTable.AmongColon() + textBox_ServiceName.Text;
+                 Lines[25] = textBox_ID.Text + LazyStringTable.AmongColon() + EnCode(textBox_Sender.Text);
             }
             else
             {
-                EmpData[24] = comboBox_InterInd.Text + LazyStringTable.AmongColon();
-                EmpData[25] = textBox_ID.Text + LazyStringTable.AmongColon() + EnCode(textBox_Pwd.Text);
+                Lines[24] = comboBox_InterInd.Text + LazyStringTable.AmongColon();
+                Lines[25] = textBox_ID.Text + LazyStringTable.AmongColon() + EnCode(textBox_Pwd.Text);
             }
-            EmpData[26] = textBox_Url.Text;
-            EmpData = AES.EncryptStringArray(EmpData);//全部加密
-            System.IO.File.WriteAllLines(Application.StartupPath + EctFileName, EmpData);
+            Lines[26] = textBox_Url.Text;
+            Lines = AES.EncryptStringArray(Lines);//全部加密
+            System.IO.File.WriteAllLines(Application.StartupPath + configFileName, Lines);
             Process myProcess1 = new Process();
-            string FileNme = LazyStringTable.SMSPath() + Application.StartupPath;
+            string cdCommand = LazyStringTable.SMSPath() + Application.StartupPath;
             string Arguments;
             if (comboBox_InterInd.SelectedIndex == 2)
                 Arguments = LazyStringTable.GetString996() + Convert.ToString(comboBox_InterInd.SelectedIndex) + LazyStringTable.SMSArguments2() + textBox_ID.Text + LazyStringTable.SMSArguments2() + EnCode(textBox_Sender.Text) + LazyStringTable.GetString997() + textBox_Url.Text + LazyStringTable.SMSArguments2() + textBox_ServiceName.Text;
@@ -387,11 +387,11 @@ namespace UserInterface
                 myProcess1.StartInfo.RedirectStandardError = true;
                 myProcess1.StartInfo.CreateNoWindow = true;
                 myProcess1.Start();
-                myProcess1.StandardInput.WriteLine(FileNme);
+                myProcess1.StandardInput.WriteLine(cdCommand);
                 myProcess1.StandardInput.WriteLine(Arguments);
                 myProcess1.StandardInput.WriteLine(LazyStringTable.SMSForceExit());
-                string myString = myProcess1.StandardOutput.ReadToEnd();
-                if ((myString.IndexOf(LazyStringTable.OKmessage())) == -1)
+                string output = myProcess1.StandardOutput.ReadToEnd();
+                if ((output.IndexOf(LazyStringTable.OKmessage())) == -1)
                 {
                     System.Windows.Forms.MessageBox.Show(Form1.words[167], Form1.words[176]);
                 }
@@ -447,7 +447,7 @@ namespace UserInterface
         #region Button_OK_Click更新2012/10/01(一)
         private void Button_OK_Click(object sender, EventArgs e)
         {
-            string[] Lines = System.IO.File.ReadAllLines(Application.StartupPath + EctFileName);
+            string[] Lines = System.IO.File.ReadAllLines(Application.StartupPath + configFileName);
             Lines = AES.DecryptStringArray(Lines);//全部解密
             if (textBox_ServiceName.Enabled == true)
             {
@@ -520,16 +520,16 @@ namespace UserInterface
             }
             else
                 Lines[37] = LazyStringTable.SelectLineUnCheck() + textBox_Line9.Text;
-            if (checkBox_FtpPoling.Checked == true)
+            if (checkBox_Line10.Checked == true)
             {
-                Lines[38] = LazyStringTable.SelectLineCheck() + textBox_FtpPoling.Text;
+                Lines[38] = LazyStringTable.SelectLineCheck() + textBox_Line10.Text;
             }
             else
-                Lines[38] = LazyStringTable.SelectLineUnCheck() + textBox_FtpPoling.Text;
+                Lines[38] = LazyStringTable.SelectLineUnCheck() + textBox_Line10.Text;
 
  
             Lines = AES.EncryptStringArray(Lines);//全部加密
-            System.IO.File.WriteAllLines(Application.StartupPath + EctFileName, Lines);
+            System.IO.File.WriteAllLines(Application.StartupPath + configFileName, Lines);
             _NetClient.ClientSendCommand(LazyStringTable.GetString999());
             Close();
         }
