@@ -552,7 +552,7 @@ namespace UserInterface
                 System.IO.FileInfo File01 = new System.IO.FileInfo(path);
                 File01.Attributes = FileAttributes.Normal;
                 System.IO.File.Copy(path, Application.StartupPath + SetPath, true);
-                newGeneralForm_CheckData_2();
+                newGeneralForm_CheckExecPath();
                 if (ReadSetFile[45].Equals(LazyStringTable.GetString180())) Form1.acpiCheck = false; else Form1.acpiCheck = true;
                 if (ReadSetFile[45].Equals(LazyStringTable.GetString180())) Form1.OSControl = false; else Form1.OSControl = true;
                 if (Split_UPSOff[0].Equals(LazyStringTable.GetString433())) Form1.UPSControl = true; else Form1.UPSControl = false;
@@ -570,7 +570,7 @@ namespace UserInterface
             }
         }
 
-        private void newGeneralForm_CheckData_2()
+        private void newGeneralForm_CheckExecPath()
         {
             ReadSetFile = System.IO.File.ReadAllLines(Application.StartupPath + SetPath);
             ReadSetFile = Encryption.AES.DecryptStringArray(ReadSetFile);
@@ -1653,12 +1653,12 @@ namespace UserInterface
         private void newGeneralForm_BtnCancel(object sender, EventArgs e)
         {
             LanguageInd = FirstLanInd;
-            newGeneralForm_BuildData_Lan(LanguageInd);
+            newGeneralForm_LoadLanguageWords(LanguageInd);
             nn_Language.SelectedIndex = LanguageInd - 1;
             this.Close();
         }
 
-        private void newGeneralForm_BuildData_Language(object sender, EventArgs e)
+        private void newGeneralForm_Language_Changed(object sender, EventArgs e)
         {
             if (LanguageSetFlag)
             {
@@ -1669,7 +1669,7 @@ namespace UserInterface
                 int Temp03 = nn_Language.SelectedIndex + 1;
                 String Path = Application.StartupPath + SetPath;
                 LanguageInd = Temp03;
-                newGeneralForm_BuildData_Lan(Temp03);
+                newGeneralForm_LoadLanguageWords(Temp03);
 
                 ReadSetFile = Encryption.AES.DecryptStringArray(System.IO.File.ReadAllLines(Path));
                 String[] Temp01 = ReadSetFile[6].Split(',');
@@ -1681,7 +1681,7 @@ namespace UserInterface
             }
         }
 
-        private void newGeneralForm_BuildData_Lan(Int32 i)
+        private void newGeneralForm_LoadLanguageWords(Int32 i)
         {
             int intVar;
             using (OleDbConnection _oleDB = new OleDbConnection(DataConnection.AccessDataConnection.ConnectionString))
@@ -1861,13 +1861,13 @@ namespace UserInterface
             }
         }
 
-        private void newGeneralForm_UPSPort_Click(object sender, EventArgs e)
+        private void newGeneralForm_ComPort_DropDown(object sender, EventArgs e)
         {
             nn_ComPort.Items.Clear();
             String[] ports = SerialPort.GetPortNames();
             for (int i = 0; i < ports.Length; i++) nn_ComPort.Items.Add((object)ports[i]);
         }
-        private void Form1ExecvPwr_1Path_Click(object sender, EventArgs e)
+        private void newGeneralForm_ExecBrowseBtn_Click(object sender, EventArgs e)
         {
             nn_FileOpen.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles) + LazyStringTable.GetString1076();
             nn_FileOpen.ShowDialog();
@@ -1886,7 +1886,7 @@ namespace UserInterface
             else
                 nn_Execfile.Text = nn_FileOpen.FileName;
         }
-        private void newGeneralForm_SetChanged(bool enable)
+        private void newGeneralForm_SetShutdownEnabled(bool enable)
         {
             nn_ShutdownPanel.Enabled = enable;
             nn_OSType.Enabled = enable;
@@ -1901,7 +1901,7 @@ namespace UserInterface
             nn_Execfile.Enabled = enable;
 
         }
-        private void newGeneralForm_Execvpwr1_Click(object sender, EventArgs e)
+        private void newGeneralForm_ACPIBtn_Click(object sender, EventArgs e)
         {
             System.Diagnostics.ProcessStartInfo ratio = new ProcessStartInfo();
             try
@@ -1968,7 +1968,7 @@ namespace UserInterface
         private void newGeneralForm_ACPI_CheckedChanged(object sender, EventArgs e)
         {
             nn_ACPIBtn.Enabled = nn_ACPIType.Checked;
-            this.newGeneralForm_SetChanged(!nn_ACPIType.Checked);
+            this.newGeneralForm_SetShutdownEnabled(!nn_ACPIType.Checked);
             if ((Form1.acpiCheck) && nn_ACPIType.Checked)
             {
                 MessageBox.Show(LazyStringTable.GetString560(), LazyStringTable.GetString561());
@@ -1993,7 +1993,7 @@ namespace UserInterface
             }
         }
 
-        private void newGeneralForm_KeyPress_Nm(object sender, KeyPressEventArgs e)
+        private void newGeneralForm_KeyPress_Digits(object sender, KeyPressEventArgs e)
         {
             if ((e.KeyChar < '0' | e.KeyChar > '9') & !(e.KeyChar == (char)Keys.Back))
             {
@@ -2001,7 +2001,7 @@ namespace UserInterface
             }
         }
 
-        private void newGeneralForm_KeyPress_N_m(object sender, KeyPressEventArgs e)
+        private void newGeneralForm_KeyPress_IPAddress(object sender, KeyPressEventArgs e)
         {
             if ((e.KeyChar < '0' | e.KeyChar > '9') & !(e.KeyChar == (char)Keys.Back) & !(e.KeyChar == '.') )
             {
@@ -2181,7 +2181,7 @@ namespace UserInterface
             this.nn_TimeToWakeUp.Size = new Size(41, 22);
             this.nn_TimeToWakeUp.TabIndex = 72;
             this.nn_TimeToWakeUp.Text = LazyStringTable.GetString27();
-            this.nn_TimeToWakeUp.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Nm);
+            this.nn_TimeToWakeUp.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Digits);
             // 
             // nn_TimeToWakeUpLabel
             // 
@@ -2201,7 +2201,7 @@ namespace UserInterface
             this.nn_Language.Name = LazyStringTable.GetString571();
             this.nn_Language.Size = new Size(128, 20);
             this.nn_Language.TabIndex = 23;
-            this.nn_Language.SelectedIndexChanged += new EventHandler(this.newGeneralForm_BuildData_Language);
+            this.nn_Language.SelectedIndexChanged += new EventHandler(this.newGeneralForm_Language_Changed);
             // 
             // nn_LanguageLabel
             // 
@@ -2233,7 +2233,7 @@ namespace UserInterface
             this.nn_LanServer.Name = LazyStringTable.GetString576();
             this.nn_LanServer.Size = new Size(104, 22);
             this.nn_LanServer.TabIndex = 7;
-            this.nn_LanServer.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_N_m);
+            this.nn_LanServer.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_IPAddress);
             // 
             // nn_LanServerLabel
             // 
@@ -2530,7 +2530,7 @@ namespace UserInterface
             this.nn_ComPort.Name = LazyStringTable.GetString622();
             this.nn_ComPort.Size = new Size(78, 20);
             this.nn_ComPort.TabIndex = 20;
-            this.nn_ComPort.DropDown += new EventHandler(this.newGeneralForm_UPSPort_Click);
+            this.nn_ComPort.DropDown += new EventHandler(this.newGeneralForm_ComPort_DropDown);
             // 
             // nn_UPSBox03Ip
             // 
@@ -2653,7 +2653,7 @@ namespace UserInterface
             this.nn_ACPIBtn.TabIndex = 77;
             this.nn_ACPIBtn.Text = LazyStringTable.GetString675();
             this.nn_ACPIBtn.UseVisualStyleBackColor = true;
-            this.nn_ACPIBtn.Click += new EventHandler(this.newGeneralForm_Execvpwr1_Click);
+            this.nn_ACPIBtn.Click += new EventHandler(this.newGeneralForm_ACPIBtn_Click);
             // 
             // nn_OSControlType
             // 
@@ -2781,7 +2781,7 @@ namespace UserInterface
             this.nn_ExecvPwr.Name = LazyStringTable.GetString263();
             this.nn_ExecvPwr.Size = new Size(59, 22);
             this.nn_ExecvPwr.TabIndex = 176;
-            this.nn_ExecvPwr.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Nm);
+            this.nn_ExecvPwr.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Digits);
             // 
             // nn_ExecvPwrHint
             // 
@@ -2813,7 +2813,7 @@ namespace UserInterface
             this.nn_ExecBrowseBtn.TabIndex = 175;
             this.nn_ExecBrowseBtn.Text = LazyStringTable.GetString646();
             this.nn_ExecBrowseBtn.UseVisualStyleBackColor = true;
-            this.nn_ExecBrowseBtn.Click += new EventHandler(this.Form1ExecvPwr_1Path_Click);
+            this.nn_ExecBrowseBtn.Click += new EventHandler(this.newGeneralForm_ExecBrowseBtn_Click);
             // 
             // nn_ExecvPwrMinuteLabel
             // 
@@ -2906,7 +2906,7 @@ namespace UserInterface
             this.nn_ABNormalTotalTime.Name = LazyStringTable.GetString256();
             this.nn_ABNormalTotalTime.Size = new Size(58, 22);
             this.nn_ABNormalTotalTime.TabIndex = 179;
-            this.nn_ABNormalTotalTime.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Nm);
+            this.nn_ABNormalTotalTime.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Digits);
             // 
             // nn_ABNormal
             // 
@@ -2925,7 +2925,7 @@ namespace UserInterface
             this.nn_ABNormalPercent.Size = new Size(70, 22);
             this.nn_ABNormalPercent.TabIndex = 182;
             this.nn_ABNormalPercent.Text = LazyStringTable.GetString27();
-            this.nn_ABNormalPercent.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Nm);
+            this.nn_ABNormalPercent.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Digits);
             // 
             // nn_ABNormalPercentUnit
             // 
@@ -3005,7 +3005,7 @@ namespace UserInterface
             this.nn_TimeToSD_Data.Name = LazyStringTable.GetString666();
             this.nn_TimeToSD_Data.Size = new Size(58, 22);
             this.nn_TimeToSD_Data.TabIndex = 162;
-            this.nn_TimeToSD_Data.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Nm);
+            this.nn_TimeToSD_Data.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Digits);
             // 
             // nn_NMC
             // 
@@ -3035,7 +3035,7 @@ namespace UserInterface
             this.nn_MACTimeToSD.Name = LazyStringTable.GetString661();
             this.nn_MACTimeToSD.Size = new Size(58, 22);
             this.nn_MACTimeToSD.TabIndex = 169;
-            this.nn_MACTimeToSD.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Nm);
+            this.nn_MACTimeToSD.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Digits);
             // 
             // nn_MAC
             // 
