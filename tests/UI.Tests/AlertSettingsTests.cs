@@ -34,10 +34,10 @@ namespace UI.Tests
             Type(form, "pwTextBox", "secret");
             Type(form, "outgoingserverTextBox", smtpServer);
             Type(form, "portTextBox", "2525");
-            Field<CheckBox>(form, "SFcheckBox").Checked = false;
-            Type(form, "pmTextBox", "Admin");
-            Type(form, "amTextBox", "admin@example.com");
-            Type(form, "tmTextBox", "UPS Monitor");
+            Field<CheckBox>(form, "sslCheckBox").Checked = false;
+            Type(form, "recipientNameTextBox", "Admin");
+            Type(form, "recipientAddressTextBox", "admin@example.com");
+            Type(form, "subjectTextBox", "UPS Monitor");
             return form;
         }
 
@@ -59,7 +59,7 @@ namespace UI.Tests
             try
             {
                 Until(() => { try { new TcpClient("127.0.0.1", 2525).Close(); return true; } catch (SocketException) { return false; } });
-                Field<Button>(Email("127.0.0.1"), "settingBtn").PerformClick();
+                Field<Button>(Email("127.0.0.1"), "testBtn").PerformClick();
             }
             finally
             {
@@ -75,14 +75,14 @@ namespace UI.Tests
         [Fact]
         public void EmailTestButtonGivesTheFailureMessageWhenTheSmtpServerIsDown()
         {
-            Field<Button>(Email("127.0.0.1"), "settingBtn").PerformClick();
+            Field<Button>(Email("127.0.0.1"), "testBtn").PerformClick();
             Assert.Equal(new[] { Form1.words[178] }, Messages);
         }
 
         [Fact]
         public void EmailTestButtonAsksForAnEmptySmtpServer()
         {
-            Field<Button>(Email(""), "settingBtn").PerformClick();
+            Field<Button>(Email(""), "testBtn").PerformClick();
             Assert.Equal(new[] { LazyStringTable.avs() }, Messages);
         }
 
@@ -92,7 +92,7 @@ namespace UI.Tests
             EmailSettingForm form = Email("127.0.0.1");
             Field<CheckBox>(form, "resend3AddCheckBox").Checked = true;
             Type(form, "resend3AddTextBox", "Power failure!");
-            Field<Button>(form, "qcLab").PerformClick();
+            Field<Button>(form, "saveBtn").PerformClick();
 
             Assert.True(form.IsDisposed);
             Assert.DoesNotContain("ups@example.com", File.ReadAllText(Settings));
@@ -108,8 +108,8 @@ namespace UI.Tests
         {
             EmailSettingForm form = Email("127.0.0.1");
             Type(form, "alternateNameTextBox", "UPS Monitor, room 2");
-            Type(form, "tmTextBox", "UPS alert, room 2");
-            Field<Button>(form, "qcLab").PerformClick();
+            Type(form, "subjectTextBox", "UPS alert, room 2");
+            Field<Button>(form, "saveBtn").PerformClick();
 
             // split at the commas as the service's SendMail and the window's own load read them
             Assert.Equal(new[] { "From:UPS Monitor room 2", "ups@example.com", form.EnCode("secret") }, Saved()[8].Split(','));

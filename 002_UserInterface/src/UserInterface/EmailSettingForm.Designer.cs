@@ -44,26 +44,26 @@ namespace UserInterface {
             this.resend0AddTextBox = new System.Windows.Forms.TextBox();
             this.pmLab = new System.Windows.Forms.Label();
             this.resend0AddCheckBox = new System.Windows.Forms.CheckBox();
-            this.tmTextBox = new System.Windows.Forms.TextBox();
+            this.subjectTextBox = new System.Windows.Forms.TextBox();
             this.tmLabel = new System.Windows.Forms.Label();
-            this.amTextBox = new System.Windows.Forms.TextBox();
-            this.statusBtn = new System.Windows.Forms.Label();
-            this.pmTextBox = new System.Windows.Forms.TextBox();
-            this.pwBtn = new System.Windows.Forms.Label();
+            this.recipientAddressTextBox = new System.Windows.Forms.TextBox();
+            this.recipientAddressLab = new System.Windows.Forms.Label();
+            this.recipientNameTextBox = new System.Windows.Forms.TextBox();
+            this.recipientNameLab = new System.Windows.Forms.Label();
             this.addressTextBox = new System.Windows.Forms.TextBox();
             this.alternateNameTextBox = new System.Windows.Forms.TextBox();
             this.sendLab = new System.Windows.Forms.Label();
             this.addressBtn = new System.Windows.Forms.Label();
-            this.qcLab = new System.Windows.Forms.Button();
+            this.saveBtn = new System.Windows.Forms.Button();
             this.outgoingserverBtn = new System.Windows.Forms.Label();
             this.outgoingserverTextBox = new System.Windows.Forms.TextBox();
             this.portBtn = new System.Windows.Forms.Label();
             this.portTextBox = new System.Windows.Forms.TextBox();
-            this.userBtn = new System.Windows.Forms.Label();
+            this.pwLab = new System.Windows.Forms.Label();
             this.pwTextBox = new System.Windows.Forms.TextBox();
-            this.saveBtn = new System.Windows.Forms.Button();
-            this.settingBtn = new System.Windows.Forms.Button();
-            this.SFcheckBox = new System.Windows.Forms.CheckBox();
+            this.cancelBtn = new System.Windows.Forms.Button();
+            this.testBtn = new System.Windows.Forms.Button();
+            this.sslCheckBox = new System.Windows.Forms.CheckBox();
             this.addressgb.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -376,12 +376,12 @@ namespace UserInterface {
             this.resend0AddCheckBox.TabIndex = 6;
             this.resend0AddCheckBox.UseVisualStyleBackColor = true;
             // 
-            // tmTextBox
+            // subjectTextBox
             // 
-            this.tmTextBox.Location = new System.Drawing.Point(142, 170);
-            this.tmTextBox.Name = LazyStringTable.ayi();
-            this.tmTextBox.Size = new System.Drawing.Size(379, 22);
-            this.tmTextBox.TabIndex = 43;
+            this.subjectTextBox.Location = new System.Drawing.Point(142, 170);
+            this.subjectTextBox.Name = LazyStringTable.ayi();
+            this.subjectTextBox.Size = new System.Drawing.Size(379, 22);
+            this.subjectTextBox.TabIndex = 43;
             // 
             // tmLabel
             // 
@@ -393,40 +393,40 @@ namespace UserInterface {
             this.tmLabel.Text = LazyStringTable.ayk();
             this.tmLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // amTextBox
+            // recipientAddressTextBox
             // 
-            this.amTextBox.Location = new System.Drawing.Point(141, 139);
-            this.amTextBox.Name = LazyStringTable.ayl();
-            this.amTextBox.Size = new System.Drawing.Size(171, 22);
-            this.amTextBox.TabIndex = 41;
+            this.recipientAddressTextBox.Location = new System.Drawing.Point(141, 139);
+            this.recipientAddressTextBox.Name = LazyStringTable.ayl();
+            this.recipientAddressTextBox.Size = new System.Drawing.Size(171, 22);
+            this.recipientAddressTextBox.TabIndex = 41;
             // 
-            // statusBtn
+            // recipientAddressLab
             // 
-            this.statusBtn.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.statusBtn.Location = new System.Drawing.Point(13, 139);
-            this.statusBtn.Name = LazyStringTable.aym();
-            this.statusBtn.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.statusBtn.Size = new System.Drawing.Size(89, 23);
-            this.statusBtn.TabIndex = 40;
-            this.statusBtn.Text = LazyStringTable.ayn();
-            this.statusBtn.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.recipientAddressLab.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.recipientAddressLab.Location = new System.Drawing.Point(13, 139);
+            this.recipientAddressLab.Name = LazyStringTable.aym();
+            this.recipientAddressLab.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.recipientAddressLab.Size = new System.Drawing.Size(89, 23);
+            this.recipientAddressLab.TabIndex = 40;
+            this.recipientAddressLab.Text = LazyStringTable.ayn();
+            this.recipientAddressLab.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // pmTextBox
+            // recipientNameTextBox
             // 
-            this.pmTextBox.Location = new System.Drawing.Point(142, 108);
-            this.pmTextBox.Name = LazyStringTable.ayo();
-            this.pmTextBox.Size = new System.Drawing.Size(170, 22);
-            this.pmTextBox.TabIndex = 37;
+            this.recipientNameTextBox.Location = new System.Drawing.Point(142, 108);
+            this.recipientNameTextBox.Name = LazyStringTable.ayo();
+            this.recipientNameTextBox.Size = new System.Drawing.Size(170, 22);
+            this.recipientNameTextBox.TabIndex = 37;
             // 
-            // pwBtn
+            // recipientNameLab
             // 
-            this.pwBtn.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.pwBtn.Location = new System.Drawing.Point(13, 108);
-            this.pwBtn.Name = LazyStringTable.ayp();
-            this.pwBtn.Size = new System.Drawing.Size(122, 23);
-            this.pwBtn.TabIndex = 36;
-            this.pwBtn.Text = LazyStringTable.ayq();
-            this.pwBtn.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.recipientNameLab.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.recipientNameLab.Location = new System.Drawing.Point(13, 108);
+            this.recipientNameLab.Name = LazyStringTable.ayp();
+            this.recipientNameLab.Size = new System.Drawing.Size(122, 23);
+            this.recipientNameLab.TabIndex = 36;
+            this.recipientNameLab.Text = LazyStringTable.ayq();
+            this.recipientNameLab.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // addressTextBox
             // 
@@ -462,15 +462,15 @@ namespace UserInterface {
             this.addressBtn.Text = LazyStringTable.ayw();
             this.addressBtn.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // qcLab
+            // saveBtn
             // 
-            this.qcLab.Location = new System.Drawing.Point(359, 528);
-            this.qcLab.Name = LazyStringTable.apc();
-            this.qcLab.Size = new System.Drawing.Size(75, 23);
-            this.qcLab.TabIndex = 48;
-            this.qcLab.Text = LazyStringTable.apf();
-            this.qcLab.UseVisualStyleBackColor = true;
-            this.qcLab.Click += new System.EventHandler(this.saveBtn_Click);
+            this.saveBtn.Location = new System.Drawing.Point(359, 528);
+            this.saveBtn.Name = LazyStringTable.apc();
+            this.saveBtn.Size = new System.Drawing.Size(75, 23);
+            this.saveBtn.TabIndex = 48;
+            this.saveBtn.Text = LazyStringTable.apf();
+            this.saveBtn.UseVisualStyleBackColor = true;
+            this.saveBtn.Click += new System.EventHandler(this.saveBtn_Click);
             // 
             // outgoingserverBtn
             // 
@@ -507,15 +507,15 @@ namespace UserInterface {
             this.portTextBox.TabIndex = 51;
             this.portTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.GustComNumber_KeyPress);
             // 
-            // userBtn
+            // pwLab
             // 
-            this.userBtn.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.userBtn.Location = new System.Drawing.Point(320, 46);
-            this.userBtn.Name = LazyStringTable.aph();
-            this.userBtn.Size = new System.Drawing.Size(133, 23);
-            this.userBtn.TabIndex = 53;
-            this.userBtn.Text = LazyStringTable.aza();
-            this.userBtn.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.pwLab.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.pwLab.Location = new System.Drawing.Point(320, 46);
+            this.pwLab.Name = LazyStringTable.aph();
+            this.pwLab.Size = new System.Drawing.Size(133, 23);
+            this.pwLab.TabIndex = 53;
+            this.pwLab.Text = LazyStringTable.aza();
+            this.pwLab.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // pwTextBox
             // 
@@ -525,36 +525,36 @@ namespace UserInterface {
             this.pwTextBox.Size = new System.Drawing.Size(61, 22);
             this.pwTextBox.TabIndex = 54;
             // 
-            // saveBtn
+            // cancelBtn
             // 
-            this.saveBtn.Location = new System.Drawing.Point(446, 528);
-            this.saveBtn.Name = LazyStringTable.ape();
-            this.saveBtn.Size = new System.Drawing.Size(75, 23);
-            this.saveBtn.TabIndex = 55;
-            this.saveBtn.Text = LazyStringTable.azc();
-            this.saveBtn.UseVisualStyleBackColor = true;
-            this.saveBtn.Click += new System.EventHandler(this.CancelBtn_Click);
+            this.cancelBtn.Location = new System.Drawing.Point(446, 528);
+            this.cancelBtn.Name = LazyStringTable.ape();
+            this.cancelBtn.Size = new System.Drawing.Size(75, 23);
+            this.cancelBtn.TabIndex = 55;
+            this.cancelBtn.Text = LazyStringTable.azc();
+            this.cancelBtn.UseVisualStyleBackColor = true;
+            this.cancelBtn.Click += new System.EventHandler(this.CancelBtn_Click);
             // 
-            // settingBtn
+            // testBtn
             // 
-            this.settingBtn.Location = new System.Drawing.Point(354, 14);
-            this.settingBtn.Name = LazyStringTable.azd();
-            this.settingBtn.Size = new System.Drawing.Size(167, 25);
-            this.settingBtn.TabIndex = 56;
-            this.settingBtn.Text = LazyStringTable.aze();
-            this.settingBtn.UseVisualStyleBackColor = true;
-            this.settingBtn.Click += new System.EventHandler(this.testBtn_Click);
+            this.testBtn.Location = new System.Drawing.Point(354, 14);
+            this.testBtn.Name = LazyStringTable.azd();
+            this.testBtn.Size = new System.Drawing.Size(167, 25);
+            this.testBtn.TabIndex = 56;
+            this.testBtn.Text = LazyStringTable.aze();
+            this.testBtn.UseVisualStyleBackColor = true;
+            this.testBtn.Click += new System.EventHandler(this.testBtn_Click);
             // 
-            // SFcheckBox
+            // sslCheckBox
             // 
-            this.SFcheckBox.AutoSize = true;
-            this.SFcheckBox.Location = new System.Drawing.Point(444, 111);
-            this.SFcheckBox.Name = LazyStringTable.ast();
-            this.SFcheckBox.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.SFcheckBox.Size = new System.Drawing.Size(75, 16);
-            this.SFcheckBox.TabIndex = 57;
-            this.SFcheckBox.Text = LazyStringTable.azf();
-            this.SFcheckBox.UseVisualStyleBackColor = true;
+            this.sslCheckBox.AutoSize = true;
+            this.sslCheckBox.Location = new System.Drawing.Point(444, 111);
+            this.sslCheckBox.Name = LazyStringTable.ast();
+            this.sslCheckBox.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.sslCheckBox.Size = new System.Drawing.Size(75, 16);
+            this.sslCheckBox.TabIndex = 57;
+            this.sslCheckBox.Text = LazyStringTable.azf();
+            this.sslCheckBox.UseVisualStyleBackColor = true;
             // 
             // EmailSettingForm
             // 
@@ -562,27 +562,27 @@ namespace UserInterface {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ClientSize = new System.Drawing.Size(539, 561);
-            this.Controls.Add(this.SFcheckBox);
+            this.Controls.Add(this.sslCheckBox);
             this.Controls.Add(this.outgoingserverTextBox);
-            this.Controls.Add(this.settingBtn);
-            this.Controls.Add(this.saveBtn);
-            this.Controls.Add(this.userBtn);
+            this.Controls.Add(this.testBtn);
+            this.Controls.Add(this.cancelBtn);
+            this.Controls.Add(this.pwLab);
             this.Controls.Add(this.pwTextBox);
             this.Controls.Add(this.portBtn);
             this.Controls.Add(this.portTextBox);
             this.Controls.Add(this.outgoingserverBtn);
-            this.Controls.Add(this.qcLab);
+            this.Controls.Add(this.saveBtn);
             this.Controls.Add(this.addressgb);
-            this.Controls.Add(this.tmTextBox);
+            this.Controls.Add(this.subjectTextBox);
             this.Controls.Add(this.tmLabel);
             this.Controls.Add(this.addressBtn);
-            this.Controls.Add(this.amTextBox);
+            this.Controls.Add(this.recipientAddressTextBox);
             this.Controls.Add(this.sendLab);
-            this.Controls.Add(this.statusBtn);
+            this.Controls.Add(this.recipientAddressLab);
             this.Controls.Add(this.alternateNameTextBox);
             this.Controls.Add(this.addressTextBox);
-            this.Controls.Add(this.pmTextBox);
-            this.Controls.Add(this.pwBtn);
+            this.Controls.Add(this.recipientNameTextBox);
+            this.Controls.Add(this.recipientNameLab);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject(LazyStringTable.apk())));
             this.MaximizeBox = false;
             this.Name = LazyStringTable.azg();
@@ -622,28 +622,28 @@ namespace UserInterface {
         private System.Windows.Forms.TextBox resend0AddTextBox;
         private System.Windows.Forms.Label pmLab;
         private System.Windows.Forms.CheckBox resend0AddCheckBox;
-        private System.Windows.Forms.TextBox tmTextBox;
+        private System.Windows.Forms.TextBox subjectTextBox;
         private System.Windows.Forms.Label tmLabel;
-        private System.Windows.Forms.TextBox amTextBox;
-        private System.Windows.Forms.Label statusBtn;
-        private System.Windows.Forms.TextBox pmTextBox;
-        private System.Windows.Forms.Label pwBtn;
+        private System.Windows.Forms.TextBox recipientAddressTextBox;
+        private System.Windows.Forms.Label recipientAddressLab;
+        private System.Windows.Forms.TextBox recipientNameTextBox;
+        private System.Windows.Forms.Label recipientNameLab;
         private System.Windows.Forms.TextBox addressTextBox;
         private System.Windows.Forms.TextBox alternateNameTextBox;
         private System.Windows.Forms.Label sendLab;
         private System.Windows.Forms.Label addressBtn;
-        private System.Windows.Forms.Button qcLab;
+        private System.Windows.Forms.Button saveBtn;
         private System.Windows.Forms.Label outgoingserverBtn;
         private System.Windows.Forms.TextBox outgoingserverTextBox;
         private System.Windows.Forms.Label portBtn;
         private System.Windows.Forms.TextBox portTextBox;
-        private System.Windows.Forms.Label userBtn;
+        private System.Windows.Forms.Label pwLab;
         private System.Windows.Forms.TextBox pwTextBox;
-        private System.Windows.Forms.Button saveBtn;
-        private System.Windows.Forms.Button settingBtn;
+        private System.Windows.Forms.Button cancelBtn;
+        private System.Windows.Forms.Button testBtn;
         private System.Windows.Forms.TextBox resend7AddTextBox;
         private System.Windows.Forms.Label remindLab;
         private System.Windows.Forms.CheckBox resend7AddCheckBox;
-        private System.Windows.Forms.CheckBox SFcheckBox;
+        private System.Windows.Forms.CheckBox sslCheckBox;
     }
 }

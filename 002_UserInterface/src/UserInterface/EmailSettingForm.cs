@@ -24,13 +24,13 @@ namespace UserInterface {
         public void ChangeLanguage(bool changLan) {
             if (newGeneralForm.LanguageInd == 11) {
                 sendLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
-                settingBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
+                testBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 addressBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
-                userBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
+                pwLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 outgoingserverBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 portBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
-                pwBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
-                statusBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
+                recipientNameLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
+                recipientAddressLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 tmLabel.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 addressgb.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 pmLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
@@ -43,17 +43,17 @@ namespace UserInterface {
                 remindLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 pcLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 ecLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
-                qcLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 saveBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
+                cancelBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
             } else if (newGeneralForm.LanguageInd == 12) {
                 sendLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
-                settingBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
+                testBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 addressBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
-                userBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
+                pwLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 outgoingserverBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 portBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
-                pwBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
-                statusBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
+                recipientNameLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
+                recipientAddressLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 tmLabel.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 addressgb.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 pmLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
@@ -66,17 +66,17 @@ namespace UserInterface {
                 remindLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 pcLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 ecLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
-                qcLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 saveBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
+                cancelBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
             } else {
                 sendLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
-                settingBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
+                testBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 addressBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
-                userBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
+                pwLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 outgoingserverBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 portBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
-                pwBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
-                statusBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
+                recipientNameLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
+                recipientAddressLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 tmLabel.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 addressgb.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 pmLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
@@ -89,19 +89,19 @@ namespace UserInterface {
                 remindLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 pcLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 ecLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
-                qcLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 saveBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
+                cancelBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
             }
             if (changLan) {
                 this.Text = Form1.words[38];
                 sendLab.Text = Form1.words[151] + LazyStringTable.arv();
-                settingBtn.Text = Form1.words[152];
+                testBtn.Text = Form1.words[152];
                 addressBtn.Text = Form1.words[153] + LazyStringTable.arv();
-                userBtn.Text = Form1.words[154] + LazyStringTable.arv();
+                pwLab.Text = Form1.words[154] + LazyStringTable.arv();
                 outgoingserverBtn.Text = Form1.words[155] + LazyStringTable.arv();
                 portBtn.Text = Form1.words[156] + LazyStringTable.arv();
-                pwBtn.Text = Form1.words[157] + LazyStringTable.arv();
-                statusBtn.Text = Form1.words[158] + LazyStringTable.arv();
+                recipientNameLab.Text = Form1.words[157] + LazyStringTable.arv();
+                recipientAddressLab.Text = Form1.words[158] + LazyStringTable.arv();
                 tmLabel.Text = Form1.words[159] + LazyStringTable.arv();
                 addressgb.Text = Form1.words[166];
                 pmLab.Text = Form1.words[103];
@@ -114,20 +114,20 @@ namespace UserInterface {
                 remindLab.Text = Form1.words[105];
                 pcLab.Text = Form1.words[82];
                 ecLab.Text = Form1.words[85];
-                qcLab.Text = Form1.words[22];
-                saveBtn.Text = Form1.words[23];
+                saveBtn.Text = Form1.words[22];
+                cancelBtn.Text = Form1.words[23];
             }
         }
         private void setFont() {
             if (newGeneralForm.LanguageInd == 11) {
                 sendLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
-                settingBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
+                testBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 addressBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
-                userBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
+                pwLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 outgoingserverBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 portBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
-                pwBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
-                statusBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
+                recipientNameLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
+                recipientAddressLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 tmLabel.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 addressgb.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 pmLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
@@ -140,17 +140,17 @@ namespace UserInterface {
                 remindLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 pcLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 ecLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
-                qcLab.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
                 saveBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
+                cancelBtn.Font = new Font(LazyStringTable.aru(), 9F, System.Drawing.FontStyle.Regular);
             } else if (newGeneralForm.LanguageInd == 12) {
                 sendLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
-                settingBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
+                testBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 addressBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
-                userBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
+                pwLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 outgoingserverBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 portBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
-                pwBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
-                statusBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
+                recipientNameLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
+                recipientAddressLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 tmLabel.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 addressgb.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 pmLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
@@ -163,18 +163,18 @@ namespace UserInterface {
                 remindLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 pcLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 ecLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
-                qcLab.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
                 saveBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
+                cancelBtn.Font = new Font(LazyStringTable.apa(), 12F, System.Drawing.FontStyle.Regular);
             } else {
 
                 sendLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
-                settingBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
+                testBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 addressBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
-                userBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
+                pwLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 outgoingserverBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 portBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
-                pwBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
-                statusBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
+                recipientNameLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
+                recipientAddressLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 tmLabel.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 addressgb.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 pmLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
@@ -187,18 +187,18 @@ namespace UserInterface {
                 remindLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 pcLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 ecLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
-                qcLab.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
                 saveBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
+                cancelBtn.Font = new Font(LazyStringTable.apa(), 9F, System.Drawing.FontStyle.Regular);
             }
             this.Text = Form1.words[38];
             sendLab.Text = Form1.words[151] + LazyStringTable.arv();
-            settingBtn.Text = Form1.words[152];
+            testBtn.Text = Form1.words[152];
             addressBtn.Text = Form1.words[153] + LazyStringTable.arv();
-            userBtn.Text = Form1.words[154] + LazyStringTable.arv();
+            pwLab.Text = Form1.words[154] + LazyStringTable.arv();
             outgoingserverBtn.Text = Form1.words[155] + LazyStringTable.arv();
             portBtn.Text = Form1.words[156] + LazyStringTable.arv();
-            pwBtn.Text = Form1.words[157] + LazyStringTable.arv();
-            statusBtn.Text = Form1.words[158] + LazyStringTable.arv();
+            recipientNameLab.Text = Form1.words[157] + LazyStringTable.arv();
+            recipientAddressLab.Text = Form1.words[158] + LazyStringTable.arv();
             tmLabel.Text = Form1.words[159] + LazyStringTable.arv();
             addressgb.Text = Form1.words[166];
             pmLab.Text = Form1.words[103];
@@ -211,8 +211,8 @@ namespace UserInterface {
             remindLab.Text = Form1.words[105];
             pcLab.Text = Form1.words[82];
             ecLab.Text = Form1.words[85];
-            qcLab.Text = Form1.words[22];
-            saveBtn.Text = Form1.words[23];
+            saveBtn.Text = Form1.words[22];
+            cancelBtn.Text = Form1.words[23];
             string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + filePath);
             lines = AES.DecryptStringArray(lines);
             //寄件帳號
@@ -225,12 +225,12 @@ namespace UserInterface {
             string[] mailoutgoingServer = lines[9].Split(',');
             outgoingserverTextBox.Text = mailoutgoingServer[0].Substring(12, mailoutgoingServer[0].Length - 12);
             portTextBox.Text = mailoutgoingServer[1];
-            SFcheckBox.Checked = (mailoutgoingServer.Length == 3) && bool.Parse(mailoutgoingServer[2]);
+            sslCheckBox.Checked = (mailoutgoingServer.Length == 3) && bool.Parse(mailoutgoingServer[2]);
             //預設主旨
             string[] defaultSubject = lines[10].Split(',');
-            pmTextBox.Text = defaultSubject[0].Substring(3, defaultSubject[0].Length - 3);
-            amTextBox.Text = defaultSubject[1];
-            tmTextBox.Text = defaultSubject[2];
+            recipientNameTextBox.Text = defaultSubject[0].Substring(3, defaultSubject[0].Length - 3);
+            recipientAddressTextBox.Text = defaultSubject[1];
+            subjectTextBox.Text = defaultSubject[2];
             //轉入中間匣後是否要發送
             string[] toreSend = lines[13].Split(',');
             if (toreSend[0] == LazyStringTable.avn())
@@ -295,11 +295,11 @@ namespace UserInterface {
                 MessageBox.Show(LazyStringTable.avs());
             } else if (portTextBox.Text == LazyStringTable.aqw()) {
                 MessageBox.Show(LazyStringTable.avt());
-            } else if (pmTextBox.Text == LazyStringTable.aqw()) {
+            } else if (recipientNameTextBox.Text == LazyStringTable.aqw()) {
                 MessageBox.Show(LazyStringTable.avu());
-            } else if (amTextBox.Text == LazyStringTable.aqw()) {
+            } else if (recipientAddressTextBox.Text == LazyStringTable.aqw()) {
                 MessageBox.Show(LazyStringTable.avv());
-            } else if ((amTextBox.Text.Contains(LazyStringTable.avq()) == true && amTextBox.Text.StartsWith(LazyStringTable.avq()) == false) == false || amTextBox.Text.EndsWith(LazyStringTable.avq()) == true) {
+            } else if ((recipientAddressTextBox.Text.Contains(LazyStringTable.avq()) == true && recipientAddressTextBox.Text.StartsWith(LazyStringTable.avq()) == false) == false || recipientAddressTextBox.Text.EndsWith(LazyStringTable.avq()) == true) {
                 MessageBox.Show(LazyStringTable.avr());
             } else if (pwTextBox.Text == LazyStringTable.aqw()) {//password
                 MessageBox.Show(LazyStringTable.avw());
@@ -310,8 +310,8 @@ namespace UserInterface {
                     lines = AES.DecryptStringArray(lines);
 
                     lines[8] = LazyStringTable.avy() + alternateName.Replace(LazyStringTable.asf(), LazyStringTable.aqw()) + LazyStringTable.asf() + addressTextBox.Text + LazyStringTable.asf() + EnCode(pwTextBox.Text);
-                    lines[9] = LazyStringTable.avz() + outgoingserverTextBox.Text + LazyStringTable.asf() + portTextBox.Text + LazyStringTable.asf() + SFcheckBox.Checked.ToString();
-                    lines[10] = LazyStringTable.awa() + pmTextBox.Text.Replace(LazyStringTable.asf(), LazyStringTable.aqw()) + LazyStringTable.asf() + amTextBox.Text + LazyStringTable.asf() + tmTextBox.Text.Replace(LazyStringTable.asf(), LazyStringTable.aqw());
+                    lines[9] = LazyStringTable.avz() + outgoingserverTextBox.Text + LazyStringTable.asf() + portTextBox.Text + LazyStringTable.asf() + sslCheckBox.Checked.ToString();
+                    lines[10] = LazyStringTable.awa() + recipientNameTextBox.Text.Replace(LazyStringTable.asf(), LazyStringTable.aqw()) + LazyStringTable.asf() + recipientAddressTextBox.Text + LazyStringTable.asf() + subjectTextBox.Text.Replace(LazyStringTable.asf(), LazyStringTable.aqw());
                     System.IO.File.WriteAllLines(Application.StartupPath + filePath, lines);
                     
                     string[] senderSetting = new string[3];
@@ -414,10 +414,10 @@ namespace UserInterface {
             string[] lines = System.IO.File.ReadAllLines(Application.StartupPath + filePath);
             lines = AES.DecryptStringArray(lines);
 
-            tmTextBox.Text = tmTextBox.Text.Length == 0 ? LazyStringTable.aop() : tmTextBox.Text;//如果是空值
+            subjectTextBox.Text = subjectTextBox.Text.Length == 0 ? LazyStringTable.aop() : subjectTextBox.Text;//如果是空值
             lines[8] = LazyStringTable.avy() + alternateNameTextBox.Text.Replace(LazyStringTable.asf(), LazyStringTable.aqw()) + LazyStringTable.asf() + addressTextBox.Text + LazyStringTable.asf() + EnCode(pwTextBox.Text);
-            lines[9] = LazyStringTable.avz() + outgoingserverTextBox.Text + LazyStringTable.asf() + portTextBox.Text + LazyStringTable.asf() + SFcheckBox.Checked.ToString();
-            lines[10] = LazyStringTable.awa() + pmTextBox.Text.Replace(LazyStringTable.asf(), LazyStringTable.aqw()) + LazyStringTable.asf() + amTextBox.Text + LazyStringTable.asf() + tmTextBox.Text.Replace(LazyStringTable.asf(), LazyStringTable.aqw());
+            lines[9] = LazyStringTable.avz() + outgoingserverTextBox.Text + LazyStringTable.asf() + portTextBox.Text + LazyStringTable.asf() + sslCheckBox.Checked.ToString();
+            lines[10] = LazyStringTable.awa() + recipientNameTextBox.Text.Replace(LazyStringTable.asf(), LazyStringTable.aqw()) + LazyStringTable.asf() + recipientAddressTextBox.Text + LazyStringTable.asf() + subjectTextBox.Text.Replace(LazyStringTable.asf(), LazyStringTable.aqw());
             // 轉入中間匣後是否要發送
             if (resend0AddCheckBox.Checked == true)
                 lines[13] = LazyStringTable.awh() + resend0AddTextBox.Text;
