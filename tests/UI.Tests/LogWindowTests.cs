@@ -90,11 +90,11 @@ namespace UI.Tests
             Assert.Equal(new[] { "UPS1," + Form1.words[70], "UPS2," + Form1.words[88] }, Shown(grid).Select(row => row.Substring(20)).OrderBy(row => row));
             Assert.All(Shown(grid), row => Assert.StartsWith(time, row));
 
-            Find<ComboBox>(log, "cBoxSeverity").SelectedIndex = 1;
+            Find<ComboBox>(log, "cBoxSource").SelectedIndex = 1;
             Find<Button>(log, "btnOpen").PerformClick();
             Assert.Equal(new[] { "UPS1," + Form1.words[70] }, Shown(grid).Select(row => row.Substring(20)));
 
-            Find<ComboBox>(log, "cBoxSeverity").SelectedIndex = 0;
+            Find<ComboBox>(log, "cBoxSource").SelectedIndex = 0;
             Find<CheckBox>(log, "checkBoxSuccessAudit").Checked = true;
             Find<Button>(log, "btnFilter").PerformClick();
             Assert.Equal(new[] { "UPS2," + Form1.words[88] }, Shown(grid).Select(row => row.Substring(20)));

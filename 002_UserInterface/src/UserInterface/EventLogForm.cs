@@ -23,8 +23,8 @@ namespace UserInterface
         private string exportFileName = null;
         private SynchronizationContext uiContext = null;
         private Button btnOpen;
-        private ComboBox cBoxSeverity;
-        private Label lblState;
+        private ComboBox cBoxSource;
+        private Label lblSource;
         private Button btnLast;
         private Button btnFirst;
         private Button btnSave;
@@ -62,7 +62,7 @@ namespace UserInterface
         #region Change Language
         public void ChangeLanguage(bool changLan) {
             if (newGeneralForm.LanguageInd == 11) {
-                lblState.Font = new Font(LazyStringTable.aru(), 9, FontStyle.Regular);
+                lblSource.Font = new Font(LazyStringTable.aru(), 9, FontStyle.Regular);
                 lblMonth.Font = new Font(LazyStringTable.aru(), 9, FontStyle.Regular);
                 btnOpen.Font = new Font(LazyStringTable.aru(), 9, FontStyle.Regular);
                 grpBox.Font = new Font(LazyStringTable.aru(), 9, FontStyle.Regular);
@@ -84,7 +84,7 @@ namespace UserInterface
                 btnFirst.Font = new Font(LazyStringTable.aru(), 9, FontStyle.Regular);
                 btnLast.Font = new Font(LazyStringTable.aru(), 9, FontStyle.Regular);
             } else if (newGeneralForm.LanguageInd == 12) {
-                lblState.Font = new Font(LazyStringTable.apa(), 12, FontStyle.Regular);
+                lblSource.Font = new Font(LazyStringTable.apa(), 12, FontStyle.Regular);
                 lblMonth.Font = new Font(LazyStringTable.apa(), 12, FontStyle.Regular);
                 btnOpen.Font = new Font(LazyStringTable.apa(), 12, FontStyle.Regular);
                 grpBox.Font = new Font(LazyStringTable.apa(), 12, FontStyle.Regular);
@@ -106,7 +106,7 @@ namespace UserInterface
                 btnFirst.Font = new Font(LazyStringTable.apa(), 12, FontStyle.Regular);
                 btnLast.Font = new Font(LazyStringTable.apa(), 12, FontStyle.Regular);
             } else {
-                lblState.Font = new Font(LazyStringTable.apa(), 9, FontStyle.Regular);
+                lblSource.Font = new Font(LazyStringTable.apa(), 9, FontStyle.Regular);
                 lblMonth.Font = new Font(LazyStringTable.apa(), 9, FontStyle.Regular);
                 btnOpen.Font = new Font(LazyStringTable.apa(), 9, FontStyle.Regular);
                 grpBox.Font = new Font(LazyStringTable.apa(), 9, FontStyle.Regular);
@@ -131,7 +131,7 @@ namespace UserInterface
 
             if (changLan) {
                 this.Text = Form1.words[43];
-                lblState.Text = Form1.words[95] + LazyStringTable.arv();
+                lblSource.Text = Form1.words[95] + LazyStringTable.arv();
                 lblMonth.Text = Form1.words[302] + LazyStringTable.arv();
                 btnOpen.Text = Form1.words[252];
                 grpBox.Text = Form1.words[102];
@@ -164,7 +164,7 @@ namespace UserInterface
         #region Event Handlers
         private void EventLog_Load(object sender, EventArgs e) {
             if (newGeneralForm.LanguageInd == 11) {
-                lblState.Font = new Font(LazyStringTable.aru(), 9, FontStyle.Regular);
+                lblSource.Font = new Font(LazyStringTable.aru(), 9, FontStyle.Regular);
                 lblMonth.Font = new Font(LazyStringTable.aru(), 9, FontStyle.Regular);
                 btnOpen.Font = new Font(LazyStringTable.aru(), 9, FontStyle.Regular);
                 grpBox.Font = new Font(LazyStringTable.aru(), 9, FontStyle.Regular);
@@ -187,7 +187,7 @@ namespace UserInterface
                 btnLast.Font = new Font(LazyStringTable.aru(), 9, FontStyle.Regular);
                 dataView.ColumnHeadersDefaultCellStyle.Font = new Font(LazyStringTable.aru(), 12, FontStyle.Regular);
             } else if (newGeneralForm.LanguageInd == 12) {
-                lblState.Font = new Font(LazyStringTable.apa(), 12, FontStyle.Regular);
+                lblSource.Font = new Font(LazyStringTable.apa(), 12, FontStyle.Regular);
                 lblMonth.Font = new Font(LazyStringTable.apa(), 12, FontStyle.Regular);
                 btnOpen.Font = new Font(LazyStringTable.apa(), 12, FontStyle.Regular);
                 grpBox.Font = new Font(LazyStringTable.apa(), 12, FontStyle.Regular);
@@ -210,7 +210,7 @@ namespace UserInterface
                 btnLast.Font = new Font(LazyStringTable.apa(), 12, FontStyle.Regular);
                 dataView.ColumnHeadersDefaultCellStyle.Font = new Font(LazyStringTable.apa(), 12, FontStyle.Regular);
             } else {
-                lblState.Font = new Font(LazyStringTable.apa(), 9, FontStyle.Regular);
+                lblSource.Font = new Font(LazyStringTable.apa(), 9, FontStyle.Regular);
                 lblMonth.Font = new Font(LazyStringTable.apa(), 9, FontStyle.Regular);
                 btnOpen.Font = new Font(LazyStringTable.apa(), 9, FontStyle.Regular);
                 grpBox.Font = new Font(LazyStringTable.apa(), 9, FontStyle.Regular);
@@ -235,7 +235,7 @@ namespace UserInterface
             }
         	
             this.Text = Form1.words[43];
-            lblState.Text = Form1.words[95] + LazyStringTable.arv();
+            lblSource.Text = Form1.words[95] + LazyStringTable.arv();
             lblMonth.Text = Form1.words[302] + LazyStringTable.arv();
             btnOpen.Text = Form1.words[252];
             grpBox.Text = Form1.words[102];
@@ -280,42 +280,42 @@ namespace UserInterface
             deviceConfig = File.ReadAllLines(Application.StartupPath + configFile);
             deviceConfig = AES.DecryptStringArray(deviceConfig);
             
-            cBoxSeverity.Items.Add(LazyStringTable.arw());
+            cBoxSource.Items.Add(LazyStringTable.arw());
             string[] parts;
             if (deviceConfig[1] == LazyStringTable.apr()) {
                 parts = deviceConfig[2].Split(new char[] { ',' });
-                cBoxSeverity.Items.Add(parts[0]);
+                cBoxSource.Items.Add(parts[0]);
             }
             if (deviceConfig[1] == LazyStringTable.aps()) {
                 parts = deviceConfig[2].Split(new char[] { ',' });
-                cBoxSeverity.Items.Add(parts[0]);
+                cBoxSource.Items.Add(parts[0]);
                 parts = deviceConfig[3].Split(new char[] { ',' });
-                cBoxSeverity.Items.Add(parts[0]);
+                cBoxSource.Items.Add(parts[0]);
             }
             if (deviceConfig[1] == LazyStringTable.apt()) {
                 parts = deviceConfig[2].Split(new char[] { ',' });
-                cBoxSeverity.Items.Add(parts[0]);
+                cBoxSource.Items.Add(parts[0]);
                 parts = deviceConfig[3].Split(new char[] { ',' });
-                cBoxSeverity.Items.Add(parts[0]);
+                cBoxSource.Items.Add(parts[0]);
                 parts = deviceConfig[4].Split(new char[] { ',' });
-                cBoxSeverity.Items.Add(parts[0]);
+                cBoxSource.Items.Add(parts[0]);
             }
             if (deviceConfig[1] == LazyStringTable.apu()) {
                 parts = deviceConfig[2].Split(new char[] { ',' });
-                cBoxSeverity.Items.Add(parts[0]);
+                cBoxSource.Items.Add(parts[0]);
                 parts = deviceConfig[3].Split(new char[] { ',' });
-                cBoxSeverity.Items.Add(parts[0]);
+                cBoxSource.Items.Add(parts[0]);
                 parts = deviceConfig[4].Split(new char[] { ',' });
-                cBoxSeverity.Items.Add(parts[0]);
+                cBoxSource.Items.Add(parts[0]);
                 parts = deviceConfig[5].Split(new char[] { ',' });
-                cBoxSeverity.Items.Add(parts[0]);
+                cBoxSource.Items.Add(parts[0]);
             }
-            cBoxSeverity.SelectedIndex = 0;
+            cBoxSource.SelectedIndex = 0;
         } // End Sub
 
         private void btnOpen_Click(object sender, EventArgs e) {
             string source = null;
-            switch (cBoxSeverity.SelectedIndex) {
+            switch (cBoxSource.SelectedIndex) {
                 case 0:
                     source = LazyStringTable.arw();
                     break;
@@ -340,15 +340,15 @@ namespace UserInterface
         private void ExecuteQuery(string source, string month) {
             System.Data.DataTable table = new System.Data.DataTable(LazyStringTable.azk());
         	
-            DataColumn dcEvent = new DataColumn(Form1.words[112]);
-            dcEvent.DataType = Type.GetType(LazyStringTable.azl());
+            DataColumn dcTime = new DataColumn(Form1.words[112]);
+            dcTime.DataType = Type.GetType(LazyStringTable.azl());
             DataColumn dcSource = new DataColumn(Form1.words[65]);
             dcSource.DataType = Type.GetType(LazyStringTable.azl());
-            DataColumn dcTime = new DataColumn(Form1.words[113]);
-            dcTime.DataType = Type.GetType(LazyStringTable.azl());
-            table.Columns.Add(dcEvent);
-            table.Columns.Add(dcSource);
+            DataColumn dcEvent = new DataColumn(Form1.words[113]);
+            dcEvent.DataType = Type.GetType(LazyStringTable.azl());
             table.Columns.Add(dcTime);
+            table.Columns.Add(dcSource);
+            table.Columns.Add(dcEvent);
             
             OleDbConnection myOleDbConnection = null;
             OleDbDataAdapter myAdapter = null;
@@ -553,7 +553,7 @@ namespace UserInterface
         #region Export
         private void btnFilter_Click(object sender, EventArgs e) {
             string source = null;
-            switch (cBoxSeverity.SelectedIndex) {
+            switch (cBoxSource.SelectedIndex) {
                 case 0:
                     source = LazyStringTable.arw();
                     break;
@@ -705,7 +705,7 @@ namespace UserInterface
                     Microsoft.Office.Interop.Excel.Range rng3 = xlApp.get_Range(LazyStringTable.auo(), LazyStringTable.bag());
                     rng3.Interior.ColorIndex = 36;
                     
-                    xlApp.Cells[1, 1] = lblState.Text + cBoxSeverity.SelectedItem?.ToString();
+                    xlApp.Cells[1, 1] = lblSource.Text + cBoxSource.SelectedItem?.ToString();
                     rng1.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
                     xlApp.Cells[2, 1] = lblMonth.Text + dateTimePicker.Value.ToString(LazyStringTable.azi());
                     rng2.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
@@ -772,7 +772,7 @@ namespace UserInterface
                 StreamWriter of = null;
                 try {
                     of = new StreamWriter(exportFileName);
-                    of.WriteLine(lblState.Text + cBoxSeverity.SelectedItem?.ToString());
+                    of.WriteLine(lblSource.Text + cBoxSource.SelectedItem?.ToString());
                     of.WriteLine(lblMonth.Text + dateTimePicker.Value.ToString(LazyStringTable.azi()));
                     of.WriteLine();
                     of.WriteLine();
@@ -857,8 +857,8 @@ namespace UserInterface
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EventLogForm));
             this.btnOpen = new System.Windows.Forms.Button();
-            this.cBoxSeverity = new System.Windows.Forms.ComboBox();
-            this.lblState = new System.Windows.Forms.Label();
+            this.cBoxSource = new System.Windows.Forms.ComboBox();
+            this.lblSource = new System.Windows.Forms.Label();
             this.btnLast = new System.Windows.Forms.Button();
             this.btnFirst = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
@@ -899,24 +899,24 @@ namespace UserInterface
             this.btnOpen.UseVisualStyleBackColor = true;
             this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
             // 
-            // cBoxSeverity
+            // cBoxSource
             // 
-            this.cBoxSeverity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cBoxSeverity.FormattingEnabled = true;
-            this.cBoxSeverity.Location = new System.Drawing.Point(166, 8);
-            this.cBoxSeverity.Name = "cBoxSeverity";
-            this.cBoxSeverity.Size = new System.Drawing.Size(107, 20);
-            this.cBoxSeverity.TabIndex = 46;
+            this.cBoxSource.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cBoxSource.FormattingEnabled = true;
+            this.cBoxSource.Location = new System.Drawing.Point(166, 8);
+            this.cBoxSource.Name = "cBoxSource";
+            this.cBoxSource.Size = new System.Drawing.Size(107, 20);
+            this.cBoxSource.TabIndex = 46;
             // 
-            // lblState
+            // lblSource
             // 
-            this.lblState.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.lblState.Location = new System.Drawing.Point(9, 7);
-            this.lblState.Name = "lblState";
-            this.lblState.Size = new System.Drawing.Size(151, 23);
-            this.lblState.TabIndex = 45;
-            this.lblState.Text = "&Event Log:";
-            this.lblState.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblSource.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.lblSource.Location = new System.Drawing.Point(9, 7);
+            this.lblSource.Name = "lblSource";
+            this.lblSource.Size = new System.Drawing.Size(151, 23);
+            this.lblSource.TabIndex = 45;
+            this.lblSource.Text = "&Event Log:";
+            this.lblSource.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // btnLast
             // 
@@ -1188,8 +1188,8 @@ namespace UserInterface
             this.Controls.Add(this.lblMessage);
             this.Controls.Add(this.dataView);
             this.Controls.Add(this.btnOpen);
-            this.Controls.Add(this.cBoxSeverity);
-            this.Controls.Add(this.lblState);
+            this.Controls.Add(this.cBoxSource);
+            this.Controls.Add(this.lblSource);
             this.Controls.Add(this.grpBox);
             this.Controls.Add(this.btnLast);
             this.Controls.Add(this.btnFirst);
