@@ -56,8 +56,8 @@ namespace UserInterface
             this.contentPanel = new System.Windows.Forms.Panel();
             this.MachineNameLabel = new System.Windows.Forms.Label();
             this.mainTabControl = new System.Windows.Forms.TabControl();
-            this.DetailsGroup = new System.Windows.Forms.GroupBox();
-            this.ResultsGroup = new System.Windows.Forms.GroupBox();
+            this.RatingGroup = new System.Windows.Forms.GroupBox();
+            this.InformationGroup = new System.Windows.Forms.GroupBox();
             this.MetersTab = new System.Windows.Forms.TabPage();
             this.DiagramTab = new System.Windows.Forms.TabPage();
             this.InputVoltageLabel = new System.Windows.Forms.Label();
@@ -136,20 +136,20 @@ namespace UserInterface
             this.channelNoLabel = new System.Windows.Forms.Label();
             this.channelStateLabel = new System.Windows.Forms.Label();
             this.channelTypeLabel = new System.Windows.Forms.Label();
-            this.CommentLabel = new System.Windows.Forms.Label();
-            this.DetailBoxD = new System.Windows.Forms.TextBox();
-            this.FooterLabel = new System.Windows.Forms.Label();
-            this.DetailBoxC = new System.Windows.Forms.TextBox();
-            this.SubtitleLabel = new System.Windows.Forms.Label();
-            this.DetailBoxB = new System.Windows.Forms.TextBox();
-            this.HintLabel = new System.Windows.Forms.Label();
-            this.DetailBoxA = new System.Windows.Forms.TextBox();
-            this.ChoiceLabel4 = new System.Windows.Forms.Label();
-            this.SummaryBoxB = new System.Windows.Forms.TextBox();
-            this.ChoiceLabel3 = new System.Windows.Forms.Label();
-            this.SummaryBoxC = new System.Windows.Forms.TextBox();
-            this.ChoiceLabel5 = new System.Windows.Forms.Label();
-            this.SummaryBoxA = new System.Windows.Forms.TextBox();
+            this.RatedVoltageLabel = new System.Windows.Forms.Label();
+            this.RatedVoltageBox = new System.Windows.Forms.TextBox();
+            this.RatedCurrentLabel = new System.Windows.Forms.Label();
+            this.RatedCurrentBox = new System.Windows.Forms.TextBox();
+            this.BatteryVoltageLabel = new System.Windows.Forms.Label();
+            this.BatteryVoltageBox = new System.Windows.Forms.TextBox();
+            this.RatedFrequencyLabel = new System.Windows.Forms.Label();
+            this.RatedFrequencyBox = new System.Windows.Forms.TextBox();
+            this.ManufacturerLabel = new System.Windows.Forms.Label();
+            this.ManufacturerBox = new System.Windows.Forms.TextBox();
+            this.ModelLabel = new System.Windows.Forms.Label();
+            this.ModelBox = new System.Windows.Forms.TextBox();
+            this.VersionLabel = new System.Windows.Forms.Label();
+            this.VersionBox = new System.Windows.Forms.TextBox();
             this.mainMenuStrip.SuspendLayout();
             this.trayMenu.SuspendLayout();
             this.contentPanel.SuspendLayout();
@@ -157,8 +157,8 @@ namespace UserInterface
             this.MetersTab.SuspendLayout();
             this.DiagramTab.SuspendLayout();
             this.OptionsGroup.SuspendLayout();
-            this.DetailsGroup.SuspendLayout();
-            this.ResultsGroup.SuspendLayout();
+            this.RatingGroup.SuspendLayout();
+            this.InformationGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.InputVoltageGauge)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.OutputVoltageGauge)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.FrequencyGauge)).BeginInit();
@@ -484,8 +484,8 @@ namespace UserInterface
             // 
             // contentPanel
             // 
-            this.contentPanel.Controls.Add(this.ResultsGroup);
-            this.contentPanel.Controls.Add(this.DetailsGroup);
+            this.contentPanel.Controls.Add(this.InformationGroup);
+            this.contentPanel.Controls.Add(this.RatingGroup);
             this.contentPanel.Controls.Add(this.mainTabControl);
             this.contentPanel.Controls.Add(this.MachineNameLabel);
             this.contentPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
@@ -512,37 +512,37 @@ namespace UserInterface
             this.mainTabControl.Size = new System.Drawing.Size(580, 562);
             this.mainTabControl.TabIndex = 4;
             // 
-            // DetailsGroup
+            // RatingGroup
             // 
-            this.DetailsGroup.Controls.Add(this.DetailBoxA);
-            this.DetailsGroup.Controls.Add(this.HintLabel);
-            this.DetailsGroup.Controls.Add(this.DetailBoxB);
-            this.DetailsGroup.Controls.Add(this.SubtitleLabel);
-            this.DetailsGroup.Controls.Add(this.DetailBoxC);
-            this.DetailsGroup.Controls.Add(this.FooterLabel);
-            this.DetailsGroup.Controls.Add(this.DetailBoxD);
-            this.DetailsGroup.Controls.Add(this.CommentLabel);
-            this.DetailsGroup.Location = new System.Drawing.Point(593, 30);
-            this.DetailsGroup.Name = "DetailsGroup";
-            this.DetailsGroup.Size = new System.Drawing.Size(240, 150);
-            this.DetailsGroup.TabIndex = 5;
-            this.DetailsGroup.TabStop = false;
-            this.DetailsGroup.Text = "";
+            this.RatingGroup.Controls.Add(this.RatedFrequencyBox);
+            this.RatingGroup.Controls.Add(this.RatedFrequencyLabel);
+            this.RatingGroup.Controls.Add(this.BatteryVoltageBox);
+            this.RatingGroup.Controls.Add(this.BatteryVoltageLabel);
+            this.RatingGroup.Controls.Add(this.RatedCurrentBox);
+            this.RatingGroup.Controls.Add(this.RatedCurrentLabel);
+            this.RatingGroup.Controls.Add(this.RatedVoltageBox);
+            this.RatingGroup.Controls.Add(this.RatedVoltageLabel);
+            this.RatingGroup.Location = new System.Drawing.Point(593, 30);
+            this.RatingGroup.Name = "RatingGroup";
+            this.RatingGroup.Size = new System.Drawing.Size(240, 150);
+            this.RatingGroup.TabIndex = 5;
+            this.RatingGroup.TabStop = false;
+            this.RatingGroup.Text = "";
             // 
-            // ResultsGroup
+            // InformationGroup
             // 
-            this.ResultsGroup.Controls.Add(this.SummaryBoxA);
-            this.ResultsGroup.Controls.Add(this.ChoiceLabel5);
-            this.ResultsGroup.Controls.Add(this.SummaryBoxC);
-            this.ResultsGroup.Controls.Add(this.ChoiceLabel3);
-            this.ResultsGroup.Controls.Add(this.SummaryBoxB);
-            this.ResultsGroup.Controls.Add(this.ChoiceLabel4);
-            this.ResultsGroup.Location = new System.Drawing.Point(593, 200);
-            this.ResultsGroup.Name = "ResultsGroup";
-            this.ResultsGroup.Size = new System.Drawing.Size(240, 120);
-            this.ResultsGroup.TabIndex = 6;
-            this.ResultsGroup.TabStop = false;
-            this.ResultsGroup.Text = "";
+            this.InformationGroup.Controls.Add(this.VersionBox);
+            this.InformationGroup.Controls.Add(this.VersionLabel);
+            this.InformationGroup.Controls.Add(this.ModelBox);
+            this.InformationGroup.Controls.Add(this.ModelLabel);
+            this.InformationGroup.Controls.Add(this.ManufacturerBox);
+            this.InformationGroup.Controls.Add(this.ManufacturerLabel);
+            this.InformationGroup.Location = new System.Drawing.Point(593, 200);
+            this.InformationGroup.Name = "InformationGroup";
+            this.InformationGroup.Size = new System.Drawing.Size(240, 120);
+            this.InformationGroup.TabIndex = 6;
+            this.InformationGroup.TabStop = false;
+            this.InformationGroup.Text = "";
             // 
             // MetersTab
             // 
@@ -1274,117 +1274,117 @@ namespace UserInterface
             this.channelTypeLabel.TabIndex = 84;
             this.channelTypeLabel.Text = "";
             // 
-            // CommentLabel
+            // RatedVoltageLabel
             // 
-            this.CommentLabel.Location = new System.Drawing.Point(8, 26);
-            this.CommentLabel.Name = "CommentLabel";
-            this.CommentLabel.Size = new System.Drawing.Size(130, 20);
-            this.CommentLabel.TabIndex = 85;
-            this.CommentLabel.Text = "";
+            this.RatedVoltageLabel.Location = new System.Drawing.Point(8, 26);
+            this.RatedVoltageLabel.Name = "RatedVoltageLabel";
+            this.RatedVoltageLabel.Size = new System.Drawing.Size(130, 20);
+            this.RatedVoltageLabel.TabIndex = 85;
+            this.RatedVoltageLabel.Text = "";
             // 
-            // DetailBoxD
+            // RatedVoltageBox
             // 
-            this.DetailBoxD.ReadOnly = true;
-            this.DetailBoxD.Location = new System.Drawing.Point(145, 23);
-            this.DetailBoxD.Name = "DetailBoxD";
-            this.DetailBoxD.Size = new System.Drawing.Size(85, 22);
-            this.DetailBoxD.TabIndex = 86;
+            this.RatedVoltageBox.ReadOnly = true;
+            this.RatedVoltageBox.Location = new System.Drawing.Point(145, 23);
+            this.RatedVoltageBox.Name = "RatedVoltageBox";
+            this.RatedVoltageBox.Size = new System.Drawing.Size(85, 22);
+            this.RatedVoltageBox.TabIndex = 86;
             // 
-            // FooterLabel
+            // RatedCurrentLabel
             // 
-            this.FooterLabel.Location = new System.Drawing.Point(8, 56);
-            this.FooterLabel.Name = "FooterLabel";
-            this.FooterLabel.Size = new System.Drawing.Size(130, 20);
-            this.FooterLabel.TabIndex = 87;
-            this.FooterLabel.Text = "";
+            this.RatedCurrentLabel.Location = new System.Drawing.Point(8, 56);
+            this.RatedCurrentLabel.Name = "RatedCurrentLabel";
+            this.RatedCurrentLabel.Size = new System.Drawing.Size(130, 20);
+            this.RatedCurrentLabel.TabIndex = 87;
+            this.RatedCurrentLabel.Text = "";
             // 
-            // DetailBoxC
+            // RatedCurrentBox
             // 
-            this.DetailBoxC.ReadOnly = true;
-            this.DetailBoxC.Location = new System.Drawing.Point(145, 53);
-            this.DetailBoxC.Name = "DetailBoxC";
-            this.DetailBoxC.Size = new System.Drawing.Size(85, 22);
-            this.DetailBoxC.TabIndex = 88;
+            this.RatedCurrentBox.ReadOnly = true;
+            this.RatedCurrentBox.Location = new System.Drawing.Point(145, 53);
+            this.RatedCurrentBox.Name = "RatedCurrentBox";
+            this.RatedCurrentBox.Size = new System.Drawing.Size(85, 22);
+            this.RatedCurrentBox.TabIndex = 88;
             // 
-            // SubtitleLabel
+            // BatteryVoltageLabel
             // 
-            this.SubtitleLabel.Location = new System.Drawing.Point(8, 86);
-            this.SubtitleLabel.Name = "SubtitleLabel";
-            this.SubtitleLabel.Size = new System.Drawing.Size(130, 20);
-            this.SubtitleLabel.TabIndex = 89;
-            this.SubtitleLabel.Text = "";
+            this.BatteryVoltageLabel.Location = new System.Drawing.Point(8, 86);
+            this.BatteryVoltageLabel.Name = "BatteryVoltageLabel";
+            this.BatteryVoltageLabel.Size = new System.Drawing.Size(130, 20);
+            this.BatteryVoltageLabel.TabIndex = 89;
+            this.BatteryVoltageLabel.Text = "";
             // 
-            // DetailBoxB
+            // BatteryVoltageBox
             // 
-            this.DetailBoxB.ReadOnly = true;
-            this.DetailBoxB.Location = new System.Drawing.Point(145, 83);
-            this.DetailBoxB.Name = "DetailBoxB";
-            this.DetailBoxB.Size = new System.Drawing.Size(85, 22);
-            this.DetailBoxB.TabIndex = 90;
+            this.BatteryVoltageBox.ReadOnly = true;
+            this.BatteryVoltageBox.Location = new System.Drawing.Point(145, 83);
+            this.BatteryVoltageBox.Name = "BatteryVoltageBox";
+            this.BatteryVoltageBox.Size = new System.Drawing.Size(85, 22);
+            this.BatteryVoltageBox.TabIndex = 90;
             // 
-            // HintLabel
+            // RatedFrequencyLabel
             // 
-            this.HintLabel.Location = new System.Drawing.Point(8, 116);
-            this.HintLabel.Name = "HintLabel";
-            this.HintLabel.Size = new System.Drawing.Size(130, 20);
-            this.HintLabel.TabIndex = 91;
-            this.HintLabel.Text = "";
+            this.RatedFrequencyLabel.Location = new System.Drawing.Point(8, 116);
+            this.RatedFrequencyLabel.Name = "RatedFrequencyLabel";
+            this.RatedFrequencyLabel.Size = new System.Drawing.Size(130, 20);
+            this.RatedFrequencyLabel.TabIndex = 91;
+            this.RatedFrequencyLabel.Text = "";
             // 
-            // DetailBoxA
+            // RatedFrequencyBox
             // 
-            this.DetailBoxA.ReadOnly = true;
-            this.DetailBoxA.Location = new System.Drawing.Point(145, 113);
-            this.DetailBoxA.Name = "DetailBoxA";
-            this.DetailBoxA.Size = new System.Drawing.Size(85, 22);
-            this.DetailBoxA.TabIndex = 92;
+            this.RatedFrequencyBox.ReadOnly = true;
+            this.RatedFrequencyBox.Location = new System.Drawing.Point(145, 113);
+            this.RatedFrequencyBox.Name = "RatedFrequencyBox";
+            this.RatedFrequencyBox.Size = new System.Drawing.Size(85, 22);
+            this.RatedFrequencyBox.TabIndex = 92;
             // 
-            // ChoiceLabel4
+            // ManufacturerLabel
             // 
-            this.ChoiceLabel4.Location = new System.Drawing.Point(8, 26);
-            this.ChoiceLabel4.Name = "ChoiceLabel4";
-            this.ChoiceLabel4.Size = new System.Drawing.Size(90, 20);
-            this.ChoiceLabel4.TabIndex = 93;
-            this.ChoiceLabel4.Text = "";
+            this.ManufacturerLabel.Location = new System.Drawing.Point(8, 26);
+            this.ManufacturerLabel.Name = "ManufacturerLabel";
+            this.ManufacturerLabel.Size = new System.Drawing.Size(90, 20);
+            this.ManufacturerLabel.TabIndex = 93;
+            this.ManufacturerLabel.Text = "";
             // 
-            // SummaryBoxB
+            // ManufacturerBox
             // 
-            this.SummaryBoxB.ReadOnly = true;
-            this.SummaryBoxB.Location = new System.Drawing.Point(100, 23);
-            this.SummaryBoxB.Name = "SummaryBoxB";
-            this.SummaryBoxB.Size = new System.Drawing.Size(130, 22);
-            this.SummaryBoxB.TabIndex = 94;
+            this.ManufacturerBox.ReadOnly = true;
+            this.ManufacturerBox.Location = new System.Drawing.Point(100, 23);
+            this.ManufacturerBox.Name = "ManufacturerBox";
+            this.ManufacturerBox.Size = new System.Drawing.Size(130, 22);
+            this.ManufacturerBox.TabIndex = 94;
             // 
-            // ChoiceLabel3
+            // ModelLabel
             // 
-            this.ChoiceLabel3.Location = new System.Drawing.Point(8, 56);
-            this.ChoiceLabel3.Name = "ChoiceLabel3";
-            this.ChoiceLabel3.Size = new System.Drawing.Size(90, 20);
-            this.ChoiceLabel3.TabIndex = 95;
-            this.ChoiceLabel3.Text = "";
+            this.ModelLabel.Location = new System.Drawing.Point(8, 56);
+            this.ModelLabel.Name = "ModelLabel";
+            this.ModelLabel.Size = new System.Drawing.Size(90, 20);
+            this.ModelLabel.TabIndex = 95;
+            this.ModelLabel.Text = "";
             // 
-            // SummaryBoxC
+            // ModelBox
             // 
-            this.SummaryBoxC.ReadOnly = true;
-            this.SummaryBoxC.Location = new System.Drawing.Point(100, 53);
-            this.SummaryBoxC.Name = "SummaryBoxC";
-            this.SummaryBoxC.Size = new System.Drawing.Size(130, 22);
-            this.SummaryBoxC.TabIndex = 96;
+            this.ModelBox.ReadOnly = true;
+            this.ModelBox.Location = new System.Drawing.Point(100, 53);
+            this.ModelBox.Name = "ModelBox";
+            this.ModelBox.Size = new System.Drawing.Size(130, 22);
+            this.ModelBox.TabIndex = 96;
             // 
-            // ChoiceLabel5
+            // VersionLabel
             // 
-            this.ChoiceLabel5.Location = new System.Drawing.Point(8, 86);
-            this.ChoiceLabel5.Name = "ChoiceLabel5";
-            this.ChoiceLabel5.Size = new System.Drawing.Size(90, 20);
-            this.ChoiceLabel5.TabIndex = 97;
-            this.ChoiceLabel5.Text = "";
+            this.VersionLabel.Location = new System.Drawing.Point(8, 86);
+            this.VersionLabel.Name = "VersionLabel";
+            this.VersionLabel.Size = new System.Drawing.Size(90, 20);
+            this.VersionLabel.TabIndex = 97;
+            this.VersionLabel.Text = "";
             // 
-            // SummaryBoxA
+            // VersionBox
             // 
-            this.SummaryBoxA.ReadOnly = true;
-            this.SummaryBoxA.Location = new System.Drawing.Point(100, 83);
-            this.SummaryBoxA.Name = "SummaryBoxA";
-            this.SummaryBoxA.Size = new System.Drawing.Size(130, 22);
-            this.SummaryBoxA.TabIndex = 98;
+            this.VersionBox.ReadOnly = true;
+            this.VersionBox.Location = new System.Drawing.Point(100, 83);
+            this.VersionBox.Name = "VersionBox";
+            this.VersionBox.Size = new System.Drawing.Size(130, 22);
+            this.VersionBox.TabIndex = 98;
             // 
             // Form1
             // 
@@ -1430,10 +1430,10 @@ namespace UserInterface
             ((System.ComponentModel.ISupportInitialize)(this.SlotPicture10)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.SlotPicture11)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.SlotPicture12)).EndInit();
-            this.ResultsGroup.ResumeLayout(false);
-            this.ResultsGroup.PerformLayout();
-            this.DetailsGroup.ResumeLayout(false);
-            this.DetailsGroup.PerformLayout();
+            this.InformationGroup.ResumeLayout(false);
+            this.InformationGroup.PerformLayout();
+            this.RatingGroup.ResumeLayout(false);
+            this.RatingGroup.PerformLayout();
             this.OptionsGroup.ResumeLayout(false);
             this.OptionsGroup.PerformLayout();
             this.DiagramTab.ResumeLayout(false);

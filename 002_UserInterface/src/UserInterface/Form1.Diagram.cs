@@ -687,10 +687,10 @@ namespace UserInterface
                 {
                     ItemListView.Width = this.Width - Convert.ToInt16(46 * dpiRate_X);
                 }
-                mainTabControl.Width = ClientSize.Width - DetailsGroup.Width - 20;
+                mainTabControl.Width = ClientSize.Width - RatingGroup.Width - 20;
 
-                DetailsGroup.Location = new System.Drawing.Point(mainTabControl.Width + mainTabControl.Location.X + 1, DetailsGroup.Location.Y);
-                ResultsGroup.Location = new System.Drawing.Point(mainTabControl.Width + mainTabControl.Location.X + 1, DetailsGroup.Location.Y + DetailsGroup.Height + Convert.ToInt16(20 * dpiRate_X));
+                RatingGroup.Location = new System.Drawing.Point(mainTabControl.Width + mainTabControl.Location.X + 1, RatingGroup.Location.Y);
+                InformationGroup.Location = new System.Drawing.Point(mainTabControl.Width + mainTabControl.Location.X + 1, RatingGroup.Location.Y + RatingGroup.Height + Convert.ToInt16(20 * dpiRate_X));
             }
             else
             {

@@ -75,15 +75,15 @@ namespace UserInterface
                 RangeLabel.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
                 GradeLabel.Font = new Font(LazyStringTable.WideFontName(), 9.75F, FontStyle.Regular);
 
-                DetailsGroup.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                CommentLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                FooterLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                SubtitleLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                HintLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                ResultsGroup.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                ChoiceLabel4.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                ChoiceLabel3.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
-                ChoiceLabel5.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                RatingGroup.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                RatedVoltageLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                RatedCurrentLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                BatteryVoltageLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                RatedFrequencyLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                InformationGroup.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                ManufacturerLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                ModelLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
+                VersionLabel.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
 
                 controlToolStripMenuItem.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
                 MenuItem1.Font = new Font(LazyStringTable.WideFontName(), 9F, FontStyle.Regular);
@@ -203,15 +203,15 @@ namespace UserInterface
                     RangeLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                     GradeLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
 
-                    DetailsGroup.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    CommentLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    FooterLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    SubtitleLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    HintLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    ResultsGroup.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    ChoiceLabel4.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    ChoiceLabel3.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
-                    ChoiceLabel5.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    RatingGroup.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    RatedVoltageLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    RatedCurrentLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    BatteryVoltageLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    RatedFrequencyLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    InformationGroup.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    ManufacturerLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    ModelLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
+                    VersionLabel.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
 
                     controlToolStripMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
                     MenuItem1.Font = new Font(LazyStringTable.DefaultFontName(), 12F, FontStyle.Regular);
@@ -240,15 +240,15 @@ namespace UserInterface
                     RangeLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
                     GradeLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9.75F, FontStyle.Regular);
 
-                    DetailsGroup.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    CommentLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    FooterLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    SubtitleLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    HintLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    ResultsGroup.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    ChoiceLabel4.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    ChoiceLabel3.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
-                    ChoiceLabel5.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    RatingGroup.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    RatedVoltageLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    RatedCurrentLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    BatteryVoltageLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    RatedFrequencyLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    InformationGroup.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    ManufacturerLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    ModelLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
+                    VersionLabel.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
 
                     controlToolStripMenuItem.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
                     MenuItem1.Font = new Font(LazyStringTable.DefaultFontName(), 9F, FontStyle.Regular);
@@ -283,15 +283,15 @@ namespace UserInterface
             TemperatureLabel.Text = words[52];
             CapacityLabel.Text = words[53] + LazyStringTable.StatSuffixC();
             LoadLabel.Text = words[54] + LazyStringTable.StatSuffixC();
-            DetailsGroup.Text = words[55];
-            CommentLabel.Text = words[56] + LazyStringTable.LabelSuffix();
-            FooterLabel.Text = words[57] + LazyStringTable.LabelSuffix();
-            SubtitleLabel.Text = words[58] + LazyStringTable.LabelSuffix();
-            HintLabel.Text = words[59] + LazyStringTable.LabelSuffix();
-            ResultsGroup.Text = words[60];
-            ChoiceLabel4.Text = words[61];
-            ChoiceLabel3.Text = words[62];
-            ChoiceLabel5.Text = words[63];
+            RatingGroup.Text = words[55];
+            RatedVoltageLabel.Text = words[56] + LazyStringTable.LabelSuffix();
+            RatedCurrentLabel.Text = words[57] + LazyStringTable.LabelSuffix();
+            BatteryVoltageLabel.Text = words[58] + LazyStringTable.LabelSuffix();
+            RatedFrequencyLabel.Text = words[59] + LazyStringTable.LabelSuffix();
+            InformationGroup.Text = words[60];
+            ManufacturerLabel.Text = words[61];
+            ModelLabel.Text = words[62];
+            VersionLabel.Text = words[63];
             LoginMenuItem.Text = words[303];
             HideMenuItem.Text = words[304];
             passwordMenuItem.Text = words[307];

@@ -71,15 +71,15 @@ namespace UserInterface
                 RangeLabel.Font = new Font(LazyStringTable.aru(), 9.75F, FontStyle.Regular);
                 GradeLabel.Font = new Font(LazyStringTable.aru(), 9.75F, FontStyle.Regular);
 
-                DetailsGroup.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
-                CommentLabel.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
-                FooterLabel.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
-                SubtitleLabel.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
-                HintLabel.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
-                ResultsGroup.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
-                ChoiceLabel4.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
-                ChoiceLabel3.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
-                ChoiceLabel5.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
+                RatingGroup.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
+                RatedVoltageLabel.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
+                RatedCurrentLabel.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
+                BatteryVoltageLabel.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
+                RatedFrequencyLabel.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
+                InformationGroup.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
+                ManufacturerLabel.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
+                ModelLabel.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
+                VersionLabel.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
 
                 controlToolStripMenuItem.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
                 MenuItem1.Font = new Font(LazyStringTable.aru(), 9.0F, FontStyle.Regular);
@@ -201,15 +201,15 @@ namespace UserInterface
                     RangeLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
                     GradeLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
 
-                    DetailsGroup.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
-                    CommentLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
-                    FooterLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
-                    SubtitleLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
-                    HintLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
-                    ResultsGroup.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
-                    ChoiceLabel4.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
-                    ChoiceLabel3.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
-                    ChoiceLabel5.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
+                    RatingGroup.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
+                    RatedVoltageLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
+                    RatedCurrentLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
+                    BatteryVoltageLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
+                    RatedFrequencyLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
+                    InformationGroup.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
+                    ManufacturerLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
+                    ModelLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
+                    VersionLabel.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
 
                     controlToolStripMenuItem.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
                     MenuItem1.Font = new Font(LazyStringTable.apa(), 12F, FontStyle.Regular);
@@ -238,15 +238,15 @@ namespace UserInterface
                     RangeLabel.Font = new Font(LazyStringTable.apa(), 9.75F, FontStyle.Regular);
                     GradeLabel.Font = new Font(LazyStringTable.apa(), 9.75F, FontStyle.Regular);
 
-                    DetailsGroup.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
-                    CommentLabel.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
-                    FooterLabel.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
-                    SubtitleLabel.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
-                    HintLabel.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
-                    ResultsGroup.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
-                    ChoiceLabel4.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
-                    ChoiceLabel3.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
-                    ChoiceLabel5.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
+                    RatingGroup.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
+                    RatedVoltageLabel.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
+                    RatedCurrentLabel.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
+                    BatteryVoltageLabel.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
+                    RatedFrequencyLabel.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
+                    InformationGroup.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
+                    ManufacturerLabel.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
+                    ModelLabel.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
+                    VersionLabel.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
 
                     controlToolStripMenuItem.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
                     MenuItem1.Font = new Font(LazyStringTable.apa(), 9.0F, FontStyle.Regular);
@@ -295,15 +295,15 @@ namespace UserInterface
                 ItemListView.Columns.Add(words[50], 155, HorizontalAlignment.Right);
                 ItemListView.Columns.Add(words[51], 155, HorizontalAlignment.Right);
                 ItemListView.Columns.Add(words[53], 155, HorizontalAlignment.Right);
-                DetailsGroup.Text = words[55];
-                CommentLabel.Text = words[56] + LazyStringTable.arv();
-                FooterLabel.Text = words[57] + LazyStringTable.arv();
-                SubtitleLabel.Text = words[58] + LazyStringTable.arv();
-                HintLabel.Text = words[59] + LazyStringTable.arv();
-                ResultsGroup.Text = words[60];
-                ChoiceLabel4.Text = words[61];
-                ChoiceLabel3.Text = words[62];
-                ChoiceLabel5.Text = words[63];
+                RatingGroup.Text = words[55];
+                RatedVoltageLabel.Text = words[56] + LazyStringTable.arv();
+                RatedCurrentLabel.Text = words[57] + LazyStringTable.arv();
+                BatteryVoltageLabel.Text = words[58] + LazyStringTable.arv();
+                RatedFrequencyLabel.Text = words[59] + LazyStringTable.arv();
+                InformationGroup.Text = words[60];
+                ManufacturerLabel.Text = words[61];
+                ModelLabel.Text = words[62];
+                VersionLabel.Text = words[63];
                 DiagramTab.Text = words[47];
                 HeaderLabel.Text = words[49] + LazyStringTable.arv();
                 label25.Text = words[51] + LazyStringTable.arv();

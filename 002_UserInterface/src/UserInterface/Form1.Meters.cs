@@ -388,13 +388,13 @@ namespace UserInterface
                 CodeLabel2.Visible = false;
                 GradeLabel.Visible = false;
 
-                this.SummaryBoxB.Text = Language.bundle_s_00ac8b75b5264f1ea90f3a52594e21900e709c23e413433094b11e8d437a6323;
-                this.SummaryBoxC.Text = Language.bundle_s_00ac8b75b5264f1ea90f3a52594e21900e709c23e413433094b11e8d437a6323;
-                this.SummaryBoxA.Text = Language.bundle_s_00ac8b75b5264f1ea90f3a52594e21900e709c23e413433094b11e8d437a6323;
-                this.DetailBoxD.Text = Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780;
-                this.DetailBoxC.Text = Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780;
-                this.DetailBoxB.Text = Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780;
-                this.DetailBoxA.Text = Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780;
+                this.ManufacturerBox.Text = Language.bundle_s_00ac8b75b5264f1ea90f3a52594e21900e709c23e413433094b11e8d437a6323;
+                this.ModelBox.Text = Language.bundle_s_00ac8b75b5264f1ea90f3a52594e21900e709c23e413433094b11e8d437a6323;
+                this.VersionBox.Text = Language.bundle_s_00ac8b75b5264f1ea90f3a52594e21900e709c23e413433094b11e8d437a6323;
+                this.RatedVoltageBox.Text = Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780;
+                this.RatedCurrentBox.Text = Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780;
+                this.BatteryVoltageBox.Text = Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780;
+                this.RatedFrequencyBox.Text = Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780;
                 this.BonusLabel.Text = Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780;
                 this.DetailLabelB.Text = Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780;
                 this.DetailLabelA.Text = Language.bundle_s_a8c2d689198f4214bcdc45f226d2477dd1c9b5ec64bb44158e6dd260e1c28780;

@@ -1352,46 +1352,46 @@ namespace UserInterface
             }
 
 
-            SummaryBoxB.Text = cellTable[currentRow, 7];
-            SummaryBoxC.Text = cellTable[currentRow, 8];
-            SummaryBoxA.Text = cellTable[currentRow, 9];
+            ManufacturerBox.Text = cellTable[currentRow, 7];
+            ModelBox.Text = cellTable[currentRow, 8];
+            VersionBox.Text = cellTable[currentRow, 9];
 
             Now = Convert.ToDouble(cellTable[currentRow, 10]);
             if (Now == 0)
             {
-                DetailBoxD.Text = "- -";
+                RatedVoltageBox.Text = "- -";
             }
             else
             {
-                DetailBoxD.Text = Now.ToString("F1");
+                RatedVoltageBox.Text = Now.ToString("F1");
 
             }
             Now = Convert.ToDouble(cellTable[currentRow, 11]);
             if (Now == 0)
             {
-                DetailBoxC.Text = "- -";
+                RatedCurrentBox.Text = "- -";
             }
             else
             {
-                DetailBoxC.Text = Now.ToString("F1");
+                RatedCurrentBox.Text = Now.ToString("F1");
             }
             Now = Convert.ToDouble(cellTable[currentRow, 12]);
             if (Now == 0)
             {
-                DetailBoxB.Text = "- -";
+                BatteryVoltageBox.Text = "- -";
             }
             else
             {
-                DetailBoxB.Text = Now.ToString("F0");
+                BatteryVoltageBox.Text = Now.ToString("F0");
             }
             Now = Convert.ToDouble(cellTable[currentRow, 13]);
             if (Now == 0)
             {
-                DetailBoxA.Text = "- -";
+                RatedFrequencyBox.Text = "- -";
             }
             else
             {
-                DetailBoxA.Text = Now.ToString("F1");
+                RatedFrequencyBox.Text = Now.ToString("F1");
             }
 
 
