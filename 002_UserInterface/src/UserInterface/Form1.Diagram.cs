@@ -302,7 +302,7 @@ namespace UserInterface
                 }
                 else
                 {
-                    if (channelEnabled[currentRow])
+                    if (inputPresent[currentRow])
                     {
                         ScanTimerC.Enabled = true;
                     }

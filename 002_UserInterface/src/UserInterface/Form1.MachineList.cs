@@ -25,7 +25,7 @@ namespace UserInterface
                 read = Encryption.AES.DecryptStringArray(read);
 
                 MachineCount = read[1];
-                commandPrefix = read[44] == Resources2.LazyStringTable.avn() ? "1" : "0";
+                cancelOnRestore = read[44] == Resources2.LazyStringTable.avn() ? "1" : "0";
                 #region OSControl
                 // OS control off
                 if (read[45] == Resources2.LazyStringTable.avn())

@@ -11,12 +11,12 @@ namespace UserInterface
 
         private void LoadThresholdSetting(string[] settings)
         {
-            this.firstSetting = settings[59].Split(new char[] { ',' })[0];
+            this.lowCapacityThreshold = settings[59].Split(new char[] { ',' })[0];
         }
 
         private void CheckLowThreshold(double value)
         {
-            if (value < Convert.ToInt32(firstSetting))
+            if (value < Convert.ToInt32(lowCapacityThreshold))
             {
                 abnormalFlg[4] = true;
             }

@@ -26,9 +26,9 @@ namespace UserInterface
 
             if (netClient.ConState == false)
             {
-                pageIndex++;
-                pageIndex %= 10;
-                if (pageIndex == 0)
+                reconnectCount++;
+                reconnectCount %= 10;
+                if (reconnectCount == 0)
                 {
                     try
                     {
@@ -37,7 +37,7 @@ namespace UserInterface
                     catch
                     { }
                     netClient.Connect();
-                    pageIndex = 1;
+                    reconnectCount = 1;
                 }
             }
 
@@ -180,7 +180,7 @@ namespace UserInterface
                 commentsOut = Encryption.AES.DecryptStringArray(commentsOut);
             }
 
-            currentStatus = NetClient.ShutdownStr;
+            shutdownMessage = NetClient.ShutdownStr;
 
             if (NetClient.ShutdownStr != null && NetClient.ShutdownStr.Length > 8 && acpiSwitch == false)
             {
@@ -202,7 +202,7 @@ namespace UserInterface
                     {
 
                         string[] array8;
-                        array8 = currentStatus.Split(':');
+                        array8 = shutdownMessage.Split(':');
 
                         int num1 = 0;
 
@@ -227,7 +227,7 @@ namespace UserInterface
                     if (NetClient.ShutdownStr.Substring(17, 1) == ":")
                     {
                         string[] array9;
-                        array9 = currentStatus.Split(':');
+                        array9 = shutdownMessage.Split(':');
 
                         int num1 = 0;
                         num1 = Convert.ToInt32(array9[1]) * 60;
@@ -250,7 +250,7 @@ namespace UserInterface
                     if (NetClient.ShutdownStr.Substring(20, 1) == ":")
                     {
                         string[] array9;
-                        array9 = currentStatus.Split(':');
+                        array9 = shutdownMessage.Split(':');
 
                         int num2 = Convert.ToInt32(array9[1]) * 60;
                         ShutdownBatCL.ShutdownStart(num2);
@@ -271,7 +271,7 @@ namespace UserInterface
                     if (NetClient.ShutdownStr.Substring(11, 1) == ":")
                     {
                         string[] array6;
-                        array6 = currentStatus.Split(':');
+                        array6 = shutdownMessage.Split(':');
 
                         int NumBG = Convert.ToInt32(array6[1]) * 60;
                         Shutdown.ShutdownStart(NumBG);
@@ -295,7 +295,7 @@ namespace UserInterface
                         {
 
                             string[] array5;
-                            array5 = currentStatus.Split(':');
+                            array5 = shutdownMessage.Split(':');
 
                             int num5 = 0;
 
@@ -316,7 +316,7 @@ namespace UserInterface
                 }
                 if (NetClient.ShutdownStr == "PF-boushiEND")
                 {
-                    if (commandPrefix == "1")
+                    if (cancelOnRestore == "1")
                     {
                         ShutdownPF.ShutdownStop();
                     }
@@ -328,7 +328,7 @@ namespace UserInterface
 
                 if (NetClient.ShutdownStr == "BatLo-boushiEND")
                 {
-                    if (commandPrefix == "1")
+                    if (cancelOnRestore == "1")
                     {
                         ShutdownBatL.ShutdownStop();
                     }
@@ -339,7 +339,7 @@ namespace UserInterface
                 }
                 if (NetClient.ShutdownStr == "BatLo-KakiikonnEND")
                 {
-                    if (commandPrefix == "1")
+                    if (cancelOnRestore == "1")
                     {
                         ShutdownBatCL.ShutdownStop();
                     }
@@ -350,7 +350,7 @@ namespace UserInterface
                 }
                 if (NetClient.ShutdownStr == "normalEND")
                 {
-                    if (commandPrefix == "1")
+                    if (cancelOnRestore == "1")
                     {
                         Shutdown.ShutdownStop();
                     }
@@ -359,7 +359,7 @@ namespace UserInterface
                         UPSShutdown.ShutdownStop();
                     }
                 }
-                currentStatus = null;
+                shutdownMessage = null;
                 NetClient.ShutdownStr = null;
 
             }
@@ -601,11 +601,11 @@ namespace UserInterface
                         {
                             if (NetClient.PresentDataArray[0, 3].Substring(0, 1) == "1")  //１が入力有り。０が停電。
                             {
-                                channelEnabled[0] = true;
+                                inputPresent[0] = true;
                             }
                             else
                             {
-                                channelEnabled[0] = false;
+                                inputPresent[0] = false;
 
                             }
                         }
@@ -810,11 +810,11 @@ namespace UserInterface
                         {
                             if (NetClient.PresentDataArray[1, 3].Substring(0, 1) == "1")
                             {
-                                channelEnabled[1] = true;
+                                inputPresent[1] = true;
                             }
                             else
                             {
-                                channelEnabled[1] = false;
+                                inputPresent[1] = false;
                             }
                         }
 
@@ -1010,11 +1010,11 @@ namespace UserInterface
                         {
                             if (NetClient.PresentDataArray[2, 3].Substring(0, 1) == "1")
                             {
-                                channelEnabled[2] = true;
+                                inputPresent[2] = true;
                             }
                             else
                             {
-                                channelEnabled[2] = false;
+                                inputPresent[2] = false;
                             }
                         }
 
@@ -1212,11 +1212,11 @@ namespace UserInterface
                         {
                             if (NetClient.PresentDataArray[3, 3].Substring(0, 1) == "1")
                             {
-                                channelEnabled[3] = true;
+                                inputPresent[3] = true;
                             }
                             else
                             {
-                                channelEnabled[3] = false;
+                                inputPresent[3] = false;
                             }
                         }
 

@@ -59,7 +59,7 @@ namespace UserInterface
 
         private bool isClosing;
 
-        private string currentStatus;
+        private string shutdownMessage;
 
         private System.Windows.Forms.ToolStripMenuItem startMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stopMenuItem;
@@ -226,7 +226,7 @@ namespace UserInterface
 
         String configFileName = Resources2.LazyStringTable.atp();
 
-        String commandPrefix = Resources2.LazyStringTable.aqw();
+        String cancelOnRestore = Resources2.LazyStringTable.aqw();
 
         private AbnormalForm abnormalForm = null;
 
@@ -234,9 +234,9 @@ namespace UserInterface
 
         private string[,] cellTable = new string[4, 14];
         private string[,] limitTable = new string[4, 8];
-        private bool[] channelEnabled = new bool[4] { false, false, false, false };
-        private int pageIndex = 1;
-        private string firstSetting = null;
+        private bool[] inputPresent = new bool[4] { false, false, false, false };
+        private int reconnectCount = 1;
+        private string lowCapacityThreshold = null;
         private int blinkPhaseA = 1;
         private int blinkPhaseB = 1;
         private int alarmLevel = 1;
