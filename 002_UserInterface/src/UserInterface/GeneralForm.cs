@@ -114,9 +114,9 @@ namespace UserInterface
         private Label lblIpAddress;
         private RadioButton rbNetwork;
         private RadioButton rbSerialPort;
-        private Label lblRunningTime;
-        private TextBox tbRunningTime;
-        private Label lblRunningTimeUnit;
+        private Label lblKeepDays;
+        private TextBox tbKeepDays;
+        private Label lblKeepDaysUnit;
         private OpenFileDialog openFileDialog1;
         private TextBox tbProgramPath;
         private Button btnBrowseProgram;
@@ -399,15 +399,15 @@ namespace UserInterface
                     lblRunProgram.Font = new Font(LazyStringTable.aru(), 9f, FontStyle.Regular);
                     btnSave.Font = new Font(LazyStringTable.aru(), 9f, FontStyle.Regular);
                     btnCancel.Font = new Font(LazyStringTable.aru(), 9f, FontStyle.Regular);
-                    lblRunningTime.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(61f * InputRate));
-                    lblRunningTime.Font = new Font(LazyStringTable.aru(), 9f, FontStyle.Regular);
-                    lblRunningTime.Height = 23;
-                    lblRunningTime.TextAlign = ContentAlignment.MiddleRight;
+                    lblKeepDays.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(61f * InputRate));
+                    lblKeepDays.Font = new Font(LazyStringTable.aru(), 9f, FontStyle.Regular);
+                    lblKeepDays.Height = 23;
+                    lblKeepDays.TextAlign = ContentAlignment.MiddleRight;
                     lblLanguage.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(36f * InputRate));
-                    tbRunningTime.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
-                    lblRunningTimeUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
-                    lblRunningTimeUnit.Font = new Font(LazyStringTable.aru(), 9f, FontStyle.Regular);
-                    lblRunningTimeUnit.Height = 24;
+                    tbKeepDays.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
+                    lblKeepDaysUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
+                    lblKeepDaysUnit.Font = new Font(LazyStringTable.aru(), 9f, FontStyle.Regular);
+                    lblKeepDaysUnit.Height = 24;
                     lblSeparator.Location = new Point(Convert.ToInt16(11f * InputRate), Convert.ToInt16(179f * InputRate));
                     ckRunProgram.Location = new Point(Convert.ToInt16(18f * InputRate), Convert.ToInt16(lblTimer4.Top + 107f * InputRate));
                     lblRunProgram.Location = new Point(Convert.ToInt16(47f * InputRate), Convert.ToInt16(lblTimer4.Top + 102f * InputRate));
@@ -423,11 +423,11 @@ namespace UserInterface
                 }
                 else if (LanguageInd == 99)
                 {
-                    lblRunningTime.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(61f * InputRate));
-                    lblRunningTime.Height = 40;
-                    lblRunningTime.TextAlign = ContentAlignment.MiddleLeft;
-                    lblRunningTimeUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
-                    tbRunningTime.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
+                    lblKeepDays.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(61f * InputRate));
+                    lblKeepDays.Height = 40;
+                    lblKeepDays.TextAlign = ContentAlignment.MiddleLeft;
+                    lblKeepDaysUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
+                    tbKeepDays.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
                     ckTimer4.Location = new Point(Convert.ToInt16(369f * InputRate), Convert.ToInt16(118f * InputRate));
                     ckTimer2.Location = new Point(Convert.ToInt16(369f * InputRate), Convert.ToInt16(56f * InputRate));
                     ckTimer3.Location = new Point(Convert.ToInt16(369f * InputRate), Convert.ToInt16(87f * InputRate));
@@ -514,14 +514,14 @@ namespace UserInterface
                     lblRunProgram.Font = new Font(LazyStringTable.apa(), 12f, FontStyle.Regular);
                     btnSave.Font = new Font(LazyStringTable.apa(), 12f, FontStyle.Regular);
                     btnCancel.Font = new Font(LazyStringTable.apa(), 12f, FontStyle.Regular);
-                    lblRunningTime.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(63f * InputRate));
-                    lblRunningTime.Font = new Font(LazyStringTable.apa(), 12f, FontStyle.Regular);
-                    lblRunningTime.Height = 46;
-                    lblRunningTime.TextAlign = ContentAlignment.TopRight;
-                    tbRunningTime.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
-                    lblRunningTimeUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
-                    lblRunningTimeUnit.Font = new Font(LazyStringTable.apa(), 12f, FontStyle.Regular);
-                    lblRunningTimeUnit.Height = 24;
+                    lblKeepDays.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(63f * InputRate));
+                    lblKeepDays.Font = new Font(LazyStringTable.apa(), 12f, FontStyle.Regular);
+                    lblKeepDays.Height = 46;
+                    lblKeepDays.TextAlign = ContentAlignment.TopRight;
+                    tbKeepDays.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
+                    lblKeepDaysUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
+                    lblKeepDaysUnit.Font = new Font(LazyStringTable.apa(), 12f, FontStyle.Regular);
+                    lblKeepDaysUnit.Height = 24;
                     lblSeparator.Location = new Point(Convert.ToInt16(11f * InputRate), Convert.ToInt16(179f * InputRate));
                     ckRunProgram.Location = new Point(Convert.ToInt16(18f * InputRate), Convert.ToInt16(lblTimer4.Top + 107f * InputRate));
                     lblRunProgram.Location = new Point(Convert.ToInt16(47f * InputRate), Convert.ToInt16(lblTimer4.Top + 102f * InputRate));
@@ -599,14 +599,14 @@ namespace UserInterface
                     lblRunProgram.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
                     btnSave.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
                     btnCancel.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
-                    lblRunningTime.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(63f * InputRate));
-                    lblRunningTime.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
-                    lblRunningTime.Height = 46;
-                    lblRunningTime.TextAlign = ContentAlignment.TopRight;
-                    tbRunningTime.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
-                    lblRunningTimeUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
-                    lblRunningTimeUnit.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
-                    lblRunningTimeUnit.Height = 24;
+                    lblKeepDays.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(63f * InputRate));
+                    lblKeepDays.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
+                    lblKeepDays.Height = 46;
+                    lblKeepDays.TextAlign = ContentAlignment.TopRight;
+                    tbKeepDays.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
+                    lblKeepDaysUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
+                    lblKeepDaysUnit.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
+                    lblKeepDaysUnit.Height = 24;
                     lblSeparator.Location = new Point(Convert.ToInt16(11f * InputRate), Convert.ToInt16(179f * InputRate));
                     ckRunProgram.Location = new Point(Convert.ToInt16(18f * InputRate), Convert.ToInt16(lblTimer4.Top + 107f * InputRate));
                     lblRunProgram.Location = new Point(Convert.ToInt16(47f * InputRate), Convert.ToInt16(lblTimer4.Top + 102f * InputRate));
@@ -680,7 +680,7 @@ namespace UserInterface
             }
 
             strRunningTime = SystemConfig[40];
-            tbRunningTime.Text = strRunningTime;
+            tbKeepDays.Text = strRunningTime;
             if (SystemConfig[41] == LazyStringTable.avn())
             {
                 ckRunProgram.Checked = true;
@@ -1281,13 +1281,13 @@ namespace UserInterface
             //-->运行时间
             try
             {
-                int inumber333 = Convert.ToInt16(tbRunningTime.Text);
+                int inumber333 = Convert.ToInt16(tbKeepDays.Text);
                 if (inumber333 < 0 || inumber333 > 9999)
                 {
                     MessageBox.Show(Form1.words[83] + LazyStringTable.aop() + Form1.words[93] + LazyStringTable.bid());
                     bSaveOk = false;
-                    tbRunningTime.Text = LazyStringTable.aqw();
-                    tbRunningTime.Focus();
+                    tbKeepDays.Text = LazyStringTable.aqw();
+                    tbKeepDays.Focus();
                     return;
                 }
             }
@@ -1295,8 +1295,8 @@ namespace UserInterface
             {
                 MessageBox.Show(Form1.words[83] + LazyStringTable.aop() + Form1.words[93] + LazyStringTable.bid());
                 bSaveOk = false;
-                tbRunningTime.Text = LazyStringTable.aqw();
-                tbRunningTime.Focus();
+                tbKeepDays.Text = LazyStringTable.aqw();
+                tbKeepDays.Focus();
                 return;
             }
 
@@ -1498,7 +1498,7 @@ namespace UserInterface
                     SystemConfig[0] = tbIpAddress.Text;
                 }
                 SystemConfig[6] = strConfigLine;
-                SystemConfig[40] = tbRunningTime.Text;
+                SystemConfig[40] = tbKeepDays.Text;
                 if (ckRunProgram.Checked)
                 {
                     SystemConfig[41] = LazyStringTable.avn();
@@ -1982,8 +1982,8 @@ namespace UserInterface
             lblExtraSetting.Text = Form1.words[94];
             btnSave.Text = Form1.words[22];
             btnCancel.Text = Form1.words[23];
-            lblRunningTime.Text = Form1.words[83];
-            lblRunningTimeUnit.Text = LazyStringTable.bkb() + Form1.words[84] + LazyStringTable.bkc();
+            lblKeepDays.Text = Form1.words[83];
+            lblKeepDaysUnit.Text = LazyStringTable.bkb() + Form1.words[84] + LazyStringTable.bkc();
             lblDelayUnit.Text = Form1.words[28];
         }
 
@@ -2057,15 +2057,15 @@ namespace UserInterface
                 lblRunProgram.Font = new Font(LazyStringTable.aru(), 9f, FontStyle.Regular);
                 btnSave.Font = new Font(LazyStringTable.aru(), 9f, FontStyle.Regular);
                 btnCancel.Font = new Font(LazyStringTable.aru(), 9f, FontStyle.Regular);
-                lblRunningTime.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(61f * InputRate));
-                lblRunningTime.Font = new Font(LazyStringTable.aru(), 9f, FontStyle.Regular);
-                lblRunningTime.Height = 23;
-                lblRunningTime.TextAlign = ContentAlignment.MiddleRight;
+                lblKeepDays.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(61f * InputRate));
+                lblKeepDays.Font = new Font(LazyStringTable.aru(), 9f, FontStyle.Regular);
+                lblKeepDays.Height = 23;
+                lblKeepDays.TextAlign = ContentAlignment.MiddleRight;
                 lblLanguage.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(36f * InputRate));
-                tbRunningTime.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
-                lblRunningTimeUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
-                lblRunningTimeUnit.Font = new Font(LazyStringTable.aru(), 9f, FontStyle.Regular);
-                lblRunningTimeUnit.Height = 24;
+                tbKeepDays.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
+                lblKeepDaysUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
+                lblKeepDaysUnit.Font = new Font(LazyStringTable.aru(), 9f, FontStyle.Regular);
+                lblKeepDaysUnit.Height = 24;
                 lblSeparator.Location = new Point(Convert.ToInt16(11f * InputRate), Convert.ToInt16(179f * InputRate));
                 ckRunProgram.Location = new Point(Convert.ToInt16(18f * InputRate), Convert.ToInt16(lblTimer4.Top + 107f * InputRate));
                 lblRunProgram.Location = new Point(Convert.ToInt16(47f * InputRate), Convert.ToInt16(lblTimer4.Top + 102f * InputRate));
@@ -2081,10 +2081,10 @@ namespace UserInterface
             }
             else if (LanguageInd == 99)
             {
-                lblRunningTime.Height = 40;
-                lblRunningTime.TextAlign = ContentAlignment.MiddleLeft;
-                lblRunningTimeUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
-                tbRunningTime.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
+                lblKeepDays.Height = 40;
+                lblKeepDays.TextAlign = ContentAlignment.MiddleLeft;
+                lblKeepDaysUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
+                tbKeepDays.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
                 gbChannels.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
                 lblChannelCount.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
                 lblCommMode.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
@@ -2137,10 +2137,10 @@ namespace UserInterface
                 lblRunProgram.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
                 btnSave.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
                 btnCancel.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
-                lblRunningTime.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
-                lblRunningTime.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(61f * InputRate));
-                lblRunningTimeUnit.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
-                lblRunningTimeUnit.Height = 24;
+                lblKeepDays.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
+                lblKeepDays.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(61f * InputRate));
+                lblKeepDaysUnit.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
+                lblKeepDaysUnit.Height = 24;
                 ckRunProgram.Location = new Point(Convert.ToInt16(18f * InputRate), Convert.ToInt16(lblTimer4.Top + 35f * InputRate));
                 lblRunProgram.Location = new Point(Convert.ToInt16(47f * InputRate), Convert.ToInt16(lblTimer4.Top + 30f * InputRate));
                 btnBrowseProgram.Location = new Point(Convert.ToInt16(11f * InputRate), Convert.ToInt16(ckRunProgram.Top + 25f * InputRate));
@@ -2214,14 +2214,14 @@ namespace UserInterface
                 lblRunProgram.Font = new Font(LazyStringTable.apa(), 12f, FontStyle.Regular);
                 btnSave.Font = new Font(LazyStringTable.apa(), 12f, FontStyle.Regular);
                 btnCancel.Font = new Font(LazyStringTable.apa(), 12f, FontStyle.Regular);
-                lblRunningTime.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(63f * InputRate));
-                lblRunningTime.Font = new Font(LazyStringTable.apa(), 12f, FontStyle.Regular);
-                lblRunningTime.Height = 46;
-                lblRunningTime.TextAlign = ContentAlignment.TopRight;
-                tbRunningTime.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
-                lblRunningTimeUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
-                lblRunningTimeUnit.Font = new Font(LazyStringTable.apa(), 12f, FontStyle.Regular);
-                lblRunningTimeUnit.Height = 24;
+                lblKeepDays.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(63f * InputRate));
+                lblKeepDays.Font = new Font(LazyStringTable.apa(), 12f, FontStyle.Regular);
+                lblKeepDays.Height = 46;
+                lblKeepDays.TextAlign = ContentAlignment.TopRight;
+                tbKeepDays.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
+                lblKeepDaysUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
+                lblKeepDaysUnit.Font = new Font(LazyStringTable.apa(), 12f, FontStyle.Regular);
+                lblKeepDaysUnit.Height = 24;
                 lblSeparator.Location = new Point(Convert.ToInt16(11f * InputRate), Convert.ToInt16(179f * InputRate));
                 ckRunProgram.Location = new Point(Convert.ToInt16(18f * InputRate), Convert.ToInt16(lblTimer4.Top + 107f * InputRate));
                 lblRunProgram.Location = new Point(Convert.ToInt16(47f * InputRate), Convert.ToInt16(lblTimer4.Top + 102f * InputRate));
@@ -2299,14 +2299,14 @@ namespace UserInterface
                 lblRunProgram.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
                 btnSave.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
                 btnCancel.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
-                lblRunningTime.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(63f * InputRate));
-                lblRunningTime.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
-                lblRunningTime.Height = 46;
-                lblRunningTime.TextAlign = ContentAlignment.TopRight;
-                tbRunningTime.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
-                lblRunningTimeUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
-                lblRunningTimeUnit.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
-                lblRunningTimeUnit.Height = 24;
+                lblKeepDays.Location = new Point(Convert.ToInt16(8f * InputRate), Convert.ToInt16(63f * InputRate));
+                lblKeepDays.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
+                lblKeepDays.Height = 46;
+                lblKeepDays.TextAlign = ContentAlignment.TopRight;
+                tbKeepDays.Location = new Point(Convert.ToInt16(151f * InputRate), Convert.ToInt16(63f * InputRate));
+                lblKeepDaysUnit.Location = new Point(Convert.ToInt16(196f * InputRate), Convert.ToInt16(61f * InputRate));
+                lblKeepDaysUnit.Font = new Font(LazyStringTable.apa(), 9f, FontStyle.Regular);
+                lblKeepDaysUnit.Height = 24;
                 lblSeparator.Location = new Point(Convert.ToInt16(11f * InputRate), Convert.ToInt16(179f * InputRate));
                 ckRunProgram.Location = new Point(Convert.ToInt16(18f * InputRate), Convert.ToInt16(lblTimer4.Top + 107f * InputRate));
                 lblRunProgram.Location = new Point(Convert.ToInt16(47f * InputRate), Convert.ToInt16(lblTimer4.Top + 102f * InputRate));
@@ -2357,8 +2357,8 @@ namespace UserInterface
             lblRunProgram.Text = LazyStringTable.bka();
             btnSave.Text = Form1.words[22];
             btnCancel.Text = Form1.words[23];
-            lblRunningTime.Text = Form1.words[83];
-            lblRunningTimeUnit.Text = LazyStringTable.bkb() + Form1.words[84] + LazyStringTable.bkc();
+            lblKeepDays.Text = Form1.words[83];
+            lblKeepDaysUnit.Text = LazyStringTable.bkb() + Form1.words[84] + LazyStringTable.bkc();
             lblDelayUnit.Text = Form1.words[28];
 
             GeneralSetting_LanChang.Invoke(true);
@@ -2568,9 +2568,9 @@ namespace UserInterface
             ComponentResourceManager resources = new ComponentResourceManager(typeof(GeneralForm));
             this.btnSave = new Button();
             this.gbLanguage = new GroupBox();
-            this.lblRunningTimeUnit = new Label();
-            this.tbRunningTime = new TextBox();
-            this.lblRunningTime = new Label();
+            this.lblKeepDaysUnit = new Label();
+            this.tbKeepDays = new TextBox();
+            this.lblKeepDays = new Label();
             this.cbLanguage = new ComboBox();
             this.lblLanguage = new Label();
             this.gbConnection = new GroupBox();
@@ -2695,9 +2695,9 @@ namespace UserInterface
             // 
             // gbLanguage
             // 
-            this.gbLanguage.Controls.Add(this.lblRunningTimeUnit);
-            this.gbLanguage.Controls.Add(this.tbRunningTime);
-            this.gbLanguage.Controls.Add(this.lblRunningTime);
+            this.gbLanguage.Controls.Add(this.lblKeepDaysUnit);
+            this.gbLanguage.Controls.Add(this.tbKeepDays);
+            this.gbLanguage.Controls.Add(this.lblKeepDays);
             this.gbLanguage.Controls.Add(this.cbLanguage);
             this.gbLanguage.Controls.Add(this.lblLanguage);
             this.gbLanguage.Location = new Point(206, 347);
@@ -2707,33 +2707,33 @@ namespace UserInterface
             this.gbLanguage.TabStop = false;
             this.gbLanguage.Text = LazyStringTable.bkj();
             // 
-            // lblRunningTimeUnit
+            // lblKeepDaysUnit
             // 
-            this.lblRunningTimeUnit.ImeMode = ImeMode.NoControl;
-            this.lblRunningTimeUnit.Location = new Point(178, 68);
-            this.lblRunningTimeUnit.Name = LazyStringTable.bkk();
-            this.lblRunningTimeUnit.Size = new Size(118, 28);
-            this.lblRunningTimeUnit.TabIndex = 73;
-            this.lblRunningTimeUnit.Text = LazyStringTable.bkl();
-            this.lblRunningTimeUnit.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblKeepDaysUnit.ImeMode = ImeMode.NoControl;
+            this.lblKeepDaysUnit.Location = new Point(178, 68);
+            this.lblKeepDaysUnit.Name = LazyStringTable.bkk();
+            this.lblKeepDaysUnit.Size = new Size(118, 28);
+            this.lblKeepDaysUnit.TabIndex = 73;
+            this.lblKeepDaysUnit.Text = LazyStringTable.bkl();
+            this.lblKeepDaysUnit.TextAlign = ContentAlignment.MiddleLeft;
             // 
-            // tbRunningTime
+            // tbKeepDays
             // 
-            this.tbRunningTime.Location = new Point(133, 71);
-            this.tbRunningTime.Name = LazyStringTable.ayo();
-            this.tbRunningTime.Size = new Size(41, 22);
-            this.tbRunningTime.TabIndex = 72;
-            this.tbRunningTime.Text = LazyStringTable.apq();
+            this.tbKeepDays.Location = new Point(133, 71);
+            this.tbKeepDays.Name = LazyStringTable.ayo();
+            this.tbKeepDays.Size = new Size(41, 22);
+            this.tbKeepDays.TabIndex = 72;
+            this.tbKeepDays.Text = LazyStringTable.apq();
             // 
-            // lblRunningTime
+            // lblKeepDays
             // 
-            this.lblRunningTime.ImeMode = ImeMode.NoControl;
-            this.lblRunningTime.Location = new Point(-10, 68);
-            this.lblRunningTime.Name = LazyStringTable.bkm();
-            this.lblRunningTime.Size = new Size(140, 27);
-            this.lblRunningTime.TabIndex = 24;
-            this.lblRunningTime.Text = LazyStringTable.bkn();
-            this.lblRunningTime.TextAlign = ContentAlignment.MiddleRight;
+            this.lblKeepDays.ImeMode = ImeMode.NoControl;
+            this.lblKeepDays.Location = new Point(-10, 68);
+            this.lblKeepDays.Name = LazyStringTable.bkm();
+            this.lblKeepDays.Size = new Size(140, 27);
+            this.lblKeepDays.TabIndex = 24;
+            this.lblKeepDays.Text = LazyStringTable.bkn();
+            this.lblKeepDays.TextAlign = ContentAlignment.MiddleRight;
             // 
             // cbLanguage
             // 

@@ -72,9 +72,9 @@ namespace UserInterface
         private Label nn_LanServerLabel;
         private RadioButton nn_LANClient;
         private RadioButton nn_LAN;
-        private Label nn_TimeToWakeUpLabel;
-        private TextBox nn_TimeToWakeUp;
-        private Label nn_TimeToWakeUpUnit;
+        private Label nn_KeepDaysLabel;
+        private TextBox nn_KeepDays;
+        private Label nn_KeepDaysUnit;
         private OpenFileDialog nn_FileOpen;
         private Label nn_Separator;
         private CheckBox nn_USBPortCheck;
@@ -914,13 +914,13 @@ namespace UserInterface
 
             try
             {
-                int ii = Convert.ToInt16(nn_TimeToWakeUp.Text);
+                int ii = Convert.ToInt16(nn_KeepDays.Text);
                 if (ii < 0 || ii > 9999)
                 {
                     MessageBox.Show(Form1.words[83] + LazyStringTable.GetString0() + Form1.words[93] + LazyStringTable.GetString508());
                     CheckBool = false;
-                    nn_TimeToWakeUp.Text = LazyStringTable.GetString59();
-                    nn_TimeToWakeUp.Focus();
+                    nn_KeepDays.Text = LazyStringTable.GetString59();
+                    nn_KeepDays.Focus();
                     return;
                 }
             }
@@ -928,8 +928,8 @@ namespace UserInterface
             {
                 MessageBox.Show(Form1.words[83] + LazyStringTable.GetString0() + Form1.words[93] + LazyStringTable.GetString508());
                 CheckBool = false;
-                nn_TimeToWakeUp.Text = LazyStringTable.GetString59();
-                nn_TimeToWakeUp.Focus();
+                nn_KeepDays.Text = LazyStringTable.GetString59();
+                nn_KeepDays.Focus();
                 return;
             }
             if (CheckBool)
@@ -1043,7 +1043,7 @@ namespace UserInterface
                     ReadSetFile[0] = nn_LanServer.Text;
                 }
                 ReadSetFile[6] = Temp01;
-                ReadSetFile[40] = nn_TimeToWakeUp.Text;
+                ReadSetFile[40] = nn_KeepDays.Text;
                 if (nn_UseExec.Checked)
                 {
                     ReadSetFile[41] = LazyStringTable.GetString180();
@@ -1548,7 +1548,7 @@ namespace UserInterface
                 Form1.acpiCheck = !nn_UPSCheck.Checked;
             }
             string Temp02 = ReadSetFile[40];
-            nn_TimeToWakeUp.Text = Temp02;
+            nn_KeepDays.Text = Temp02;
             if (ReadSetFile[41] == LazyStringTable.GetString180())
             {
                 nn_UseExec.Checked = true;
@@ -1747,8 +1747,8 @@ namespace UserInterface
             nn_MACLabel.Text = Form1.words[15] + LazyStringTable.GetString1064() + Form1.words[246] + LazyStringTable.GetString1089();
             nn_SaveBtn.Text = Form1.words[22];
             nn_CancelBtn.Text = Form1.words[23];
-            nn_TimeToWakeUpLabel.Text = Form1.words[83];
-            nn_TimeToWakeUpUnit.Text = LazyStringTable.GetString558() + Form1.words[84] + LazyStringTable.GetString559();
+            nn_KeepDaysLabel.Text = Form1.words[83];
+            nn_KeepDaysUnit.Text = LazyStringTable.GetString558() + Form1.words[84] + LazyStringTable.GetString559();
             nn_ExecvPwrMinuteLabel.Text = Form1.words[28];
             nn_ABNormalMinuteLabel.Text = Form1.words[28];
             nn_OSTypeLabel.Text = Form1.words[234];
@@ -1796,8 +1796,8 @@ namespace UserInterface
                 control.Font = new Font(fontName, fontSize, FontStyle.Regular);
             }
             if (setOSTypeLabel) nn_OSTypeLabel.Font = new Font(fontName, fontSize, FontStyle.Regular);
-            nn_TimeToWakeUpLabel.Font = new Font(fontName, wakeUpSize, FontStyle.Regular);
-            nn_TimeToWakeUpUnit.Font = new Font(fontName, wakeUpUnitSize, FontStyle.Regular);
+            nn_KeepDaysLabel.Font = new Font(fontName, wakeUpSize, FontStyle.Regular);
+            nn_KeepDaysUnit.Font = new Font(fontName, wakeUpUnitSize, FontStyle.Regular);
         }
 
         private void newGeneralForm_RefreshLanguage()
@@ -2028,9 +2028,9 @@ namespace UserInterface
             this.nn_SaveBtn = new Button();
             this.nn_OtherGB = new GroupBox();
             this.nn_SystemAbNormal = new CheckBox();
-            this.nn_TimeToWakeUpUnit = new Label();
-            this.nn_TimeToWakeUp = new TextBox();
-            this.nn_TimeToWakeUpLabel = new Label();
+            this.nn_KeepDaysUnit = new Label();
+            this.nn_KeepDays = new TextBox();
+            this.nn_KeepDaysLabel = new Label();
             this.nn_Language = new ComboBox();
             this.nn_LanguageLabel = new Label();
             this.nn_ModeGB = new GroupBox();
@@ -2140,9 +2140,9 @@ namespace UserInterface
             // nn_OtherGB
             // 
             this.nn_OtherGB.Controls.Add(this.nn_SystemAbNormal);
-            this.nn_OtherGB.Controls.Add(this.nn_TimeToWakeUpUnit);
-            this.nn_OtherGB.Controls.Add(this.nn_TimeToWakeUp);
-            this.nn_OtherGB.Controls.Add(this.nn_TimeToWakeUpLabel);
+            this.nn_OtherGB.Controls.Add(this.nn_KeepDaysUnit);
+            this.nn_OtherGB.Controls.Add(this.nn_KeepDays);
+            this.nn_OtherGB.Controls.Add(this.nn_KeepDaysLabel);
             this.nn_OtherGB.Controls.Add(this.nn_Language);
             this.nn_OtherGB.Controls.Add(this.nn_LanguageLabel);
             this.nn_OtherGB.Location = new Point(205, 296);
@@ -2164,34 +2164,34 @@ namespace UserInterface
             this.nn_SystemAbNormal.Text = LazyStringTable.GetString1093();
             this.nn_SystemAbNormal.UseVisualStyleBackColor = true;
             // 
-            // nn_TimeToWakeUpUnit
+            // nn_KeepDaysUnit
             // 
-            this.nn_TimeToWakeUpUnit.ImeMode = ImeMode.NoControl;
-            this.nn_TimeToWakeUpUnit.Location = new Point(194, 53);
-            this.nn_TimeToWakeUpUnit.Name = LazyStringTable.GetString567();
-            this.nn_TimeToWakeUpUnit.Size = new Size(115, 28);
-            this.nn_TimeToWakeUpUnit.TabIndex = 73;
-            this.nn_TimeToWakeUpUnit.Text = LazyStringTable.GetString568();
-            this.nn_TimeToWakeUpUnit.TextAlign = ContentAlignment.MiddleLeft;
+            this.nn_KeepDaysUnit.ImeMode = ImeMode.NoControl;
+            this.nn_KeepDaysUnit.Location = new Point(194, 53);
+            this.nn_KeepDaysUnit.Name = LazyStringTable.GetString567();
+            this.nn_KeepDaysUnit.Size = new Size(115, 28);
+            this.nn_KeepDaysUnit.TabIndex = 73;
+            this.nn_KeepDaysUnit.Text = LazyStringTable.GetString568();
+            this.nn_KeepDaysUnit.TextAlign = ContentAlignment.MiddleLeft;
             // 
-            // nn_TimeToWakeUp
+            // nn_KeepDays
             // 
-            this.nn_TimeToWakeUp.Location = new Point(149, 56);
-            this.nn_TimeToWakeUp.Name = LazyStringTable.GetString259();
-            this.nn_TimeToWakeUp.Size = new Size(41, 22);
-            this.nn_TimeToWakeUp.TabIndex = 72;
-            this.nn_TimeToWakeUp.Text = LazyStringTable.GetString27();
-            this.nn_TimeToWakeUp.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Digits);
+            this.nn_KeepDays.Location = new Point(149, 56);
+            this.nn_KeepDays.Name = LazyStringTable.GetString259();
+            this.nn_KeepDays.Size = new Size(41, 22);
+            this.nn_KeepDays.TabIndex = 72;
+            this.nn_KeepDays.Text = LazyStringTable.GetString27();
+            this.nn_KeepDays.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Digits);
             // 
-            // nn_TimeToWakeUpLabel
+            // nn_KeepDaysLabel
             // 
-            this.nn_TimeToWakeUpLabel.ImeMode = ImeMode.NoControl;
-            this.nn_TimeToWakeUpLabel.Location = new Point(6, 53);
-            this.nn_TimeToWakeUpLabel.Name = LazyStringTable.GetString569();
-            this.nn_TimeToWakeUpLabel.Size = new Size(140, 27);
-            this.nn_TimeToWakeUpLabel.TabIndex = 24;
-            this.nn_TimeToWakeUpLabel.Text = LazyStringTable.GetString570();
-            this.nn_TimeToWakeUpLabel.TextAlign = ContentAlignment.MiddleRight;
+            this.nn_KeepDaysLabel.ImeMode = ImeMode.NoControl;
+            this.nn_KeepDaysLabel.Location = new Point(6, 53);
+            this.nn_KeepDaysLabel.Name = LazyStringTable.GetString569();
+            this.nn_KeepDaysLabel.Size = new Size(140, 27);
+            this.nn_KeepDaysLabel.TabIndex = 24;
+            this.nn_KeepDaysLabel.Text = LazyStringTable.GetString570();
+            this.nn_KeepDaysLabel.TextAlign = ContentAlignment.MiddleRight;
             // 
             // nn_Language
             // 
