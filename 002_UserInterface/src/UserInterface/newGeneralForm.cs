@@ -94,19 +94,19 @@ namespace UserInterface
         private Label nn_ABNormalOrLabel;
         private TextBox nn_ABNormalPercent;
         private TextBox nn_ABNormalTotalTime;
-        private TextBox nn_MACTimeToSD;
-        private TextBox nn_TimeToSD_Data;
+        private TextBox nn_BatteryLowMinutes;
+        private TextBox nn_PowerFailMinutes;
         private CheckBox nn_ABNormal;
         private Label nn_ABNormalMinuteLabel;
         private Label nn_ABNormalLabel;
         private Button nn_LogBtn;
         private CheckBox nn_LogDaily;
-        private CheckBox nn_MAC;
-        private Label nn_MACMinuteLabel;
-        private Label nn_MACLabel;
-        private CheckBox nn_NMC;
-        private Label nn_NMCMinuteLabel;
-        private Label nn_NMCLabel;
+        private CheckBox nn_BatteryLow;
+        private Label nn_BatteryLowMinuteLabel;
+        private Label nn_BatteryLowLabel;
+        private CheckBox nn_PowerFail;
+        private Label nn_PowerFailMinuteLabel;
+        private Label nn_PowerFailLabel;
         private Panel nn_ShutdownPanel;
         private ComboBox nn_OSType;
         private Label nn_OSTypeLabel;
@@ -778,17 +778,17 @@ namespace UserInterface
                     return;
                 }
             }
-            if (nn_NMC.Checked)
+            if (nn_PowerFail.Checked)
             {
                 try
                 {
-                    int ii = Convert.ToInt16(nn_TimeToSD_Data.Text);
+                    int ii = Convert.ToInt16(nn_PowerFailMinutes.Text);
                     if (ii < 1 || ii > 2880)
                     {
                         MessageBox.Show(Form1.words[186] + LazyStringTable.GetString0() + Form1.words[93] + LazyStringTable.GetString1068());
                         CheckBool = false;
-                        nn_TimeToSD_Data.Text = LazyStringTable.GetString28();
-                        nn_TimeToSD_Data.Focus();
+                        nn_PowerFailMinutes.Text = LazyStringTable.GetString28();
+                        nn_PowerFailMinutes.Focus();
                         return;
                     }
                 }
@@ -796,22 +796,22 @@ namespace UserInterface
                 {
                     MessageBox.Show(Form1.words[186] + LazyStringTable.GetString0() + Form1.words[93] + LazyStringTable.GetString1068());
                     CheckBool = false;
-                    nn_TimeToSD_Data.Text = LazyStringTable.GetString59();
-                    nn_TimeToSD_Data.Focus();
+                    nn_PowerFailMinutes.Text = LazyStringTable.GetString59();
+                    nn_PowerFailMinutes.Focus();
                     return;
                 }
             }
-            if (nn_MAC.Checked)
+            if (nn_BatteryLow.Checked)
             {
                 try
                 {
-                    int ii = Convert.ToInt16(nn_MACTimeToSD.Text);
+                    int ii = Convert.ToInt16(nn_BatteryLowMinutes.Text);
                     if (ii < 0 || ii > 600)
                     {
                         MessageBox.Show(Form1.words[186] + LazyStringTable.GetString0() + Form1.words[93] + LazyStringTable.GetString1069());
                         CheckBool = false;
-                        nn_MACTimeToSD.Text = LazyStringTable.GetString28();
-                        nn_MACTimeToSD.Focus();
+                        nn_BatteryLowMinutes.Text = LazyStringTable.GetString28();
+                        nn_BatteryLowMinutes.Focus();
                         return;
                     }
                 }
@@ -819,8 +819,8 @@ namespace UserInterface
                 {
                     MessageBox.Show(Form1.words[186] + LazyStringTable.GetString0() + Form1.words[93] + LazyStringTable.GetString1069());
                     CheckBool = false;
-                    nn_MACTimeToSD.Text = LazyStringTable.GetString59();
-                    nn_MACTimeToSD.Focus();
+                    nn_BatteryLowMinutes.Text = LazyStringTable.GetString59();
+                    nn_BatteryLowMinutes.Focus();
                     return;
                 }
             }
@@ -854,18 +854,18 @@ namespace UserInterface
                     return;
                 }
             }
-            if (nn_NMC.Checked || nn_MAC.Checked || nn_ABNormal.Checked)
+            if (nn_PowerFail.Checked || nn_BatteryLow.Checked || nn_ABNormal.Checked)
             {
                 try
                 {
-                    int MAC01 = Convert.ToInt16(nn_TimeToSD_Data.Text), MAC02 = Convert.ToInt16(nn_MACTimeToSD.Text), MAC03 = Convert.ToInt16(nn_ABNormalTotalTime.Text);
-                    if ((MAC02 > MAC01) && ((nn_NMC.Checked) && (nn_MAC.Checked)))
+                    int MAC01 = Convert.ToInt16(nn_PowerFailMinutes.Text), MAC02 = Convert.ToInt16(nn_BatteryLowMinutes.Text), MAC03 = Convert.ToInt16(nn_ABNormalTotalTime.Text);
+                    if ((MAC02 > MAC01) && ((nn_PowerFail.Checked) && (nn_BatteryLow.Checked)))
                     {
                         CheckBool = false;
                         MessageBox.Show(LazyStringTable.GetString1071() + Form1.words[186] + LazyStringTable.GetString0() + Form1.words[93] + LazyStringTable.GetString1072() + MAC01.ToString());
                         return;
                     }
-                    if ((MAC03 > MAC01) && ((nn_NMC.Checked) && (nn_ABNormal.Checked)))
+                    if ((MAC03 > MAC01) && ((nn_PowerFail.Checked) && (nn_ABNormal.Checked)))
                     {
                         CheckBool = false;
                         MessageBox.Show(LazyStringTable.GetString1073() + Form1.words[186] + LazyStringTable.GetString0() + Form1.words[93] + LazyStringTable.GetString1072() + MAC01.ToString());
@@ -876,8 +876,8 @@ namespace UserInterface
                 {
                     MessageBox.Show(Form1.words[186] + LazyStringTable.GetString1074() + Form1.words[93] + LazyStringTable.GetString1068());
                     CheckBool = false;
-                    nn_TimeToSD_Data.Text = LazyStringTable.GetString59();
-                    nn_MACTimeToSD.Text = LazyStringTable.GetString59();
+                    nn_PowerFailMinutes.Text = LazyStringTable.GetString59();
+                    nn_BatteryLowMinutes.Text = LazyStringTable.GetString59();
                     nn_ABNormalTotalTime.Text = LazyStringTable.GetString59();
                     return;
                 }
@@ -1021,10 +1021,10 @@ namespace UserInterface
                 ReadSetFile[5] = GeneralTemp[5];
 
                 string Temp01 = nn_Language.SelectedIndex.ToString();
-                if (nn_NMC.Checked) Temp01 += LazyStringTable.GetString512(); else Temp01 += LazyStringTable.GetString513();
-                Temp01 = Temp01 + LazyStringTable.GetString94() + nn_TimeToSD_Data.Text;
-                if (nn_MAC.Checked) Temp01 += LazyStringTable.GetString512(); else Temp01 += LazyStringTable.GetString513();
-                Temp01 = Temp01 + LazyStringTable.GetString94() + nn_MACTimeToSD.Text;
+                if (nn_PowerFail.Checked) Temp01 += LazyStringTable.GetString512(); else Temp01 += LazyStringTable.GetString513();
+                Temp01 = Temp01 + LazyStringTable.GetString94() + nn_PowerFailMinutes.Text;
+                if (nn_BatteryLow.Checked) Temp01 += LazyStringTable.GetString512(); else Temp01 += LazyStringTable.GetString513();
+                Temp01 = Temp01 + LazyStringTable.GetString94() + nn_BatteryLowMinutes.Text;
                 Temp01 += LazyStringTable.GetString513();
                 Temp01 += LazyStringTable.GetString1081();
                 Temp01 += LazyStringTable.GetString513();
@@ -1065,7 +1065,7 @@ namespace UserInterface
                 {
                     try
                     {
-                        int ii = Convert.ToInt16(nn_ExecvPwr.Text), Temp02 = Convert.ToInt16(nn_TimeToSD_Data.Text), Temp03 = Convert.ToInt16(nn_MACTimeToSD.Text);
+                        int ii = Convert.ToInt16(nn_ExecvPwr.Text), Temp02 = Convert.ToInt16(nn_PowerFailMinutes.Text), Temp03 = Convert.ToInt16(nn_BatteryLowMinutes.Text);
                         if (ii < 0 || ii > 5)
                         {
                             MessageBox.Show(Form1.words[186] + LazyStringTable.GetString0() + Form1.words[93] + LazyStringTable.GetString515());
@@ -1074,7 +1074,7 @@ namespace UserInterface
                             nn_ExecvPwr.Focus();
                             return;
                         }
-                        if (nn_NMC.Checked)
+                        if (nn_PowerFail.Checked)
                         {
                             if (Temp02 < ii)
                             {
@@ -1085,7 +1085,7 @@ namespace UserInterface
                                 return;
                             }
                         }
-                        else if (nn_MAC.Checked)
+                        else if (nn_BatteryLow.Checked)
                         {
                             if (Temp03 < ii)
                             {
@@ -1192,8 +1192,8 @@ namespace UserInterface
         }
         private void newGeneralForm_CheckData()
         {
-            if (!nn_NMC.Checked && nn_TimeToSD_Data.Text.Length < 1) nn_TimeToSD_Data.Text = LazyStringTable.GetString291();
-            if (!nn_MAC.Checked && nn_MACTimeToSD.Text.Length < 1) nn_MACTimeToSD.Text = LazyStringTable.GetString27();
+            if (!nn_PowerFail.Checked && nn_PowerFailMinutes.Text.Length < 1) nn_PowerFailMinutes.Text = LazyStringTable.GetString291();
+            if (!nn_BatteryLow.Checked && nn_BatteryLowMinutes.Text.Length < 1) nn_BatteryLowMinutes.Text = LazyStringTable.GetString27();
             if (!nn_ABNormal.Checked && nn_ABNormalPercent.Text.Length < 1) nn_ABNormalPercent.Text = LazyStringTable.GetString469();
             if (!nn_ABNormal.Checked && nn_ABNormalTotalTime.Text.Length < 1) nn_ABNormalTotalTime.Text = LazyStringTable.GetString28();
         }
@@ -1528,22 +1528,22 @@ namespace UserInterface
 
                 if (Temp01[1] == LazyStringTable.GetString433())
                 {
-                    nn_NMC.Checked = true;
+                    nn_PowerFail.Checked = true;
                 }
                 else
                 {
-                    nn_NMC.Checked = false;
+                    nn_PowerFail.Checked = false;
                 }
-                nn_TimeToSD_Data.Text = Temp01[2];
+                nn_PowerFailMinutes.Text = Temp01[2];
                 if (Temp01[3] == LazyStringTable.GetString433())
                 {
-                    nn_MAC.Checked = true;
+                    nn_BatteryLow.Checked = true;
                 }
                 else
                 {
-                    nn_MAC.Checked = false;
+                    nn_BatteryLow.Checked = false;
                 }
-                nn_MACTimeToSD.Text = Temp01[4];
+                nn_BatteryLowMinutes.Text = Temp01[4];
                 Form1.acpiSwitch = nn_UPSCheck.Checked;
                 Form1.acpiCheck = !nn_UPSCheck.Checked;
             }
@@ -1741,10 +1741,10 @@ namespace UserInterface
             nn_OtherGB.Text = Form1.words[11];
             nn_LanguageLabel.Text = Form1.words[12];
             nn_ShutdownGB.Text = Form1.words[13];
-            nn_NMCMinuteLabel.Text = Form1.words[28];
-            nn_MACMinuteLabel.Text = Form1.words[28];
-            nn_NMCLabel.Text = Form1.words[14] + LazyStringTable.GetString1064() + Form1.words[246] + LazyStringTable.GetString1088();
-            nn_MACLabel.Text = Form1.words[15] + LazyStringTable.GetString1064() + Form1.words[246] + LazyStringTable.GetString1089();
+            nn_PowerFailMinuteLabel.Text = Form1.words[28];
+            nn_BatteryLowMinuteLabel.Text = Form1.words[28];
+            nn_PowerFailLabel.Text = Form1.words[14] + LazyStringTable.GetString1064() + Form1.words[246] + LazyStringTable.GetString1088();
+            nn_BatteryLowLabel.Text = Form1.words[15] + LazyStringTable.GetString1064() + Form1.words[246] + LazyStringTable.GetString1089();
             nn_SaveBtn.Text = Form1.words[22];
             nn_CancelBtn.Text = Form1.words[23];
             nn_KeepDaysLabel.Text = Form1.words[83];
@@ -1771,7 +1771,7 @@ namespace UserInterface
 
         private void newGeneralForm_SetFonts()
         {
-            Control[] fontControls = { nn_UPSGB, nn_UPSBoxNumberLabel, nn_UPSTypeLabel, nn_UPSBoxIPLabel, nn_UPS01PortLabel, nn_UPS02PortLabel, nn_UPS03PortLabel, nn_UPS04PortLabel, nn_MethodComLabel, nn_ComPortLabel, nn_USBPortCheckLabel, nn_ComSettingLabel, nn_ModeGB, nn_LAN, nn_LANClient, nn_OtherGB, nn_LanguageLabel, nn_ShutdownGB, nn_NMCMinuteLabel, nn_MACMinuteLabel, nn_NMCLabel, nn_MACLabel, nn_SaveBtn, nn_CancelBtn };
+            Control[] fontControls = { nn_UPSGB, nn_UPSBoxNumberLabel, nn_UPSTypeLabel, nn_UPSBoxIPLabel, nn_UPS01PortLabel, nn_UPS02PortLabel, nn_UPS03PortLabel, nn_UPS04PortLabel, nn_MethodComLabel, nn_ComPortLabel, nn_USBPortCheckLabel, nn_ComSettingLabel, nn_ModeGB, nn_LAN, nn_LANClient, nn_OtherGB, nn_LanguageLabel, nn_ShutdownGB, nn_PowerFailMinuteLabel, nn_BatteryLowMinuteLabel, nn_PowerFailLabel, nn_BatteryLowLabel, nn_SaveBtn, nn_CancelBtn };
             string fontName = LazyStringTable.GetString11();
             float fontSize = 9f;
             float wakeUpSize = 9f;
@@ -1890,13 +1890,13 @@ namespace UserInterface
         {
             nn_ShutdownPanel.Enabled = enable;
             nn_OSType.Enabled = enable;
-            nn_NMC.Enabled = enable;
-            nn_MAC.Enabled = enable;
+            nn_PowerFail.Enabled = enable;
+            nn_BatteryLow.Enabled = enable;
             nn_ABNormal.Enabled = enable;
             nn_UseExec.Enabled = enable;
             nn_LogDaily.Enabled = enable;
-            nn_TimeToSD_Data.Enabled = enable;
-            nn_MACTimeToSD.Enabled = enable;
+            nn_PowerFailMinutes.Enabled = enable;
+            nn_BatteryLowMinutes.Enabled = enable;
             nn_ABNormalTotalTime.Enabled = enable;
             nn_Execfile.Enabled = enable;
 
@@ -2098,17 +2098,17 @@ namespace UserInterface
             this.nn_ABNormal = new CheckBox();
             this.nn_ABNormalPercent = new TextBox();
             this.nn_ABNormalPercentUnit = new Label();
-            this.nn_NMCMinuteLabel = new Label();
+            this.nn_PowerFailMinuteLabel = new Label();
             this.nn_ABNormalOrLabel = new Label();
-            this.nn_NMCLabel = new Label();
+            this.nn_PowerFailLabel = new Label();
             this.nn_ABNormalMinuteLabel = new Label();
             this.nn_ABNormalLabel = new Label();
-            this.nn_MACLabel = new Label();
-            this.nn_TimeToSD_Data = new TextBox();
-            this.nn_NMC = new CheckBox();
-            this.nn_MACMinuteLabel = new Label();
-            this.nn_MACTimeToSD = new TextBox();
-            this.nn_MAC = new CheckBox();
+            this.nn_BatteryLowLabel = new Label();
+            this.nn_PowerFailMinutes = new TextBox();
+            this.nn_PowerFail = new CheckBox();
+            this.nn_BatteryLowMinuteLabel = new Label();
+            this.nn_BatteryLowMinutes = new TextBox();
+            this.nn_BatteryLow = new CheckBox();
             this.nn_Separator = new Label();
             this.nn_ExtraBtn = new Button();
             this.nn_MainPanel = new Panel();
@@ -2874,17 +2874,17 @@ namespace UserInterface
             this.nn_ConditionPanel.Controls.Add(this.nn_ABNormal);
             this.nn_ConditionPanel.Controls.Add(this.nn_ABNormalPercent);
             this.nn_ConditionPanel.Controls.Add(this.nn_ABNormalPercentUnit);
-            this.nn_ConditionPanel.Controls.Add(this.nn_NMCMinuteLabel);
+            this.nn_ConditionPanel.Controls.Add(this.nn_PowerFailMinuteLabel);
             this.nn_ConditionPanel.Controls.Add(this.nn_ABNormalOrLabel);
-            this.nn_ConditionPanel.Controls.Add(this.nn_NMCLabel);
+            this.nn_ConditionPanel.Controls.Add(this.nn_PowerFailLabel);
             this.nn_ConditionPanel.Controls.Add(this.nn_ABNormalMinuteLabel);
             this.nn_ConditionPanel.Controls.Add(this.nn_ABNormalLabel);
-            this.nn_ConditionPanel.Controls.Add(this.nn_MACLabel);
-            this.nn_ConditionPanel.Controls.Add(this.nn_TimeToSD_Data);
-            this.nn_ConditionPanel.Controls.Add(this.nn_NMC);
-            this.nn_ConditionPanel.Controls.Add(this.nn_MACMinuteLabel);
-            this.nn_ConditionPanel.Controls.Add(this.nn_MACTimeToSD);
-            this.nn_ConditionPanel.Controls.Add(this.nn_MAC);
+            this.nn_ConditionPanel.Controls.Add(this.nn_BatteryLowLabel);
+            this.nn_ConditionPanel.Controls.Add(this.nn_PowerFailMinutes);
+            this.nn_ConditionPanel.Controls.Add(this.nn_PowerFail);
+            this.nn_ConditionPanel.Controls.Add(this.nn_BatteryLowMinuteLabel);
+            this.nn_ConditionPanel.Controls.Add(this.nn_BatteryLowMinutes);
+            this.nn_ConditionPanel.Controls.Add(this.nn_BatteryLow);
             this.nn_ConditionPanel.Location = new Point(3, 257);
             this.nn_ConditionPanel.Name = LazyStringTable.GetString1117();
             this.nn_ConditionPanel.Size = new Size(498, 148);
@@ -2939,15 +2939,15 @@ namespace UserInterface
             this.nn_ABNormalPercentUnit.Text = LazyStringTable.GetString1119();
             this.nn_ABNormalPercentUnit.TextAlign = ContentAlignment.MiddleLeft;
             // 
-            // nn_NMCMinuteLabel
+            // nn_PowerFailMinuteLabel
             // 
-            this.nn_NMCMinuteLabel.ImeMode = ImeMode.NoControl;
-            this.nn_NMCMinuteLabel.Location = new Point(449, 13);
-            this.nn_NMCMinuteLabel.Name = LazyStringTable.GetString665();
-            this.nn_NMCMinuteLabel.Size = new Size(45, 26);
-            this.nn_NMCMinuteLabel.TabIndex = 164;
-            this.nn_NMCMinuteLabel.Text = LazyStringTable.GetString114();
-            this.nn_NMCMinuteLabel.TextAlign = ContentAlignment.MiddleLeft;
+            this.nn_PowerFailMinuteLabel.ImeMode = ImeMode.NoControl;
+            this.nn_PowerFailMinuteLabel.Location = new Point(449, 13);
+            this.nn_PowerFailMinuteLabel.Name = LazyStringTable.GetString665();
+            this.nn_PowerFailMinuteLabel.Size = new Size(45, 26);
+            this.nn_PowerFailMinuteLabel.TabIndex = 164;
+            this.nn_PowerFailMinuteLabel.Text = LazyStringTable.GetString114();
+            this.nn_PowerFailMinuteLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // nn_ABNormalOrLabel
             // 
@@ -2959,15 +2959,15 @@ namespace UserInterface
             this.nn_ABNormalOrLabel.Text = LazyStringTable.GetString478();
             this.nn_ABNormalOrLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
-            // nn_NMCLabel
+            // nn_PowerFailLabel
             // 
-            this.nn_NMCLabel.ImeMode = ImeMode.NoControl;
-            this.nn_NMCLabel.Location = new Point(28, 11);
-            this.nn_NMCLabel.Name = LazyStringTable.GetString667();
-            this.nn_NMCLabel.Size = new Size(355, 26);
-            this.nn_NMCLabel.TabIndex = 159;
-            this.nn_NMCLabel.Text = LazyStringTable.GetString1120();
-            this.nn_NMCLabel.TextAlign = ContentAlignment.MiddleLeft;
+            this.nn_PowerFailLabel.ImeMode = ImeMode.NoControl;
+            this.nn_PowerFailLabel.Location = new Point(28, 11);
+            this.nn_PowerFailLabel.Name = LazyStringTable.GetString667();
+            this.nn_PowerFailLabel.Size = new Size(355, 26);
+            this.nn_PowerFailLabel.TabIndex = 159;
+            this.nn_PowerFailLabel.Text = LazyStringTable.GetString1120();
+            this.nn_PowerFailLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // nn_ABNormalMinuteLabel
             // 
@@ -2989,63 +2989,63 @@ namespace UserInterface
             this.nn_ABNormalLabel.Text = LazyStringTable.GetString1121();
             this.nn_ABNormalLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
-            // nn_MACLabel
+            // nn_BatteryLowLabel
             // 
-            this.nn_MACLabel.ImeMode = ImeMode.NoControl;
-            this.nn_MACLabel.Location = new Point(30, 48);
-            this.nn_MACLabel.Name = LazyStringTable.GetString662();
-            this.nn_MACLabel.Size = new Size(340, 26);
-            this.nn_MACLabel.TabIndex = 167;
-            this.nn_MACLabel.Text = LazyStringTable.GetString1122();
-            this.nn_MACLabel.TextAlign = ContentAlignment.MiddleLeft;
+            this.nn_BatteryLowLabel.ImeMode = ImeMode.NoControl;
+            this.nn_BatteryLowLabel.Location = new Point(30, 48);
+            this.nn_BatteryLowLabel.Name = LazyStringTable.GetString662();
+            this.nn_BatteryLowLabel.Size = new Size(340, 26);
+            this.nn_BatteryLowLabel.TabIndex = 167;
+            this.nn_BatteryLowLabel.Text = LazyStringTable.GetString1122();
+            this.nn_BatteryLowLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
-            // nn_TimeToSD_Data
+            // nn_PowerFailMinutes
             // 
-            this.nn_TimeToSD_Data.Location = new Point(386, 15);
-            this.nn_TimeToSD_Data.Name = LazyStringTable.GetString666();
-            this.nn_TimeToSD_Data.Size = new Size(58, 22);
-            this.nn_TimeToSD_Data.TabIndex = 162;
-            this.nn_TimeToSD_Data.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Digits);
+            this.nn_PowerFailMinutes.Location = new Point(386, 15);
+            this.nn_PowerFailMinutes.Name = LazyStringTable.GetString666();
+            this.nn_PowerFailMinutes.Size = new Size(58, 22);
+            this.nn_PowerFailMinutes.TabIndex = 162;
+            this.nn_PowerFailMinutes.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Digits);
             // 
-            // nn_NMC
+            // nn_PowerFail
             // 
-            this.nn_NMC.AutoSize = true;
-            this.nn_NMC.Checked = true;
-            this.nn_NMC.CheckState = CheckState.Checked;
-            this.nn_NMC.ImeMode = ImeMode.NoControl;
-            this.nn_NMC.Location = new Point(11, 16);
-            this.nn_NMC.Name = LazyStringTable.GetString664();
-            this.nn_NMC.Size = new Size(15, 14);
-            this.nn_NMC.TabIndex = 166;
-            this.nn_NMC.UseVisualStyleBackColor = true;
+            this.nn_PowerFail.AutoSize = true;
+            this.nn_PowerFail.Checked = true;
+            this.nn_PowerFail.CheckState = CheckState.Checked;
+            this.nn_PowerFail.ImeMode = ImeMode.NoControl;
+            this.nn_PowerFail.Location = new Point(11, 16);
+            this.nn_PowerFail.Name = LazyStringTable.GetString664();
+            this.nn_PowerFail.Size = new Size(15, 14);
+            this.nn_PowerFail.TabIndex = 166;
+            this.nn_PowerFail.UseVisualStyleBackColor = true;
             // 
-            // nn_MACMinuteLabel
+            // nn_BatteryLowMinuteLabel
             // 
-            this.nn_MACMinuteLabel.ImeMode = ImeMode.NoControl;
-            this.nn_MACMinuteLabel.Location = new Point(448, 50);
-            this.nn_MACMinuteLabel.Name = LazyStringTable.GetString660();
-            this.nn_MACMinuteLabel.Size = new Size(46, 26);
-            this.nn_MACMinuteLabel.TabIndex = 170;
-            this.nn_MACMinuteLabel.Text = LazyStringTable.GetString114();
-            this.nn_MACMinuteLabel.TextAlign = ContentAlignment.MiddleLeft;
+            this.nn_BatteryLowMinuteLabel.ImeMode = ImeMode.NoControl;
+            this.nn_BatteryLowMinuteLabel.Location = new Point(448, 50);
+            this.nn_BatteryLowMinuteLabel.Name = LazyStringTable.GetString660();
+            this.nn_BatteryLowMinuteLabel.Size = new Size(46, 26);
+            this.nn_BatteryLowMinuteLabel.TabIndex = 170;
+            this.nn_BatteryLowMinuteLabel.Text = LazyStringTable.GetString114();
+            this.nn_BatteryLowMinuteLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
-            // nn_MACTimeToSD
+            // nn_BatteryLowMinutes
             // 
-            this.nn_MACTimeToSD.Location = new Point(386, 50);
-            this.nn_MACTimeToSD.Name = LazyStringTable.GetString661();
-            this.nn_MACTimeToSD.Size = new Size(58, 22);
-            this.nn_MACTimeToSD.TabIndex = 169;
-            this.nn_MACTimeToSD.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Digits);
+            this.nn_BatteryLowMinutes.Location = new Point(386, 50);
+            this.nn_BatteryLowMinutes.Name = LazyStringTable.GetString661();
+            this.nn_BatteryLowMinutes.Size = new Size(58, 22);
+            this.nn_BatteryLowMinutes.TabIndex = 169;
+            this.nn_BatteryLowMinutes.KeyPress += new KeyPressEventHandler(this.newGeneralForm_KeyPress_Digits);
             // 
-            // nn_MAC
+            // nn_BatteryLow
             // 
-            this.nn_MAC.AutoSize = true;
-            this.nn_MAC.ImeMode = ImeMode.NoControl;
-            this.nn_MAC.Location = new Point(12, 54);
-            this.nn_MAC.Name = LazyStringTable.GetString659();
-            this.nn_MAC.Size = new Size(15, 14);
-            this.nn_MAC.TabIndex = 171;
-            this.nn_MAC.UseVisualStyleBackColor = true;
+            this.nn_BatteryLow.AutoSize = true;
+            this.nn_BatteryLow.ImeMode = ImeMode.NoControl;
+            this.nn_BatteryLow.Location = new Point(12, 54);
+            this.nn_BatteryLow.Name = LazyStringTable.GetString659();
+            this.nn_BatteryLow.Size = new Size(15, 14);
+            this.nn_BatteryLow.TabIndex = 171;
+            this.nn_BatteryLow.UseVisualStyleBackColor = true;
             // 
             // nn_Separator
             // 
