@@ -223,7 +223,7 @@ namespace Resources2
         public static string GetString11() { return apa(); }
         public static string bgj() { return apa(); }
 
-        // 主視窗圖片 (images under the program folder; SecondTab diagram, FirstTab icons, gauges)
+        // 主視窗圖片 (images under the program folder; DiagramTab diagram, MetersTab icons, gauges)
         public static string bqa() { return "/Images/Line_Input.png"; }
         public static string bsh() { return "/Images/Line_Input_Boost.png"; }
         public static string bqb() { return "/Images/Line_Output.png"; }
